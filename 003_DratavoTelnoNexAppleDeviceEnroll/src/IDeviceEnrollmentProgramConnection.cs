@@ -1,0 +1,16 @@
+using Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model;
+
+namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+{
+    /// <summary>
+    /// Apple Device Enrollment Interface.
+    /// </summary>
+    public interface IDeviceEnrollmentProgramConnection
+    {
+        /// <summary>
+        /// Loads the access token.
+        /// </summary>
+        /// <returns>Token generated from Apple Web Services.</returns>
+        ConfigurationSettings LoadToken();
+    }
+}

@@ -1,0 +1,18 @@
+using Dratavo.TelnoNex.Entities.Scheduling;
+
+namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+{
+    /// <summary>
+    /// Reminder for scheduling automatic device list synchronization with Apple DEP server.
+    /// </summary>
+    public sealed class ServerSyncReminder : Reminder
+    {
+        /// <summary>
+        /// Gets or sets the current synchronization schedule.
+        /// </summary>
+        /// <value>
+        /// The current synchronization schedule.
+        /// </value>
+        public ServerSyncReminderSchedule CurrentSchedule { get; set; }
+    }
+}

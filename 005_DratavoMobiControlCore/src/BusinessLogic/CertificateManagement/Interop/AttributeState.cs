@@ -1,0 +1,55 @@
+namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.Interop
+{
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.Serializable()]
+    [GeneratedCode("svcutil", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:entrust.com:ig:adminV8:wsdl")]
+    public enum AttributeState {
+        
+        /// <remarks/>
+        TRUE,
+        
+        /// <remarks/>
+        FALSE,
+        
+        /// <remarks/>
+        USEPOLICY,
+    }
+
+    /// <remarks/>
+    [System.Serializable()]
+    [GeneratedCode("svcutil", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:entrust.com:ig:commonV8")]
+    public enum AuthenticationType {
+        
+        /// <remarks/>
+        GRID,
+        
+        /// <remarks/>
+        QA,
+        
+        /// <remarks/>
+        OTP,
+        
+        /// <remarks/>
+        TOKENRO,
+        
+        /// <remarks/>
+        TOKENCR,
+        
+        /// <remarks/>
+        EXTERNAL,
+        
+        /// <remarks/>
+        PASSWORD,
+
+        /// <remarks/>
+        CERTIFICATE,
+        
+        /// <remarks/>
+        NONE,
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.Interop
+{
+    [GeneratedCode("svcutil", "4.0.30319.1"), DebuggerStepThrough, DesignerCategory("code"), Serializable, XmlType(Namespace = "urn:entrust.com:ig:adminV8:wsdl")]
+    public class ManagedCaScepRaDecryptDataCallParms
+    {
+        private EncryptedDataParms encryptedDataField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public EncryptedDataParms encryptedData
+        {
+            get
+            {
+                return this.encryptedDataField;
+            }
+            set
+            {
+                this.encryptedDataField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.Interop {
+    [Serializable]
+    [DebuggerStepThrough]
+    [XmlType(Namespace="urn:entrust.com:ig:adminV8:wsdl")]
+    [GeneratedCode("svcutil", "4.0.30319.1")]
+    [DesignerCategory("code")]
+    public class SmartCredentialAppletTemplateListCallParms {
+        
+        private bool? includeDataField;
+        
+        private bool? includeFileSettingsField;
+        
+        [XmlElement(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=true, Order=0)]
+        public bool? includeData {
+            get {
+                return this.includeDataField;
+            }
+            set {
+                this.includeDataField = value;
+            }
+        }
+        
+        [XmlElement(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=true, Order=1)]
+        public bool? includeFileSettings {
+            get {
+                return this.includeFileSettingsField;
+            }
+            set {
+                this.includeFileSettingsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.Interop
+{
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.Serializable()]
+    [GeneratedCode("svcutil", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:entrust.com:ig:adminV8:wsdl")]
+    public enum SmartCredentialVariableCategoryType {
+        
+        /// <remarks/>
+        CAT1,
+        
+        /// <remarks/>
+        CAT2,
+        
+        /// <remarks/>
+        CAT3,
+        
+        /// <remarks/>
+        CAT4,
+        
+        /// <remarks/>
+        CAT5,
+    }
+}

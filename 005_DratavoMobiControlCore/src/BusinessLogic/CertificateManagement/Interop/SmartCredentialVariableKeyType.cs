@@ -1,0 +1,27 @@
+namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.Interop
+{
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.Serializable()]
+    [GeneratedCode("svcutil", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:entrust.com:ig:adminV8:wsdl")]
+    public enum SmartCredentialVariableKeyType {
+        
+        /// <remarks/>
+        AES_128,
+        
+        /// <remarks/>
+        AES_192,
+        
+        /// <remarks/>
+        AES_256,
+        
+        /// <remarks/>
+        TRIPLEDES_128,
+        
+        /// <remarks/>
+        TRIPLEDES_192,
+    }
+}

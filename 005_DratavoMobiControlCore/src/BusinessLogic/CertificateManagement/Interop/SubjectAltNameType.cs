@@ -1,0 +1,42 @@
+namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.Interop
+{
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.Serializable()]
+    [GeneratedCode("svcutil", "4.0.30319.1")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:entrust.com:ig:adminV8:wsdl")]
+    public enum SubjectAltNameType {
+        
+        /// <remarks/>
+        EMAIL,
+        
+        /// <remarks/>
+        UPN,
+        
+        /// <remarks/>
+        IP,
+        
+        /// <remarks/>
+        DNSNAME,
+        
+        /// <remarks/>
+        OTHERNAME,
+        
+        /// <remarks/>
+        X400,
+        
+        /// <remarks/>
+        DN,
+        
+        /// <remarks/>
+        EDI,
+        
+        /// <remarks/>
+        URI,
+        
+        /// <remarks/>
+        REGISTERED_ID,
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using Dratavo.MobiControl.Entities;
+
+namespace Dratavo.MobiControl.Core.Extensions
+{
+   /// <summary>
+   /// Family membership uses numeric ranges of DevicePlatform values, and each family owns one
+   /// block of hundreds.
+   /// </summary>
+   public static class DeviceFamilyExtensions
+   {
+       public static bool Contains(this DeviceFamily family, DevicePlatform platform)
+       {
+            int platformType = (int)platform;
+            switch (family)
+            {
+                // Universal contains every platform.
+                case DeviceFamily.Universal:
+                    return true;
+                case DeviceFamily.Android:
+                    return 600 <= platformType && platformType < 700;
+                case DeviceFamily.AndroidWork:
+                    return 700 <= platformType && platformType < 800;
+                case DeviceFamily.Windows:
+                    return 100 <= platformType && platformType < 200;
+                case DeviceFamily.Apple:
+                    return 200 <= platformType && platformType < 500;
+                case DeviceFamily.WindowsPhone:
+                    return 800 <= platformType && platformType < 900;
+                case DeviceFamily.Honeywell:
+                    return 1300 <= platformType && platformType <= 1399;
+                // Families with no range here, such as Macintosh and Linux, throw instead of
+                // returning false.
+                default:
+                    throw new NotImplementedException("The platform range for this device family is unknown.");
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using Dratavo.TelnoNex.DeviceConfiguration.Model.WindowsPhone.AppLocker.Conditions;
+
+namespace Dratavo.TelnoNex.DeviceConfiguration.Model.WindowsPhone.AppLocker.Rules
+{
+    /// <summary>
+    /// The validator enumerates all four collections, so none of them may be null. Empty
+    /// collections add no errors.
+    /// </summary>
+    public class FilePathRule : FileRule
+    {
+        public IEnumerable<FilePathCondition> Conditions { get; set; }
+        public IEnumerable<FilePublisherCondition> PublisherExceptions { get; set; }
+        public IEnumerable<FilePathCondition> PathExceptions { get; set; }
+        public IEnumerable<FileHashCondition> HashExceptions { get; set; }
+    }
+}

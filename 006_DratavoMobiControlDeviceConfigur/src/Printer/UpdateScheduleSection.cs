@@ -1,0 +1,13 @@
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Entities.CustomAttributes;
+using Dratavo.MobiControl.Exceptions;
+
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.Printer
+{
+    /// <summary>
+    /// Reuses the shared update schedule section under the printer namespace.
+    /// </summary>
+    public class UpdateScheduleSection : Model.UpdateScheduleSection
+    {
+    }
+}

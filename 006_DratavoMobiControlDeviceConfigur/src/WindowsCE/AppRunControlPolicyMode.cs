@@ -1,0 +1,9 @@
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsCE
+{
+    public enum AppRunControlPolicyMode
+    {
+        Unknown = -1,
+        Black,
+        White
+    }
+}

@@ -1,0 +1,12 @@
+using Dratavo.MobiControl.Entities.Utility;
+
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone
+{
+    [Export(ExportDestinations.UI_TR12 | ExportDestinations.UI_TR13)]
+    public enum AllowSafeSearch
+    {
+        Strict,
+        Moderate,
+        UserControlled = 255
+    }
+}

@@ -1,0 +1,12 @@
+using Dratavo.MobiControl.Entities.Utility;
+
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.AppLocker.Common
+{
+    [Export(ExportDestinations.UI_TR12 | ExportDestinations.UI_TR13)]
+    public enum HashType
+    {
+        Sha256,
+        Sha256Flat,
+        Sha1
+    }
+}

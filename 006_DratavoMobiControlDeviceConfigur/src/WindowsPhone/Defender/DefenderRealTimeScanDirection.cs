@@ -1,0 +1,12 @@
+using Dratavo.MobiControl.Entities.Utility;
+
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.Defender
+{
+    [Export(ExportDestinations.UI_TR12 | ExportDestinations.UI_TR13)]
+    public enum DefenderRealTimeScanDirection
+    {
+        Bidirectional,
+        Incoming,
+        Outgoing
+    }
+}

@@ -1,0 +1,18 @@
+using Dratavo.MobiControl.Entities.Utility;
+
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.Defender
+{
+    [Export(ExportDestinations.UI_TR12 | ExportDestinations.UI_TR13)]
+    public enum DefenderScheduledScanDay
+    {
+        Everyday,
+        Monday,
+        Tuesday,
+        Wednesday,
+        Thursday,
+        Friday,
+        Saturday,
+        Sunday,
+        Never
+    }
+}

@@ -1,0 +1,14 @@
+using Dratavo.MobiControl.Entities.Utility;
+
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone
+{
+    [Export(ExportDestinations.UI_TR12 | ExportDestinations.UI_TR13)]
+    public enum PhoneUpdateRestrictions
+    {
+        NeverCheckForUpdates,
+        AutomaticInstall,
+        CheckForUpdates,
+        DownloadUpdates,
+        UserControlled
+    }
+}

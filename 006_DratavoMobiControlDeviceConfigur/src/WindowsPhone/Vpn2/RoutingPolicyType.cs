@@ -1,0 +1,11 @@
+using Dratavo.MobiControl.Entities.Utility;
+
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.Vpn2
+{
+    [Export(ExportDestinations.UI_TR12 | ExportDestinations.UI_TR13)]
+    public enum RoutingPolicyType
+    {
+        SplitTunnel = 0,
+        ForceTunnel = 1
+    }
+}

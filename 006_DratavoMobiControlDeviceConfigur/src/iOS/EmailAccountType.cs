@@ -1,0 +1,8 @@
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
+{
+    public enum EmailAccountType
+    {
+        EmailTypeIMAP,
+        EmailTypePOP,
+    }
+}

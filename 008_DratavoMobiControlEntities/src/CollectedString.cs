@@ -1,0 +1,9 @@
+using System;
+
+namespace Dratavo.MobiControl.Entities
+{
+    public class CollectedString : CollectedDataItem
+    {
+        public String Value { get; set; }
+    }
+}

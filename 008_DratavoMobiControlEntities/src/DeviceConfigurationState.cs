@@ -1,0 +1,15 @@
+namespace Dratavo.MobiControl.Entities
+{
+    /// <summary>
+    /// Zero is Installed, so a default value reads as installed.
+    /// </summary>
+    public enum DeviceConfigurationState
+    {
+        Installed = 0,
+        InstallPending = 1,
+        InstallError = 2,
+        Removed = 3,
+        RemovePending = 4,
+        RemoveError = 5
+    }
+}

@@ -1,0 +1,16 @@
+using Dratavo.TelnoNex.Entities.Utility;
+
+namespace Dratavo.TelnoNex.Entities.CertificateManagement
+{
+    [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
+    public enum KeyProtection
+    {
+        /// <summary>
+        /// Numbered in reverse of their order here, with Protected lowest; stored values depend on
+        /// these numbers, not the order.
+        /// </summary>
+        NotProtected = 3,
+        ProtectedIfSupported = 2,
+        Protected = 1
+    }
+}

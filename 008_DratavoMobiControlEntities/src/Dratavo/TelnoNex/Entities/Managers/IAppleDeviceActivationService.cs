@@ -1,0 +1,10 @@
+namespace Dratavo.TelnoNex.Entities.Managers
+{
+    public interface IAppleDeviceActivationService
+    {
+        /// <summary>
+        /// Returns whether the bypass request succeeded.
+        /// </summary>
+        bool RequestActivationLockBypass(Device device, string organizationName);
+    }
+}

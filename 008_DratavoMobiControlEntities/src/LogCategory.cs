@@ -1,0 +1,43 @@
+namespace Dratavo.MobiControl.Entities
+{
+    /// <summary>
+    /// Defines the log source
+    /// </summary>
+    public enum LogCategory
+    {
+        /// <summary>
+        /// The log entry is for a server side component
+        /// </summary>
+        Server = 0,
+        
+        /// <summary>
+        /// The log entry is for a manager side component
+        /// </summary>
+        Manager = 1,
+
+        /// <summary>
+        /// The log entry is for a device side component
+        /// </summary>
+        Device = 2,
+
+        /// <summary>
+        /// The log entry is for a network side component
+        /// </summary>
+        Network = 3,
+
+        /// <summary>
+        /// The log entry is for job management
+        /// </summary>
+        Jobs = 4,
+        
+        /// <summary>
+        /// The log entry is for database interaction
+        /// </summary>
+        Database = 5,
+        
+        /// <summary>
+        /// The log entry is for user
+        /// </summary>
+        User = 6
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dratavo.MobiControl.Entities.ProductResources
+{
+    /// <summary>
+    /// Exposes a settable product name.
+    /// </summary>
+    public interface IProductInfo
+    {
+        string ProductName { get; set; }
+    }
+}

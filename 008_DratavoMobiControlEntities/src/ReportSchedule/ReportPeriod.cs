@@ -1,0 +1,22 @@
+using Dratavo.MobiControl.Entities.Utility;
+
+namespace Dratavo.MobiControl.Entities.ReportSchedule
+{
+    /// <summary>
+    /// Defines ReportPeriod of the report.
+    /// </summary>
+    [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
+    public enum ReportPeriod
+    {
+        /// <summary>
+        /// None is 0; CustomDate uses explicit start and end dates.
+        /// </summary>
+        None,
+
+        AllTime,
+
+        SpecifiedLength,
+
+        CustomDate
+    }
+}

@@ -1,0 +1,17 @@
+namespace Dratavo.MobiControl.Entities.RmlSpecific
+{
+    /// <summary>
+    /// Adding a remote device result.
+    /// </summary>
+    public enum AddRmlDeviceResult
+    {
+        /// <summary>
+        /// Result of adding a remote device; Added is 0.
+        /// </summary>
+        Added,
+
+        AlreadyExisted,
+
+        InternalError
+    }
+}

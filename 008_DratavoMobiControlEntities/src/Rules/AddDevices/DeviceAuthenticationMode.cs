@@ -1,0 +1,15 @@
+using Dratavo.MobiControl.Entities.Utility;
+
+namespace Dratavo.MobiControl.Entities.Rules.AddDevices
+{
+    [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
+    public enum DeviceAuthenticationMode
+    {
+        /// <summary>
+        /// None means devices enroll without credentials.
+        /// </summary>
+        None,
+        PasswordOnly,
+        ActiveDirectory
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratavo.MobiControl.Entities.Rules.AddDevices
+{
+    public class FilterByAgent
+    {
+        public string AgentName { get; set; }
+    }
+}

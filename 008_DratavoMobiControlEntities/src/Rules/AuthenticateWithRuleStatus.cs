@@ -1,0 +1,21 @@
+namespace Dratavo.MobiControl.Entities.Rules
+{
+    /// <summary>
+    /// Denotes the result of an authentication operation for a device.
+    /// </summary>
+    public enum AuthenticateWithRuleStatus
+    {
+        /// <summary>
+        /// Unknown is 0, so an unset result is never read as Success.
+        /// </summary>
+        Unknown,
+        Success,
+        FailedUserCredentials,
+        UserNotFound,
+        NoMatchingRule,
+        DomainMismatch,
+        LdapConnectivityProblem,
+        NotSupported,
+        FailedUserGroups
+    }
+}

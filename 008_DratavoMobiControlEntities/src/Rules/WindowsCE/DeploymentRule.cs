@@ -1,0 +1,6 @@
+namespace Dratavo.MobiControl.Entities.Rules.WindowsCE
+{
+    public class DeploymentRule : Rules.Deployment.DeploymentRuleCommon
+    {
+    }
+}

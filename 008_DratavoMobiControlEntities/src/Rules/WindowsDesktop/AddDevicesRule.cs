@@ -1,0 +1,6 @@
+namespace Dratavo.MobiControl.Entities.Rules.WindowsDesktop
+{
+    public class AddDevicesRule : Rules.AddDevices.AddDevicesRuleBase
+    {
+    }
+}

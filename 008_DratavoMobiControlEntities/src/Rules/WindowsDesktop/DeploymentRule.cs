@@ -1,0 +1,7 @@
+namespace Dratavo.MobiControl.Entities.Rules.WindowsDesktop
+{
+    public class DeploymentRule : Rules.Deployment.DeploymentRuleCommon
+    {
+
+    }
+}

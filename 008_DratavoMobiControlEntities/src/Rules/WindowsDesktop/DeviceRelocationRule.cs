@@ -1,0 +1,6 @@
+namespace Dratavo.MobiControl.Entities.Rules.WindowsDesktop
+{
+    public class DeviceRelocationRule : Rules.DeviceRelocationRule
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dratavo.MobiControl.Entities.Rules.WindowsPhone
+{
+    /// <summary>
+    /// The Windows Phone rule adds nothing of its own and reuses the Windows add-devices rule as it
+    /// is.
+    /// </summary>
+    public class AddDevicesRule : Windows.AddDevicesRule
+    {
+    }
+
+}

@@ -1,0 +1,23 @@
+namespace Dratavo.MobiControl.Entities.SecurityTokens
+{
+    using System;
+    using Dratavo.MobiControl.Entities.Utility;
+
+    /// <summary>
+    /// Requested token service type.
+    /// </summary>
+    [Serializable]
+    [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
+    public enum SecurityTokenServiceType
+    {
+        /// <summary>
+        /// Specifies Dratavo Mobicontrol Security Token Service.
+        /// </summary>
+        MobiControl,
+
+        /// <summary>
+        /// Specifies Microsoft Active Directory Federation Service.
+        /// </summary>
+        Adfs,
+    }
+}

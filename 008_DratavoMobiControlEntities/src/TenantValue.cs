@@ -1,0 +1,9 @@
+using System;
+namespace Dratavo.MobiControl.Entities
+{
+    public class TenantValue
+    {
+        public Guid TenantId { get; set; }
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,43 @@
+namespace Dratavo.MobiControl.Entities.Utility
+{
+    using System;
+
+    /// <summary>
+    /// The destinations a type is exported to.
+    /// </summary>
+    [Flags]
+    [Serializable]
+    [Export(ExportDestinations.Contracts)]
+    public enum ExportDestinations : long
+    {
+        /// <summary>
+        /// No destination
+        /// </summary>
+        None = 0x0,
+
+        /// <summary>
+        /// Java
+        /// </summary>
+        Java = 0x1,
+
+        /// <summary>
+        /// Contracts
+        /// </summary>
+        Contracts = 0x2,
+
+        /// <summary>
+        /// JavaScript
+        /// </summary>
+        JavaScript = 0x4,
+
+        /// <summary>
+        /// C++
+        /// </summary>
+        CPlusPlus = 0x8,
+
+        /// <summary>
+        /// All destinations
+        /// </summary>
+        All = Java | Contracts | JavaScript | CPlusPlus,
+    }
+}

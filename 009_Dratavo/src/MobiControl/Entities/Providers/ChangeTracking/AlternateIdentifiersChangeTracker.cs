@@ -1,0 +1,160 @@
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
+{
+	using System;
+	using System.Collections.Generic;
+	using System.CodeDom.Compiler;
+	using System.Linq;
+	using Dratavo.MobiControl.Entities;
+
+	using Dratavo.MobiControl.Microsoft.BusinessStore.Model;
+	using Dratavo.Utilities;
+
+
+	[GeneratedCode("T4 Template Generator", "1.0")]
+	public class AlternateIdentifiersChangeTracker
+	{
+	#region Class Properties
+
+		private List<AlternateIdentifierChange> _changes;
+		private bool _changesCalculated;
+		private System.Collections.ObjectModel.Collection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier> _oldValues;
+		private Dictionary<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier, AlternateIdentifierChangeTracker> _changeTrackers;
+		private ICollection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier> _collection;
+		private Func<ICollection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>> _getter;
+		private bool _isCollectionLoaded = true;
+
+	#endregion
+
+	#region Constructors
+
+		internal AlternateIdentifiersChangeTracker(Func<ICollection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>> getter)
+		{
+			_getter = getter;
+
+			_oldValues = new System.Collections.ObjectModel.Collection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>();
+			_changeTrackers = new Dictionary<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier, AlternateIdentifierChangeTracker>(ByReferenceEqualityComparer<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>.Instance);
+			_changes = new List<AlternateIdentifierChange>();
+
+			Refresh();
+		}
+
+	#endregion
+
+	#region Class Methods
+
+		public AlternateIdentifierChange[] GetChanges()
+		{
+			if (!HasChanges)
+			{
+				return new AlternateIdentifierChange[0];
+			}
+
+			var changes = CalculateChanges();
+
+			if (!changes.Any())
+			{
+				return new AlternateIdentifierChange[0];
+			}
+
+			return changes.ToArray();
+		}
+
+		public void Refresh()
+		{
+			_changesCalculated = false;
+			_changes = new List<AlternateIdentifierChange>();
+			_oldValues.Clear();
+			_changeTrackers.Clear();
+
+			DisableEventHandlerIfAny(_collection as ILazyLoadingCollection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>);
+
+			_collection = _getter();
+
+			if (_collection == null)
+			{
+				return;
+			}
+
+			var lazyLoadingCollection = _collection as ILazyLoadingCollection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>;
+			_isCollectionLoaded = lazyLoadingCollection == null || lazyLoadingCollection.IsLoaded;
+
+			if (!_isCollectionLoaded)
+			{
+				EnableEventHandlerIfAny(lazyLoadingCollection);
+				return;
+			}
+
+			foreach (var v in _collection)
+			{
+				_oldValues.Add(v);
+				var trackedValue = v;
+				_changeTrackers.Add(trackedValue, new AlternateIdentifierChangeTracker(trackedValue));
+			}
+		}
+
+	#endregion
+
+	#region Properties
+
+		public bool HasChanges
+		{
+			get { return CalculateChanges().Any(); }
+		}
+
+	#endregion
+
+	#region Private Methods
+
+
+		private void EnableEventHandlerIfAny(ILazyLoadingCollection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier> collection)
+		{
+			collection.Loaded += LazyCollectionLoaded;
+		}
+
+		private void DisableEventHandlerIfAny(ILazyLoadingCollection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier> collection)
+		{
+			if (collection == null)
+			{
+				return;
+			}
+
+			collection.Loaded -= LazyCollectionLoaded;
+		}
+
+		private AlternateIdentifierChange[] CalculateChanges()
+		{
+			if (_changesCalculated || !_isCollectionLoaded)
+			{
+				return _changes.ToArray();
+			}
+
+			_changes = new List<AlternateIdentifierChange>();
+
+			var currentCollection = _getter() ?? new List<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>();
+
+			foreach (var unchangedItem in _oldValues.Intersect(currentCollection, ByReferenceEqualityComparer<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>.Instance))
+			{
+				if (_changeTrackers[unchangedItem].HasChanges)
+				{
+					_changes.Add(_changeTrackers[unchangedItem].GetChange());
+				}
+			}
+
+			_changes.AddRange(_oldValues.Except(currentCollection, ByReferenceEqualityComparer<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>.Instance).Select(AlternateIdentifierChange.CreateAsRemoved));
+			_changes.AddRange(currentCollection.Except(_oldValues, ByReferenceEqualityComparer<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>.Instance).Select(AlternateIdentifierChange.CreateAsAdded));
+
+			_changesCalculated = true;
+			return _changes.ToArray();
+		}
+
+		private void LazyCollectionLoaded(object collection, EventArgs args)
+		{
+			_isCollectionLoaded = true;
+			DisableEventHandlerIfAny(collection as ILazyLoadingCollection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.AlternateIdentifier>);
+
+			Refresh();
+		}
+
+	#endregion
+	}
+}

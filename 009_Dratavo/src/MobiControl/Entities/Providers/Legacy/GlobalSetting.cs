@@ -1,0 +1,105 @@
+namespace Dratavo.MobiControl.Entities.Providers.Legacy
+{
+    /// <summary>
+    /// Values are implicit and count from 0 in declaration order: DeviceManagementAddress is 0,
+    /// SchemaVersion is 11 and DeviceTreeSettings is 84. Inserting or reordering a member renumbers
+    /// every member after it.
+    /// </summary>
+    public enum GlobalSetting
+    {
+        DeviceManagementAddress,
+        ManagementServiceAddress,
+        DeviceEnrollmentAddress,
+        DeviceManagementServiceRoot,
+        DomainControllerAddress,
+        DomainControllerUser,
+        DomainControllerPassword,
+        RootCertificate,
+        RootPrivateKey,
+        SCEPServerConfiguration,
+        SCEPServerRootCAName,
+        SchemaVersion,
+        SystemVersion,
+        SystemBuildNumber,
+        LogMaintenanceSettings,
+        NonLicensePlatforms,
+        RemDeviceStyleVersion,
+        RemHubStyleVersion,
+        RemDeviceManagerStyleVersion,
+        RemInfoPanelStylesVersion,
+        ArubaSettings,
+        IOSProfileSignerUseCustom,
+        IOSProfileSignerCustomCertificateSave,
+        IOSProfileSignerCustomPrivateKeySave,
+        AdminContact,
+        /// <summary>
+        /// Value 25, a separate key from ConsoleSecurityLdapConnectionIds, which is 45.
+        /// </summary>
+        ConsoleSecurityLdapConnectionId,
+        ProxyAddress,
+        ProxyCredential,
+        ProxyPassword,
+        FileManagementFolder,
+        FileManagementFolderLimit,
+        IsCloud,
+        IOSProfileSigningUseTwoStepEnrollment,
+        BesLink,
+        PublishSystemCertificates,
+        SslMode,
+        IosProfileSigningCertificateId,
+        IosIntermediateCertificateId,
+        MobiControlClientRootCertificateId,
+        RootVersionGuid,
+        LocateTimeout,
+        UseSystemFilter,
+        SSPCustomization,
+        DisableKnox,
+        MobiControlCloudLinkCertificateId,
+        ConsoleSecurityLdapConnectionIds,
+        IsFirstTimeRunOnCleanInstallForDeploymentServerExtensions,
+        AdminUtilityLastModificationMark,
+        RemoteControlTokenPassword,
+        KnoxBypassAttestation,
+        SmtpTimeout,
+        SiteName,
+        DefaultLanguage,
+        HideInactiveManagementServers,
+        /// <summary>
+        /// Value 54, a separate key from ProxyAddress, ProxyCredential and ProxyPassword.
+        /// </summary>
+        ProxySettings,
+        LdapUpdateFrequency,
+        CacheSettings,
+        SspEntryPoint,
+        ManagementServiceUseHttps,
+        ExcludeNotificationAtCheckIn,
+        AndroidWorkSyncFrequency,
+        SamsungElmConfiguration,
+        AppleDeviceEnrollmentProgramServerSyncTimeOfDay,
+        AppleDeviceEnrollmentProgramServerSyncInterval,
+        AndroidWorkDfcExclusions,
+        AndroidWorkPayloadExclusions,
+        Html5RemoteControl,
+        AppleVolumePurchaseProgramServiceUrl,
+        MapsUsed,
+        AppleAppCatalogueShowUpdateButton,
+        SearchButtonUsed,
+        HideLicenseExpiryWarning,
+        RcConMsg,
+        AppleDeviceActivationServiceUrl,
+        BaiduToken,
+        AcmUseLessRestrictiveSecurityChecks,
+        ManagementServicePath,
+        RebuildIndex,
+        MaintenanceLock,
+        IosVppMaintenanceStartTime,
+        EnableVppLicenseRemovalNotification,
+        IosVppServiceUnavailableRetryAfter,
+        EnableMaintenanceServiceMS,
+        FeatureTogglesCachingPeriod,
+        /// <summary>
+        /// Last member; adding new keys after it leaves all existing values unchanged.
+        /// </summary>
+        DeviceTreeSettings
+    }
+}

@@ -1,0 +1,25 @@
+namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+{
+    using System.CodeDom.Compiler;
+    using Dratavo.TelnoNex.AndroidWork.Model;
+    using Dratavo.TelnoNex.AndroidWork.Model.DataTransferObjects;
+    using Dratavo.TelnoNex.AndroidWork.Model.ProductRestrictions;
+    using Dratavo.TelnoNex.DeviceConfiguration.Model;
+    
+    
+    [GeneratedCodeAttribute("T4 Template Generator", "1.0")]
+    public class BooleanProductRestrictionValueChange : ProductRestrictionValueChange
+    {
+        public BooleanProductRestrictionValueChange(BooleanProductRestrictionValue booleanProductRestrictionValueOldValue, BooleanProductRestrictionValue booleanProductRestrictionValueNewValue, Change<bool> valueChange, ProductRestrictionChange productRestrictionChange) : 
+                base(booleanProductRestrictionValueOldValue, booleanProductRestrictionValueNewValue, productRestrictionChange)
+        {
+            this.ValueChange = valueChange;
+        }
+        
+        public Change<bool> ValueChange
+        {
+            get;
+            private set;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+{
+    using System.CodeDom.Compiler;
+    using Dratavo.TelnoNex.AndroidWork.Model;
+    using Dratavo.TelnoNex.AndroidWork.Model.DataTransferObjects;
+    using Dratavo.TelnoNex.AndroidWork.Model.ProductRestrictions;
+    using Dratavo.TelnoNex.DeviceConfiguration.Model;
+    
+    
+    [GeneratedCodeAttribute("T4 Template Generator", "1.0")]
+    public class IntegerProductRestrictionValueChange : ProductRestrictionValueChange
+    {
+        public IntegerProductRestrictionValueChange(IntegerProductRestrictionValue integerProductRestrictionValueOldValue, IntegerProductRestrictionValue integerProductRestrictionValueNewValue, Change<int> valueChange, ProductRestrictionChange productRestrictionChange) : 
+                base(integerProductRestrictionValueOldValue, integerProductRestrictionValueNewValue, productRestrictionChange)
+        {
+            this.ValueChange = valueChange;
+        }
+        
+        public Change<int> ValueChange
+        {
+            get;
+            private set;
+        }
+    }
+}

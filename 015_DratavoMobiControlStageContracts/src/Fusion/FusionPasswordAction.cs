@@ -1,0 +1,28 @@
+namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    ///     Defines the different fusion password actions.
+    /// </summary>
+    public enum FusionPasswordAction
+    {
+        /// <summary>
+        ///     Denotes the Lock action.
+        /// </summary>
+        [EnumMember]
+        Lock,
+
+        /// <summary>
+        ///     Denotes the Unlock action.
+        /// </summary>
+        [EnumMember]
+        Unlock,
+
+        /// <summary>
+        ///     Denotes the change password action.
+        /// </summary>
+        [EnumMember]
+        ChangePassword
+    }
+}

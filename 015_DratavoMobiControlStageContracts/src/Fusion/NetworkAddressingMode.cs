@@ -1,0 +1,22 @@
+namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    ///     Defines the supported network addressing mode in Fusion profile.
+    /// </summary>
+    public enum NetworkAddressingMode
+    {
+        /// <summary>
+        ///     The static addressings mode. Use static IP and DNS addresses.
+        /// </summary>
+        [EnumMember]
+        Static,
+
+        /// <summary>
+        ///     The DHCP addressings mode. Indicates use of DHCP to get IP and DNS addresses.
+        /// </summary>
+        [EnumMember]
+        Dhcp
+    }
+}

@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
+using MobiScanConfig = Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 
 namespace MobiScan
 {

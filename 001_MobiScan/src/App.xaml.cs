@@ -251,6 +251,8 @@ namespace MobiScan
         //
         protected override void OnStartup(StartupEventArgs e)
         {
+            // The Fusion serializer asks this manager which feature toggles are on.
+            FusionWiFiProfileSerializer.FeatureToggleManager = new SettingsFeatureToggleManager();
             // Check existence of Barcode dll
             string sDirPath;
             string sPath;

@@ -344,4 +344,44 @@ namespace MobiScan
         Internet,
         Work,
     }
+
+    /// <summary>
+    /// The index of MainPage.cbPlatformType: 0 Windows, 1 the second platform item, whose barcodes
+    /// take the VERSION2 header.
+    /// </summary>
+    enum AIR_PLATFORM_TYPE
+    {
+        WINDOWS,
+        MAC
+    }
+
+    static class AIR_Type_Info
+    {
+        /// <summary>
+        /// Barcode header format; CreateHeader writes the value's binary digits into the version
+        /// character ("1" or "10").
+        /// </summary>
+        internal enum MS_FORMAT
+        {
+            VERSION1 = 1,
+            VERSION2 = 2
+        }
+    }
+
+    /// <summary>
+    /// The symbology index stored in tblockBarcodeSymbology, in PageSettingsDialog's cbBarcodes order.
+    /// </summary>
+    enum BarcodeSymbolType
+    {
+        CODE128,
+        QRCODE,
+        PDF417,
+        DATA_MATRIX
+    }
+
+    static class BarCodeConstants
+    {
+        /// <summary>The radio type name ApplyRadioControl is given for APN settings.</summary>
+        internal const string STR_APN_CONFIG = "APN_CONFIG";
+    }
 }

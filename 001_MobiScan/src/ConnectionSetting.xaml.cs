@@ -8,12 +8,10 @@ using System.Reflection;
 
 using MobiScan.Properties;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
-using MobiScan.Html;
 using Dratavo.MobiControlStage.Service;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
-using Dratavo.MobiControlStage.Service.CampaignProfile;
 using MobiScan.Android;
 
 namespace MobiScan

@@ -1,4 +1,3 @@
-using Dratavo.MobiControlStage.Contracts.DataProvider;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -109,8 +108,8 @@ namespace MobiScan
         {
             Dratavo.MobiControlStage.Contracts.Data.FusionPasswordConfig config = mobiScanSetting as Dratavo.MobiControlStage.Contracts.Data.FusionPasswordConfig;
 
-            (this.FindResource("tbCurPass") as TextBox).Text = config.CurrentPassword;
-            (this.FindResource("tbNewPass") as TextBox).Text = config.NewPassword;
+            tbCurPass.Text = config.CurrentPassword;
+            tbNewPass.Text = config.NewPassword;
             // The Action value is used directly as the ComboBox index, so its numeric order must
             // match Lock, Unlock, Change password in the XAML.
             cbLock.SelectedIndex = (int)config.Action;

@@ -9,6 +9,7 @@ namespace MobiScan
 
     using Dratavo.MobiControlStage.Contracts.Data;
     using Dratavo.MobiControlStage.Service;
+    using MobiScanConfig = Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 
     /// <summary>
     /// Interaction logic for FusionWirelessAdvanced.xaml

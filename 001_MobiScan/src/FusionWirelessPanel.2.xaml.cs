@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using Dratavo.MobiControlStage.Contracts.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;

@@ -3,7 +3,7 @@ namespace MobiScan
     /// <summary>
     /// Interaction logic for FusionWirelessPanel.xaml
     /// </summary>
-    public partial class FusionWirelessPanel : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+    public partial class FusionWirelessPanel : System.Windows.Controls.UserControl
     {
         private void OnEncryptionTypeSelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e) {
             try

@@ -11,7 +11,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Microsoft.Win32;
-using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.RuleProcessor;
 using Dratavo.MobiControlStage.Service;
 using System.Net.NetworkInformation;
 using Neodynamic.WPF;
@@ -638,7 +637,13 @@ namespace MobiScan
                             memoryPdf.Pages.Add(new PdfSharp.Pdf.PdfPage());
                             gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(memoryPdf.Pages[i]);
 
-                            XImage image = XImage.FromBitmapSource(rb);
+                            // PDFsharp's core build reads images from streams: the page goes in as PNG.
+                            PngBitmapEncoder png = new PngBitmapEncoder();
+                            png.Frames.Add(BitmapFrame.Create(rb));
+                            MemoryStream pngStream = new MemoryStream();
+                            png.Save(pngStream);
+                            pngStream.Position = 0;
+                            XImage image = XImage.FromStream(pngStream);
 
                             gfx.DrawImage(image, 20, 20);
 
@@ -960,7 +965,7 @@ namespace MobiScan
             {
                 var rs = new Dratavo.MobiControlStage.Contracts.Data.RadioControlSetting()
                 {
-                    TypeRadio = type,
+                    TypeRadio = (Dratavo.MobiControlStage.Contracts.Data.RadioControl.RadioType)type,
                     RadioAction = nRadioAction,
                     OtherSettingName = settingName,
                     SettingName = settingName,

@@ -10,6 +10,20 @@ namespace MobiScan
     {
         #region Layout
 
+        // The page's elements, built below in code (the page has no XAML of its own).
+        internal DockPanel DockPanelMain;
+        internal Border TopBorder, BorderBottom, aaa;
+        internal TextBlock Header, tBlockCurrentPage, tBlockTotalPages;
+        internal StackPanel buttonStackPanel, PrintLayoutTransformStackPanel, PrintStackPanelParent, PrintStackPanel;
+        internal Button btnPrint, btnSave, btnPageSettings, btnExport, btnPrevious, btnNext, btnFitPage, btnActualSize;
+        internal Image fitPageImage, actualSizeImage;
+        internal ImageButton.BackButton btnMyBack;
+        internal FrameworkElement dummy;
+        internal TransformGroup xformgrp;
+        internal ScrollViewer _PrintCanvas;
+        internal ScaleTransform PrintStackPanelScale;
+        internal RadialGradientBrush PrintStackPanelBackground;
+
         /// <summary>
         /// Builds the whole visual tree in code; each button's click handler is attached here, as
         /// it is created.
@@ -24,6 +38,7 @@ namespace MobiScan
             DockPanel topPanel = new DockPanel();
 
             Header = new TextBlock();
+            Header.Text = Properties.Resources.GenerateBarcode;
             DockPanel.SetDock(Header, Dock.Left);
             topPanel.Children.Add(Header);
 
@@ -32,22 +47,27 @@ namespace MobiScan
             buttonStackPanel.HorizontalAlignment = HorizontalAlignment.Right;
 
             btnPrint = new Button();
+            btnPrint.Content = "Print";
             btnPrint.Click += new RoutedEventHandler(btnPrint_Click);
             buttonStackPanel.Children.Add(btnPrint);
 
             btnSave = new Button();
+            btnSave.Content = "Save";
             btnSave.Click += new RoutedEventHandler(btnSave_Click);
             buttonStackPanel.Children.Add(btnSave);
 
             btnPageSettings = new Button();
+            btnPageSettings.Content = "Page Settings";
             btnPageSettings.Click += new RoutedEventHandler(btnPageSettings_Click);
             buttonStackPanel.Children.Add(btnPageSettings);
 
             btnExport = new Button();
+            btnExport.Content = "Export";
             btnExport.Click += new RoutedEventHandler(btnExport_Click);
             buttonStackPanel.Children.Add(btnExport);
 
             btnPrevious = new Button();
+            btnPrevious.Content = "<";
             btnPrevious.Click += new RoutedEventHandler(btnPrevious_Click);
             buttonStackPanel.Children.Add(btnPrevious);
 
@@ -60,16 +80,19 @@ namespace MobiScan
             buttonStackPanel.Children.Add(tBlockTotalPages);
 
             btnNext = new Button();
+            btnNext.Content = ">";
             btnNext.Click += new RoutedEventHandler(btnNext_Click);
             buttonStackPanel.Children.Add(btnNext);
 
             btnFitPage = new Button();
+            btnFitPage.ToolTip = "Fit page";
             fitPageImage = new Image();
             btnFitPage.Content = fitPageImage;
             btnFitPage.Click += new RoutedEventHandler(btnFitPage_Click);
             buttonStackPanel.Children.Add(btnFitPage);
 
             btnActualSize = new Button();
+            btnActualSize.ToolTip = "Actual size";
             actualSizeImage = new Image();
             btnActualSize.Content = actualSizeImage;
             btnActualSize.Click += new RoutedEventHandler(btnActualSize_Click);
@@ -91,6 +114,7 @@ namespace MobiScan
             bottomPanel.Children.Add(btnMyBack);
 
             Button btnExit = new Button();
+            btnExit.Content = Properties.Resources.Btn_Close;
             btnExit.Click += new RoutedEventHandler(btnExit_Click);
             bottomPanel.Children.Add(btnExit);
 

@@ -1,6 +1,3 @@
-using JetBrains.Annotations;
-using MobiControlStage.Contracts.JsonRpcClasses;
-using MobiControlStage.Service.External;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,7 +6,6 @@ using System.Security.Cryptography;
 using System.Windows;
 using System.Windows.Controls;
 using Neodynamic.WPF;
-using PreciseStage;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using Dratavo.MobiControlStage.Contracts.Data;
@@ -17,17 +13,9 @@ using Dratavo.MobiControlStage.Service;
 using Dratavo.MobiControlStage.Contracts.Data.Fusion;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
 using Dratavo.MobiControlStage.Contracts.Data.Summit;
-using Dratavo.MobiControlStage.Service.Codec;
-using Dratavo.MobiControlStage.Service.External.JsonRpc;
-using Dratavo.MobiControlStage.Service.External.ServiceManager;
-using Dratavo.MobiControlStage.Service.External.ServiceManager.Interfaces;
-using Dratavo.MobiControlStage.Service.External.ServiceManager.ObservableTypes;
-using Dratavo.MobiControlStage.Service.JsonRpc;
-using StaticPanels;
 using ZXing;
 using ZXing.Common;
 using ZXing.PDF417.Internal;
-using CompactionMode = ZXing.PDF417.Internal.CompactionMode;
 
 namespace MobiScan
 {
@@ -846,10 +834,7 @@ namespace MobiScan
                         break;
                     case WlanEncryptionType.WIRELESS_WPA2_TKIP:
                     case WlanEncryptionType.WIRELESS_WPA2_AES:
-                    case WlanEncryptionType.WIRELESS_WPA_TKIP:
-                    case WlanEncryptionType.WIRELESS_WPA_AES:
                     case WlanEncryptionType.WIRELESS_WPA2SMS4:
-                    case WlanEncryptionType.WIRELESS_SUNWAPI:
                         // Every WPA, WPA2 and WAPI type prints the PSK with its own user-define
                         // flag.
                         SetDisplayPassword(fusionSettings.Psk, ref disPlayResultCode);

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System;
 using System.Collections;
 using Neodynamic.WPF;
-using Dratavo.MobiControlStage.Service.Utils;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
 using Data = Dratavo.MobiControlStage.Contracts.Data;
@@ -363,7 +362,6 @@ namespace MobiScan
                     AddFullPrintOutTextBlock(Properties.Resources.Summit_PACPassword2, strModifiedPassword, ref doc);
                     break;
                 case Dratavo.MobiControlStage.Contracts.Data.Summit.SummitEap.PEAP_MSCHAPv2:
-                case Dratavo.MobiControlStage.Contracts.Data.Summit.SummitEap.PEAP:
                 case Dratavo.MobiControlStage.Contracts.Data.Summit.SummitEap.TTLS_MSCHAPv2:
                     strModifiedPassword = config.UserName;
                     if (null != userDefine && userDefine.UserNameUserDefine)

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using BarcodeEncoder;
-using Neodynamic.SDK.Barcode;
 using System.Windows.Threading;
 using System.Printing;
 using Dratavo.MobiControlStage.Contracts.Data;

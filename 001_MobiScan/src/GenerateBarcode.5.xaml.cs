@@ -11,7 +11,7 @@ using System.Windows.Markup;
 
 namespace MobiScan
 {
-    public partial class GenerateBarcode : UserControl, IComponentConnector
+    public partial class GenerateBarcode : UserControl
     {
                 #region Print Barcode
         #region Intermec Functions

@@ -2,17 +2,15 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-using Neodynamic.SDK.Barcode;
-using Dratavo.MobiControlStage.Contracts.Data.Enrollment;
 using Dratavo.MobiControlStage.Contracts.Data;
 using MobiScan.Android;
 using Dratavo.MobiControlStage.Contracts.Data.Android;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.Android;
-using MobiScan.Windows7;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
-using Dratavo.MobiControlStage.Service.Utility;
 using Microsoft.Win32;
+using AndroidWireless = Dratavo.MobiControlStage.Contracts.Data.Android.AndroidWireless;
+using AndroidApn = Dratavo.MobiControlStage.Contracts.Data.Android.AndroidApn;
 
 namespace MobiScan
 {
@@ -307,7 +305,6 @@ namespace MobiScan
                         break;
 
                     case AndroidWireless.AndroidAuth.WPA2:
-                    case AndroidWireless.AndroidAuth.WPAPSK:
                         SetDisplayPassword(profileAndroid.Psk, ref settingItem);
                         AddFullPrintOutTextBlock(Properties.Resources.Main_Password2, settingItem, ref doc);
                         break;

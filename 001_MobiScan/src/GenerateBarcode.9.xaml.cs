@@ -13,6 +13,7 @@ using Dratavo.MobiControlStage.Contracts.Operations;
 using Dratavo.MobiControlStage.Service;
 using Neodynamic.WPF;
 using System.Globalization;
+using MobiScanConfig = Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 
 namespace MobiScan
 {
@@ -118,7 +119,7 @@ namespace MobiScan
             if ((FindResource("tblockProjectInfo") as TextBlock).Text.Equals("1"))
             {
                 TextBlock tBlockProjectName = new TextBlock();
-                tBlockProjectName.Inlines.Add(new Bold(new Run(Resources.Main_ProfileName2 + "  ")));
+                tBlockProjectName.Inlines.Add(new Bold(new Run(Properties.Resources.Main_ProfileName2 + "  ")));
                 tBlockProjectName.Inlines.Add(new Run(pMain.tbProjectName.Text));
                 tBlockProjectName.Margin = new Thickness(20, 20, 0, 5);
                 tBlockProjectName.FontSize = 12;
@@ -130,7 +131,7 @@ namespace MobiScan
 
 
                 TextBlock tBlockVersion = new TextBlock();
-                tBlockVersion.Inlines.Add(new Bold(new Run(Resources.Main_Version + "  ")));
+                tBlockVersion.Inlines.Add(new Bold(new Run(Properties.Resources.Main_Version + "  ")));
                 tBlockVersion.Inlines.Add(new Run(pMain.tbVersion.Text));
                 tBlockVersion.Margin = new Thickness(20, 0, 0, 5);
                 tBlockVersion.FontSize = 12;
@@ -144,7 +145,7 @@ namespace MobiScan
                 panelComment.Orientation = Orientation.Horizontal;
                 TextBlock tBlockCommentLabel = new TextBlock();
                 tBlockCommentLabel.Margin = new Thickness(20, 0, 0, 5);
-                tBlockCommentLabel.Inlines.Add(new Bold(new Run(Resources.Main_Comment + "  ")));
+                tBlockCommentLabel.Inlines.Add(new Bold(new Run(Properties.Resources.Main_Comment + "  ")));
                 tBlockCommentLabel.FontSize = 12;
                 panelComment.Children.Add(tBlockCommentLabel);
 
@@ -189,17 +190,17 @@ namespace MobiScan
                 string sPlatForm = "";
 
               
-                tBlockPlatform.Inlines.Add(new Bold(new Run(Resources.Platform_Type + ":  ")));
+                tBlockPlatform.Inlines.Add(new Bold(new Run(Properties.Resources.Platform_Type + ":  ")));
 
 
                 if (pMain.cbPlatformType.SelectedIndex == 1)
                 {
-                    sPlatForm = Resources.Platform_Type_Android;
+                    sPlatForm = Properties.Resources.Platform_Type_Android;
 
                 }
                 else
                 {
-                    sPlatForm = Resources.Platform_Type_Windows;
+                    sPlatForm = Properties.Resources.Platform_Type_Windows;
                 }
 
                 tBlockPlatform.Inlines.Add(new Run(sPlatForm));
@@ -214,14 +215,14 @@ namespace MobiScan
                 // Android.
                 if (pMain.cbPlatformType.SelectedIndex != 1)
                 {
-                    tBlockColdBoot.Inlines.Add(new Bold(new Run(Resources.SettingList_ColdBoot + ":  ")));
+                    tBlockColdBoot.Inlines.Add(new Bold(new Run(Properties.Resources.SettingList_ColdBoot + ":  ")));
                     if (pList.chApplyColdBoot.IsChecked.Value)
                     {
-                        sSetting = Resources.Yes;
+                        sSetting = Properties.Resources.Yes;
                     }
                     else
                     {
-                        sSetting = Resources.No;
+                        sSetting = Properties.Resources.No;
                     }
                         tBlockColdBoot.Inlines.Add(new Run(sSetting));
                     tBlockColdBoot.Margin = new Thickness(20, 0, 0, 5);
@@ -245,7 +246,7 @@ namespace MobiScan
             {
                 switch (settingsList[item].Type)
                 {
-                    case App.MOBICONTROL_SETTINGS:
+                    case string t when t == App.MOBICONTROL_SETTINGS:
 
                         if (pMain.cbPlatformType.SelectedIndex != 1)
                         {
@@ -256,7 +257,7 @@ namespace MobiScan
                                 // entry.
                                 if (App.APP_DISPLAY_MODE != MobiScanConfig.MobiScanApp.MOBISCAN)
                                     continue;
-                                MessageBox.Show(Resources.ErrorMessage_MobiAssist_MobiControl, Resources.ErrorMessage_Invalid_Input, MessageBoxButton.OK, MessageBoxImage.Error);
+                                MessageBox.Show(Properties.Resources.ErrorMessage_MobiAssist_MobiControl, Properties.Resources.ErrorMessage_Invalid_Input, MessageBoxButton.OK, MessageBoxImage.Error);
                                 return -1;
                             }
                             
@@ -269,31 +270,19 @@ namespace MobiScan
 
                         }
                         break;
-                    case App.MS_ZEROCONFIG:
-                        if (ApplyZeroConfig(item, ref panel, ref PassWord, ref MobiScanSetting))
-                        {
-
-                        }
+                    case string t when t == App.MS_ZEROCONFIG:
+                        ApplyZeroConfig(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.SUMMIT_WIRELESS_RADIO:
-                        if (ApplySummit(item,ref panel, ref PassWord, ref MobiScanSetting))
-                        {
-
-                        }
+                    case string t when t == App.SUMMIT_WIRELESS_RADIO:
+                        ApplySummit(item,ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.APN:
-                        if (ApplyAPN(item, ref panel, ref PassWord, ref MobiScanSetting))
-                        {
-
-                        }
+                    case string t when t == App.APN:
+                        ApplyAPN(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.REGISTRY:
-                        if (ApplyRegistry(item, ref panel, ref PassWord, ref MobiScanSetting))
-                        {
-
-                        }
+                    case string t when t == App.REGISTRY:
+                        ApplyRegistry(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.ConfigXML:
+                    case string t when t == App.ConfigXML:
                         int nItem;
                         // A negative result from the ConfigXML step aborts generation and is
                         // returned to the caller as is.
@@ -302,72 +291,59 @@ namespace MobiScan
                             return nItem;
                         }
                         break;
-                    case App.URL:
-                        if (ApplyURL(item, ref panel, ref PassWord, ref MobiScanSetting))
-                        {
-
-                        }
+                    case string t when t == App.URL:
+                        ApplyURL(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.FUSION:
-                        if (ApplyFusion(item, ref panel, ref PassWord, ref MobiScanSetting))
-                        {
-
-                        }
+                    case string t when t == App.FUSION:
+                        ApplyFusion(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.DEVICESCAPE:
-                        if (ApplyDeviceScape(item, ref panel, ref PassWord, ref MobiScanSetting))
-                        {
-
-                        }
+                    case string t when t == App.DEVICESCAPE:
+                        ApplyDeviceScape(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.INTERMEC:
-                        if (ApplyIntermecFunk(item, ref panel, ref PassWord, ref MobiScanSetting))
-                        {
-
-                        }
+                    case string t when t == App.INTERMEC:
+                        ApplyIntermecFunk(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.STATIC_IP:
-                        if (ApplyStaticIP(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.STATIC_IP:
+                        ApplyStaticIP(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.FTPCLIENT:
-                        if (ApplyFTPClient(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.FTPCLIENT:
+                        ApplyFTPClient(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.MCSCRIPT:
-                        if (ApplyMcScript(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.MCSCRIPT:
+                        ApplyMcScript(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.DENSO_BHT_WLAN:
-                        if (ApplyDensoBHTWlan(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.DENSO_BHT_WLAN:
+                        ApplyDensoBHTWlan(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.WFC:
-                        if (ApplyeWFCWireless(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.WFC:
+                        ApplyeWFCWireless(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.ANROID_WIFI:
-                        if (ApplyAndroidWifi(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.ANROID_WIFI:
+                        ApplyAndroidWifi(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
 
                         #region Android Features
-                    case App.ANROID_ENROLMENT :
+                    case string t when t == App.ANROID_ENROLMENT:
                         if (pMain.cbPlatformType.SelectedIndex == 1)
-                            if (ApplyAndroidMobiControlSettings(item, ref panel, ref PassWord, ref MobiScanSetting))
-                            { }
+                            ApplyAndroidMobiControlSettings(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.ANDROID_APN:
-                        if (ApplyAndroidApn(item,ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.ANDROID_APN:
+                        ApplyAndroidApn(item,ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.ANDROID_Wifi802D:
-                        if (ApplyAndroidWifi802DSettings(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.ANDROID_Wifi802D:
+                        ApplyAndroidWifi802DSettings(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.ANDROID_NTP:
-                        if (ApplyAndroidNTPSettings(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.ANDROID_NTP:
+                        ApplyAndroidNTPSettings(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.ANDROID_TIME_ZONE:
-                        if (ApplyAndroidTimeZoneSettings(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.ANDROID_TIME_ZONE:
+                        ApplyAndroidTimeZoneSettings(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.ANDROID_SET_FIXED_DATE:
-                        if (ApplyAndroidFixedDate(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.ANDROID_SET_FIXED_DATE:
+                        ApplyAndroidFixedDate(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
-                    case App.ANDROID_FTP:
-                        if (ApplyAndroidFTP(item, ref panel, ref PassWord, ref MobiScanSetting)) { }
+                    case string t when t == App.ANDROID_FTP:
+                        ApplyAndroidFTP(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
                     #endregion
                     default:
@@ -464,12 +440,12 @@ namespace MobiScan
             }
 
             m_strBarcodeText = sBuffer;
-            string sBarcodePath = AppDomain.CurrentDomain.BaseDirectory + Resources.File_Barcode_dll;
+            string sBarcodePath = AppDomain.CurrentDomain.BaseDirectory + Properties.Resources.File_Barcode_dll;
             if (System.IO.File.Exists(sBarcodePath))
                 CreateBarcode(sBuffer1, ref panel);
 
             else MessageBox.Show(Utility.ResourceToString(MobiScan.Properties.Resources.ErrorMessage_CannotFindFile_1) + sBarcodePath
-                + Utility.ResourceToString(MobiScan.Properties.Resources.ErrorMessage_CannotFindFile_2), Resources.ErrorMessage_Error, MessageBoxButton.OK, MessageBoxImage.Error);
+                + Utility.ResourceToString(MobiScan.Properties.Resources.ErrorMessage_CannotFindFile_2), Properties.Resources.ErrorMessage_Error, MessageBoxButton.OK, MessageBoxImage.Error);
             
             
             AddPageNumber(ref panel);
@@ -678,15 +654,15 @@ namespace MobiScan
             string sMajor2;
             sMajor2 = ver.Revision.ToString();
             if (App.APP_DISPLAY_MODE == MobiScanConfig.MobiScanApp.MOBISCAN)
-                sBuffer2 = " " + Resources.GenerateBarcode_UsingVersion + " " + sMajor1 + " " + Resources.GenerateBarcode_Build + " " + sMajor2;
+                sBuffer2 = " " + Properties.Resources.GenerateBarcode_UsingVersion + " " + sMajor1 + " " + Properties.Resources.GenerateBarcode_Build + " " + sMajor2;
             else
             {
-                sMajor2 = " " +Resources.GenerateBarcode_PoweredBy +" " + sMajor2;
-                sBuffer2 = " " + Resources.GenerateBarcode_Using + " " + App.MOBICONTROL_VERSION + sMajor2;
+                sMajor2 = " " +Properties.Resources.GenerateBarcode_PoweredBy +" " + sMajor2;
+                sBuffer2 = " " + Properties.Resources.GenerateBarcode_Using + " " + App.MOBICONTROL_VERSION + sMajor2;
 
             }
             DateTime localDate = DateTime.Now;
-            textblock2.Text = Resources.GenerateBarcode_GeneratedOn + " " + localDate + sBuffer2;
+            textblock2.Text = Properties.Resources.GenerateBarcode_GeneratedOn + " " + localDate + sBuffer2;
             textblock2.HorizontalAlignment = HorizontalAlignment.Left;
             textblock2.VerticalAlignment = VerticalAlignment.Bottom;
             grid.Children.Add(textblock2);

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
+using EWireless = Dratavo.MobiControlStage.Contracts.Data.EWireless;
 
 namespace MobiScan
 {

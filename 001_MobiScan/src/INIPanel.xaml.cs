@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
-using Dratavo.MobiControlStage.Contracts.Data.ConfigXmlData.ActionSettings;
 using Dratavo.MobiControlStage.Service;
 using System.Windows.Input;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;

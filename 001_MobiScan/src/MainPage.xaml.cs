@@ -13,6 +13,8 @@ using System.Diagnostics;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Contracts.Data.Android;
 using Dratavo.MobiControlStage.Contracts.Operations;
+using RadioControl = Dratavo.MobiControlStage.Contracts.Data.RadioControl;
+using MobiScanConfig = Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 
 
 namespace MobiScan

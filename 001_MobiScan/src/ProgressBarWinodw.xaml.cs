@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Threading;
 using Dratavo.MobiControlStage.Contracts.Data;
+using MobiScanConfig = Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 
 namespace MobiScan
 {

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
 using Dratavo.MobiControlStage.Contracts.Data;
+using MobiScanConfig = Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 
 namespace MobiScan
 {

@@ -7,6 +7,7 @@ namespace MobiScan
     using System.Windows.Media;
     using Dratavo.MobiControlStage.Contracts.Data;
     using Dratavo.MobiControlStage.Service;
+    using MobiScanConfig = Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 
     /// <summary>
     /// Interaction logic for RegistryPanel.xaml

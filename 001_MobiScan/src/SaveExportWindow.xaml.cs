@@ -10,6 +10,7 @@ namespace MobiScan
     using Dratavo.MobiControlStage.Contracts.Data;
     using Dratavo.MobiControlStage.Contracts.Operations;
     using Dratavo.MobiControlStage.Service;
+    using MobiScanConfig = Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 
     /// <summary>
     /// Interaction logic for SaveExportWindow.xaml

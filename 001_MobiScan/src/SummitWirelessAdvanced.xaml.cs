@@ -5,6 +5,7 @@ using System.Windows.Media;
 
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Service;
+using MobiScanConfig = Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 
 namespace MobiScan
 {

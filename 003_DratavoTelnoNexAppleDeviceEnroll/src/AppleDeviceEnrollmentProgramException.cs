@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.Serialization;
 
-using Dratavo.TelnoNex.Exceptions;
+using Dratavo.MobiControl.Exceptions;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Represents the exception encountered while processing Apple Device Enrollment Program requests.

@@ -1,8 +1,8 @@
 using System;
 
-using Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model;
+using Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Extensions for <see cref="IConfigurationSettingsManager"/>.

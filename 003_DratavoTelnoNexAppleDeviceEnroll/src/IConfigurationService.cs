@@ -1,8 +1,8 @@
 using System.IO;
 
-using Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model;
+using Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Configuration Service, contains all the logic for configuration TelnoNex DEP service.

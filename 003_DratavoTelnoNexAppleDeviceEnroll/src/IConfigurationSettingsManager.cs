@@ -1,9 +1,9 @@
 using System.Security.Cryptography.X509Certificates;
 
-using Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model;
-using Dratavo.TelnoNex.Entities.Rules.AddDevices;
+using Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model;
+using Dratavo.MobiControl.Entities.Rules.AddDevices;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Configuration manager to manage data related to server

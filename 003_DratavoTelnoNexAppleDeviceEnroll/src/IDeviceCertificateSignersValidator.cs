@@ -1,6 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Validates device certificate signers chain.

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
-using Dratavo.TelnoNex.Entities;
+using Dratavo.MobiControl.Entities;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Internal contract for broadcasting DEP changes to other parts of the server, keyed by

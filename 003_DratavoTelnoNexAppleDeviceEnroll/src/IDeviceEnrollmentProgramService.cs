@@ -1,8 +1,8 @@
 using System.Threading.Tasks;
 
-using Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model;
+using Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Device Enrollment program service which contains all the logic for adding devices to Apple DEP.

@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Entities.Rules;
+using Dratavo.MobiControl.Entities.Rules;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Authenticates the user when using DEP automation server URL.

@@ -1,8 +1,8 @@
 using System.IO;
 
-using Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model;
+using Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Contains all the logic for device enrollment of MDM profile to the devices purchased using Apple Device Enrollment Program (DEP).

@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Entities.Scheduling;
+using Dratavo.MobiControl.Entities.Scheduling;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Reminder for scheduling automatic device list synchronization with Apple DEP server.

@@ -1,7 +1,7 @@
 using System;
 using System.Web.Script.Serialization;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram
 {
     /// <summary>
     /// Schedule defining time and interval for the <see cref="ServerSyncReminder"/>.

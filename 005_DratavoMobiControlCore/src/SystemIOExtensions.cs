@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Reflection;
-using Dratavo.MobiControl.Core.Util;
 
 namespace Dratavo.MobiControl.Core
 {

@@ -1,4 +1,4 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.MobiControl.Entities;
 
 namespace Dratavo.MobiControl.Core

@@ -35,7 +35,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model
             bool isDeleted,
             ICollection<Dratavo.MobiControl.Entities.UserAccessControlEntry> accessControlList)
         {
-            if (catalogueItemType == Dratavo.MobiControl.Entities.CatalogueItemType.NotSet)
+            if (catalogueItemType == Dratavo.MobiControl.Entities.CatalogueItemType.NotSpecified)
             {
                 throw new ArgumentException("catalogueItemType cannot be not specified!", "catalogueItemType");
             }

@@ -1,6 +1,5 @@
 using System;
 
-using Dratavo.MobiControl.Entities.PackageManagement;
 using Dratavo.MobiControl.PackageManagement;
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Model

@@ -19,6 +19,9 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model
         /// 128 check against.
         /// </summary>
         AdministrativelyRemoved = 8,
-        InstallationDisabled = 9
+        InstallationDisabled = 9,
+        PendingMandatoryInstall = InstallPending,
+        RemovedByAdministrator = AdministrativelyRemoved,
+        DisabledByAdministrator = InstallationDisabled
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.MobiControl.DeviceConfiguration.Model.Extensions;
 using Dratavo.MobiControl.DeviceConfiguration.Model.PackageManagement;
 using Dratavo.MobiControl.Entities;

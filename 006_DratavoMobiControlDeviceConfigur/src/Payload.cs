@@ -1,7 +1,6 @@
 using System;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Exceptions;
-using Dratavo.MobiControlStage.Entities;
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Model
 {

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Entities.EmailProfile;
 using Dratavo.MobiControl.Entities.EmailServices;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Mail;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Entities.EmailProfile;
 using Dratavo.MobiControl.Entities.EmailServices;
@@ -23,7 +23,7 @@ namespace Dratavo.MobiControl.EmailServices
         private string smtpServer = string.Empty;
         private int smtpPort = 25;
         private bool enableSsl;
-        private int timeout = 100000;
+        private int timeout = 100;
         private string userId;
         private string userPassword;
         private AuthenticationMode authenticationMode;
@@ -91,7 +91,7 @@ namespace Dratavo.MobiControl.EmailServices
             this.userId = userId;
             this.userPassword = userPassword;
             this.authenticationMode = authenticationMode;
-            // A timeout of null or 0 keeps the default of 100000.
+            // A timeout of null or 0 keeps the default of 100 seconds.
             if (timeout != null && timeout != 0)
             {
                 this.timeout = (int) timeout;

@@ -8,5 +8,8 @@ namespace Dratavo.MobiControl.Entities
         Enabled                 = 0x01,
         UseAdForNative          = 0x10,
         UseAdForWeb             = 0x20,
+
+        // Names the callers use for the members above; new members at the end.
+        None = 0,
     }
 }

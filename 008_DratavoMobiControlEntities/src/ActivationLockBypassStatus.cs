@@ -17,6 +17,10 @@ namespace Dratavo.MobiControl.Entities
         CodeUnavailable = 3,
 
         [LocalizedDescription("s_lbl_albStatus_requested")]
-        BypassRequested = 4
+        BypassRequested = 4,
+
+        // Names the callers use for the members above; new members at the end.
+        Valid = CodeValid,
+        NotReported = 5,
     }
 }

@@ -16,5 +16,10 @@ namespace Dratavo.MobiControl.Entities
         Pending = 1,
         Succeeded = 2,
         Failed = 3,
+
+        // Names the callers use for the members above; new members at the end.
+        InProgress = Pending,
+        Success = Succeeded,
+        NotProcessed = Unknown,
     }
 }

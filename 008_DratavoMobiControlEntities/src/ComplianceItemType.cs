@@ -10,6 +10,9 @@ namespace Dratavo.MobiControl.Entities
         IsDeviceAdmin = 2,
         NotWiped = 3,
         IsEnabled = 4,
-        IsEnrolled = 5
+        IsEnrolled = 5,
+
+        // Names the callers use for the members above; new members at the end.
+        Unknown = None,
     }
 }

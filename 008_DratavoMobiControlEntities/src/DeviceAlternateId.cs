@@ -10,6 +10,9 @@ namespace Dratavo.MobiControl.Entities
     {
         Name = 0,
         HostName = 1,
-        MacAddress = 2
+        MacAddress = 2,
+
+        // Names the callers use for the members above; new members at the end.
+        DeviceName = Name,
     }
 }

@@ -10,6 +10,9 @@ namespace Dratavo.MobiControl.Entities
         InstallError = 2,
         Removed = 3,
         RemovePending = 4,
-        RemoveError = 5
+        RemoveError = 5,
+
+        // Names the callers use for the members above; new members at the end.
+        Requested = InstallPending,
     }
 }

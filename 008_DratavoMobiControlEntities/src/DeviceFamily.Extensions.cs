@@ -139,7 +139,8 @@ namespace Dratavo.MobiControl.Entities
 
         private static Dictionary<DevicePlatform, DeviceFamily> GetPlatformToFamilyMap()
         {
-            return Enum.GetValues(typeof(DevicePlatform)).Cast<DevicePlatform>().ToDictionary(item => item, GetDeviceFamilyInternal);
+            // Distinct: alias members repeat a value.
+            return Enum.GetValues(typeof(DevicePlatform)).Cast<DevicePlatform>().Distinct().ToDictionary(item => item, GetDeviceFamilyInternal);
         }
 
         private static ValueRange<int> GetRange(DeviceFamily value)

@@ -13,5 +13,8 @@ namespace Dratavo.MobiControl.Entities
         AndroidWork = 2,
         Windows10Phone,
         Windows10Desktop,
+
+        // Names the callers use for the members above; new members at the end.
+        WindowsContainer = Knox,
     }
 }

@@ -47,5 +47,13 @@ namespace Dratavo.MobiControl.Entities
         /// The device was unenrolled by the Admin, MobiControl will no longer manage this device
         ///</summary>
         UnenrolledByAdmin = 5,
+
+        // Names the callers use for the members above; new members at the end.
+        Unknown = 6,
+        SecureAPIDE = 7,
+        Reenrollment = 8,
+        SelfServe = 9,
+        ProvisionedUnknown = 10,
+        Enrolled = Active,
     }
 }

@@ -440,6 +440,30 @@ namespace Dratavo.MobiControl.Entities
         /// PLACEHOLDER DO NOT TOUCH, USED FOR INIT
         /// </summary>
         [LocalizedDescription("s_lbl_WindowsRuntime")]
-        WindowsRuntimeMax = 1500
+        WindowsRuntimeMax = 1500,
+
+        // Names the callers use for the members above; new members at the end.
+        AndroidWorkProfile = 601,
+        iPad = 701,
+        AndroidWorkProfilePlus = 801,
+        RemStaging = 906,
+        RemCe = 907,
+        RemDesktop = 908,
+        SimpleScanner = 921,
+        WindowsPlus = 392,
+        WindowsPhonePlus = 1005,
+        ZebraPrinterPlus = 1301,
+        WindowsRuntimePlus = 1401,
+        iOs = iOS,
+        Apple = iOS,
+        AppleDeviceEnrollmentProgram = iOS,
+        AppleStore = iMac,
+        AndroidSamsung = AndroidPlus,
+        Desktops = Windows,
+        ServerDevice = WindowsCE,
+        PrinterScanner = RemScanner,
+        StaffHelpRing = RemBiopticScanner,
+        AndroidArmV7 = RemHub,
+        AndroidWork = RemBiopticScanner,
     }
 }

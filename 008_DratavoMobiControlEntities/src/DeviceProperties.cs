@@ -367,7 +367,10 @@ namespace Dratavo.MobiControl.Entities
         /// <summary>
         /// Device MEID Number
         /// </summary>
-        MEID = ExtendedFields
+        MEID = ExtendedFields,
+
+        // Names the callers use for the members above; new members at the end.
+        ProvisionComplete = DeviceName,
     }
     
     /// <summary>

@@ -1,4 +1,3 @@
-using Dratavo.MobiControl.Settings;
 
 namespace Dratavo.MobiControl.Entities
 {

@@ -31,6 +31,9 @@ namespace Dratavo.MobiControl.Entities
         ///<summary>
         /// The devices does not meet the minimum security requirements and is using the MobiControl Administrator Password
         ///</summary>
-        UnsecureAdministrator = Unsecure | Administrator
+        UnsecureAdministrator = Unsecure | Administrator,
+
+        // Names the callers use for the members above; new members at the end.
+        Secure = OK,
     }
 }

@@ -98,5 +98,8 @@ namespace Dratavo.MobiControl.Entities
         /// Device state flag indicates to allow ELM agent migration for a device.
         /// </summary>
         AllowElmAgentMigration = 1 << 9,
+
+        // Names the callers use for the members above; new members at the end.
+        AffectedByCommand = HoneywellDeviceManagerUpgrading,
     }
 }

@@ -197,6 +197,14 @@ namespace Dratavo.MobiControl.Entities
         /// <summary>
         /// Azure AD Terms Of Use resources
         /// </summary>
-        AzureTermsOfUseResources = 48
+        AzureTermsOfUseResources = 48,
+
+        // Names the callers use for the members above; new members at the end.
+        IpcResources = 49,
+        APNSCertificate = 50,
+        Generic = GeneralFile,
+        File = ContentLockerFile,
+        Folder = ContentLockerFolder,
+        LicenseFile = License,
     }
 }

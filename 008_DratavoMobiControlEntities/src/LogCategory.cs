@@ -38,6 +38,15 @@ namespace Dratavo.MobiControl.Entities
         /// <summary>
         /// The log entry is for user
         /// </summary>
-        User = 6
+        User = 6,
+
+        // Names the callers use for the members above; new members at the end.
+        System = 7,
+        SoftwareUpdates = 8,
+        LicenseIssue = 9,
+        DeviceRelocated = 10,
+        Enrollment = 11,
+        Content = 12,
+        Admin = 13,
     }
 }

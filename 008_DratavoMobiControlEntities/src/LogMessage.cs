@@ -500,5 +500,21 @@ namespace Dratavo.MobiControl.Entities
         DeviceHealthReportNotSupported = 9303,
 
         DeviceModernApplicationManagementEvent = 9304,
+
+        // Names the callers use for the members above; new members at the end.
+        AppleDeviceActivation_ActivationLockBypassRequested = DeviceActivationLockBypassRequestHasBeenSent,
+        DeviceRelocateSuccess = DeviceRelocated,
+        AfwEnrollmentInProgress = 9305,
+        CertificateRenewalFailed = CertificateRenewFailed,
+        CertificateRenewalSuccessful = CertificateRenewed,
+        CertificateRenewedAndIssued = CertificatePushedToDevice,
+        CertificateRevocationSucceeded = CertificateRevoked,
+        CertificateRevocationFailed = CertificateRevokedFailed,
+        CloudLinkUpdated = CloudLinkModified,
+        CloudLinkConnectivityFailed = CloudLinkNotReachable,
+        Licensing_LogMessageActivationSucceeded = ProdActivationSuccess,
+        Licensing_LogMessageActivationFailed = ProdActivationFailure,
+        Licensing_LogMessageCheck4UpdateSucceeded = ProdActivationCheck4UpdateSucceed,
+        Licensing_LogMessageCheck4UpdateFailed = ProdActivationCheck4UpdateFailed,
     }
 }

@@ -11,6 +11,10 @@ namespace Dratavo.MobiControl.Entities
     {
         Information,
         Warning,
-        Error
+        Error,
+
+        // Names the callers use for the members above; new members at the end.
+        Normal = Information,
+        Info = Information,
     }
 }

@@ -13,6 +13,9 @@ namespace Dratavo.MobiControl.Entities
         Client = 5,
         WebConsole = 6,
         ExchangeFilter = 7,
-        ProxyFilter = 8
+        ProxyFilter = 8,
+
+        // Names the callers use for the members above; new members at the end.
+        Core = 9,
     }
 }

@@ -10,6 +10,10 @@ namespace Dratavo.MobiControl.Entities
         /// </summary>
         None = 0,
         Automatic = 1,
-        Manual = 2
+        Manual = 2,
+
+        // Names the callers use for the members above; new members at the end.
+        AutoConfigUrl = Automatic,
+        ProxyServer = Manual,
     }
 }

@@ -36,5 +36,11 @@ namespace Dratavo.MobiControl.Entities
         /// All is -1, which sets every bit, so it includes any bit defined later.
         /// </summary>
         All = -1,
+
+        // Names the callers use for the members above; new members at the end.
+        InstallProfiles = InstallProfile,
+        HasPushedVersion = InstallProfile,
+        RemoveProfiles = RemoveProfile,
+        ShouldNotHaveAnyVersion = RemoveProfile,
     }
 }

@@ -12,5 +12,8 @@ namespace Dratavo.MobiControl.Entities
     {
         None,
         ExmFileRequest,
+
+        // Names the callers use for the members above; new members at the end.
+        GetExm = ExmFileRequest,
     }
 }

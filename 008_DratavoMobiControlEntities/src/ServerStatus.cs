@@ -37,6 +37,10 @@ namespace Dratavo.MobiControl.Entities
         /// server status.
         /// </summary>
         [LocalizedDescription("s_lbl_offline")]
-        Offline = 100
+        Offline = 100,
+
+        // Names the callers use for the members above; new members at the end.
+        Inactive = Disabled,
+        ShutDown = Stopped,
     }
 }

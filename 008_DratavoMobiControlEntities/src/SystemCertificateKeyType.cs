@@ -7,6 +7,9 @@ namespace Dratavo.MobiControl.Entities
         /// </summary>
         None,
         UnencryptedKey,
-        PfxKey
+        PfxKey,
+
+        // Names the callers use for the members above; new members at the end.
+        Capi = 3,
     }
 }

@@ -29,6 +29,21 @@ namespace Dratavo.MobiControl.Entities
 
         TrustedRoot = 201,
         TrustedServer = 202,
-        TrustedManager = 203
+        TrustedManager = 203,
+
+        // Names the callers use for the members above; new members at the end.
+        RootAuthority = MobiControlRoot,
+        Server = MobiControlServer,
+        Internal = MobiControlServer,
+        MobiControlServerSHA256 = MobiControlServer,
+        Manager = MobiControlManager,
+        ProfileSigning = MobiControlProfileSigning,
+        CloudLink = MobiControlCloudLink,
+        ManagementRootAuthority = EnterpriseRoot,
+        ManagementServer = EnterpriseServer,
+        Ssl = EnterpriseServer,
+        ExternalRootAuthority = TrustedRoot,
+        ExternalServer = TrustedServer,
+        SslForMc = TrustedServer,
     }
 }

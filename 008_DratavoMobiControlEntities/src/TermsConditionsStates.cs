@@ -23,6 +23,10 @@ namespace Dratavo.MobiControl.Entities
         /// <summary>
         /// This state is 0xC0 | 0x20 = 0xE0, which contains every non-zero bit.
         /// </summary>
-        IosStaticEnrollUserAcceptanceIsPending = StaticEnrollPending | PushToDevicePending
+        IosStaticEnrollUserAcceptanceIsPending = StaticEnrollPending | PushToDevicePending,
+
+        // Names the callers use for the members above; new members at the end.
+        None = NotRequired,
+        PendingAccepted = UserAcceptancePending,
     }
 }

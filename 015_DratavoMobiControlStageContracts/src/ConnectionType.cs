@@ -19,5 +19,12 @@ namespace Dratavo.MobiControlStage.Contracts.Data
     /// </summary>
     [EnumMember]
     Work = 1,
+
+    // Members the serializers and MobiScan name that stand for no member above (new numbers).
+    [EnumMember] BothEquivalent = 2,
+    [EnumMember] Infrastructure = 3,
+
+    // Names the serializers and MobiScan use for the members above.
+    INTERNET = Internet
   }
 }

@@ -9,13 +9,19 @@ namespace Dratavo.MobiControlStage.Service
   using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
   using Dratavo.MobiControlStage.Service.Internal;
 
-  using MobiControl.Core;
+  using Dratavo.MobiControlStage.Contracts;
 
   /// <summary>
   /// Class that serialize/deserialize Fusion profile
   /// </summary>
   public class FusionWiFiProfileSerializer : IMsSettingSerializer
   {
+    /// <summary>
+    /// The program's feature toggles (MobiScan sets its own manager at start); with none set, every
+    /// toggle is off.
+    /// </summary>
+    public static IFeatureToggleManager FeatureToggleManager { get; set; }
+
     /// <summary>
     /// Query service to serialize the given profile
     /// </summary>
@@ -758,7 +764,7 @@ namespace Dratavo.MobiControlStage.Service
                         // While the feature toggle is off, one extra field is read and thrown away
                         // to keep the positions aligned. While it is on, that field is not present
                         // in the text.
-                        if (!ToggleRouter.Current.IsFeatureToggleOn("MCMR-7325"))
+                        if (FeatureToggleManager?.IsOn("MCMR-7325") != true)
                         {
                             entityDetail = Utility.RetrieveTypeValueFromData(retData[index]);
                             index++;

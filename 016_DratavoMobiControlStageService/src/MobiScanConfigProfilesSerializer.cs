@@ -82,33 +82,33 @@ namespace Dratavo.MobiControlStage.Service
             // This split result is never read.
             string[] textArray = text.Split(split, System.StringSplitOptions.None);
             // Each field value is the text between its "Key=`" prefix and the next ";", minus the
-            // closing "`;" (hence the -2). For "CPName=`ab`;", the ";" is at 11, giving length
-            // 11-8-2=1. This looks one short of "ab"; length 2 would come from subtracting 1.
+            // closing "`" (hence the -1). For "CPName=`ab`;", the ";" is at 11, giving length
+            // 11-8-1=2.
             int actualLength = text.IndexOf(';');
             string subStr = text.Substring(actualLength + 1);
             try
             {
-                profile.ConfigName = text.Substring("CPName=`".Length, actualLength - "CPName=`".Length - 2); 
+                profile.ConfigName = text.Substring("CPName=`".Length, actualLength - "CPName=`".Length - 1); 
                 actualLength = subStr.IndexOf(';');
-                profile.Version = subStr.Substring("CPVersion=`".Length, actualLength - "CPVersion=`".Length - 2);
+                profile.Version = subStr.Substring("CPVersion=`".Length, actualLength - "CPVersion=`".Length - 1);
                 subStr = subStr.Substring(actualLength + 1);
                 actualLength = subStr.IndexOf(';');
-                profile.EncryptionType = (ProfileEncryptType)Utility.StringAsInt(subStr.Substring("CPEncryptionType=`".Length, actualLength - "CPEncryptionType=`".Length - 2));
+                profile.EncryptionType = (ProfileEncryptType)Utility.StringAsInt(subStr.Substring("CPEncryptionType=`".Length, actualLength - "CPEncryptionType=`".Length - 1));
                 subStr = subStr.Substring(actualLength + 1);
                 actualLength = subStr.IndexOf(';');
-                profile.UnencryptedPassword = Utility.DecryptData(subStr.Substring("CPEncryptedPassword=`".Length, actualLength - "CPEncryptedPassword=`".Length - 2), ProfileEncryptType.Auto, "", 0);
+                profile.UnencryptedPassword = Utility.DecryptData(subStr.Substring("CPEncryptedPassword=`".Length, actualLength - "CPEncryptedPassword=`".Length - 1), ProfileEncryptType.Auto, "", 0);
                 subStr = subStr.Substring(actualLength + 1);
                 actualLength = subStr.IndexOf(';');
-                profile.ApplyColdBoot = "1" == subStr.Substring("CPApplyColdBoot=`".Length, actualLength - "CPApplyColdBoot=`".Length - 2);
+                profile.ApplyColdBoot = "1" == subStr.Substring("CPApplyColdBoot=`".Length, actualLength - "CPApplyColdBoot=`".Length - 1);
                 subStr = subStr.Substring(actualLength + 1);
                 actualLength = subStr.IndexOf(';');
-                profile.Compression = Utility.StringAsInt(subStr.Substring("CPCompression=`".Length, actualLength - "CPCompression=`".Length - 2));
+                profile.Compression = Utility.StringAsInt(subStr.Substring("CPCompression=`".Length, actualLength - "CPCompression=`".Length - 1));
                 subStr = subStr.Substring(actualLength + 1);
                 actualLength = subStr.IndexOf(';');
-                profile.Comments = subStr.Substring("CPComments=`".Length, actualLength - "CPComments=`".Length - 2);
+                profile.Comments = subStr.Substring("CPComments=`".Length, actualLength - "CPComments=`".Length - 1);
                 subStr = subStr.Substring(actualLength + 1);
                 actualLength = subStr.IndexOf(';');
-                profile.EscapeCharacter = subStr.Substring("CPEscapeCharacter=`".Length, actualLength - "CPEscapeCharacter=`".Length - 2);
+                profile.EscapeCharacter = subStr.Substring("CPEscapeCharacter=`".Length, actualLength - "CPEscapeCharacter=`".Length - 1);
 
                 subStr = subStr.Substring(actualLength + 1);
 

@@ -113,7 +113,7 @@ namespace Dratavo.MobiControlStage.Service
         /// <param name="encryptionType">Encrypt type of resulting string.</param>
         /// <param name="password">Password used for encryption.</param>
         /// <returns>The resulting data string.</returns>
-        public string Serialize(IEnumerable<MobiScanSetting> settings, MobiScanConfig.ProfileEncryptType encryptionType, string password)
+        public string Serialize(IEnumerable<MobiScanSetting> settings, ProfileEncryptType encryptionType, string password)
         {
             string cmd = "";
             string profileNameCmd = "";
@@ -258,7 +258,7 @@ namespace Dratavo.MobiControlStage.Service
         /// <param name="password">The password used for encryption.</param>
         /// <param name="compression">Compression option. 0: no compression. 1: Compressed by the method used in MobiScan 3.x. 2: Compressed by the method used in MobiScan 4.x. </param>
         /// <returns>The resulting list of MobiScanSetting.</returns>
-        public IEnumerable<MobiScanSetting> Deserialize(string text, MobiScanConfig.ProfileEncryptType encryptionType, string password, int compression)
+        public IEnumerable<MobiScanSetting> Deserialize(string text, ProfileEncryptType encryptionType, string password, int compression)
         {
             string[] charSeparators = { "`;" };
             // Splitting on "`;" leaves one empty piece after the last terminator. Five groups of n
@@ -278,21 +278,20 @@ namespace Dratavo.MobiControlStage.Service
             #region Retrieve command string from string List
             for (var i = 0; i < settingCount; i++)
             {
-                // Only the length of the key prefix is used to strip it. The key text and the
-                // quote character are not compared, so "Command0='" removes as many characters as
-                // "Command1=`". An entry no longer than the prefix yields "00", which is the code
-                // of MobiControlSetting.
-                var commandCode = Utility.StringAsInt(cmdData[i + settingCount].Length > ("Command" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i + settingCount].Substring(("Command" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "00");
-                var data = cmdData[i + 2 * settingCount].Length > ("ProfileData" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i + 2 * settingCount].Substring(("ProfileData" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "";
-                var userCertFileName = cmdData[i + 3 * settingCount].Length > ("UserCert" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i + 3 * settingCount].Substring(("UserCert" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "";
-                var serverCertFileName = cmdData[i + 4 * settingCount].Length > ("ServerCert" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i + 4 * settingCount].Substring(("ServerCert" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "";
+                // Only the length of the key prefix is used to strip it; keys are numbered from 1,
+                // as Serialize writes them. An entry no longer than the prefix yields "00", which
+                // is the code of MobiControlSetting.
+                var commandCode = Utility.StringAsInt(cmdData[i + settingCount].Length > ("Command" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i + settingCount].Substring(("Command" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "00");
+                var data = cmdData[i + 2 * settingCount].Length > ("ProfileData" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i + 2 * settingCount].Substring(("ProfileData" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "";
+                var userCertFileName = cmdData[i + 3 * settingCount].Length > ("UserCert" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i + 3 * settingCount].Substring(("UserCert" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "";
+                var serverCertFileName = cmdData[i + 4 * settingCount].Length > ("ServerCert" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i + 4 * settingCount].Substring(("ServerCert" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "";
 
                 commandCodeList.Add(commandCode);
                 dataStringList.Add(data);
                 userCertNameList.Add(userCertFileName);
                 serverCertNameList.Add(serverCertFileName);
                 dataStringLengthList.Add(data.Length);
-                profileNameList.Add(cmdData[i].Length > ("ProfileName" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i].Substring(("ProfileName" + i.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "");
+                profileNameList.Add(cmdData[i].Length > ("ProfileName" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length ? cmdData[i].Substring(("ProfileName" + (i + 1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "=\'").Length) : "");
             }
             #endregion
 
@@ -319,11 +318,9 @@ namespace Dratavo.MobiControlStage.Service
                 }
                 try
                 {
-                    var dataLength = WiFiProfilesProvider.ConvertToBase95(dataStringLengthList[index]);
-                    // The inner deserializer receives the two-digit command code, then the base-95
-                    // length of the stored data, then the data. Codes below 10 are zero-padded, so
-                    // 5 becomes "05".
-                    MobiScanSetting setting = MsSettingsSerializer[type].Deserialize(((commandCodeList[index] < 10) ? "0" + commandCodeList[index].ToString(System.Globalization.CultureInfo.InvariantCulture) : commandCodeList[index].ToString(System.Globalization.CultureInfo.InvariantCulture)) + dataLength + dataStr);
+                    // The stored data already begins with its two-digit command code and base-95
+                    // length, as Serialize wrote it: the form the inner deserializer reads.
+                    MobiScanSetting setting = MsSettingsSerializer[type].Deserialize(dataStr);
                     // An empty stored name keeps whatever name the inner deserializer set.
                     if ("" != profileNameList[index])
                     {

@@ -69,7 +69,7 @@ namespace Dratavo.MobiControlStage.Service
                 // The command index is looked up by type. The same index must be used again in
                 // Deserialize to decompress the data.
                 var commandIndex = WiFiProfilesProvider.WiFiCommandIndex[typeof(SummitWiFiProfile)];
-                obj.GetPackedCommand(UserDefinedList.DataList, out commandData, commandIndex, UserDefinedList.UserDefinedList);
+                obj.GetPackedCommand(UserDefinedList.DataList, ref commandData, commandIndex, UserDefinedList.UserDefinedList);
             }
 
             return commandData;

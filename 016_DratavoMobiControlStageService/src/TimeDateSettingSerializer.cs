@@ -37,7 +37,7 @@ namespace Dratavo.MobiControlStage.Service
                 var commandIndex = OtherSettingsProvider.OtherSettingCommandIndex[typeof(TimeDateSetting)];
                 // The user-defined list is null because no field of this setting is marked as
                 // supplied at staging time.
-                obj.GetPackedCommand(commandElement.DataList, out commandData, commandIndex, null);
+                obj.GetPackedCommand(commandElement.DataList, ref commandData, commandIndex, null);
             }
 
             return commandData;

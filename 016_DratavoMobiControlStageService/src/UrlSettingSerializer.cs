@@ -32,7 +32,7 @@ namespace Dratavo.MobiControlStage.Service
                 var commandElement = obj.UrlSettingAddToCommandElement(profile);
 
                 var commandIndex = OtherSettingsProvider.OtherSettingCommandIndex[typeof(UrlSetting)];
-                obj.GetPackedCommand(commandElement.DataList, out commandData, commandIndex, null);
+                obj.GetPackedCommand(commandElement.DataList, ref commandData, commandIndex, null);
             }
 
             return commandData;

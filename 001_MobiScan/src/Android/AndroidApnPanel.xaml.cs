@@ -338,7 +338,7 @@ namespace MobiScan.Android
         internal void LoadPanel(MobiScanSetting mobiScanSetting)
         {
             ApnSettingsAndroid settings = mobiScanSetting as ApnSettingsAndroid;
-            SettingUserDefines userDefines = mobiScanSetting.SettingUserDefines;
+            Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.UserDefines userDefines = mobiScanSetting.SettingUserDefines;
             this.tbApnGeneralAccessPointName.Text = settings.ApnGeneralAccessPointName;
             this.tbApnDisplayNameOfApn.Text = settings.ApnDisplayNameOfApn;
 

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Extensions;
+using Dratavo.MobiControl.AndroidWork.Model.ProductRestrictions;
 using Dratavo.MobiControl.Exceptions;
 using Dratavo.Utilities.Extensions;
 

@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model;
+using Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Internal
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Internal
 {
     /// <summary>
     /// Internal entry point for device list sync. The request decides whether the stored cursor is

@@ -1,9 +1,9 @@
 using System;
 
 using Dratavo.Diagnostics;
-using Dratavo.TelnoNex.Entities;
+using Dratavo.MobiControl.Entities;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Internal
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Internal
 {
     /// <summary>
     /// Internal logging contract that bundles trace output with server, device and user report

@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Entities;
+using Dratavo.MobiControl.Entities;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Internal
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Internal
 {
     /// <summary>
     /// Reports server, device and user logs.

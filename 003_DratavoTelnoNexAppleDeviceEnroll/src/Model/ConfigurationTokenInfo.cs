@@ -1,6 +1,6 @@
 using System;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model
 {
     /// <summary>
     /// Get configuration token info.

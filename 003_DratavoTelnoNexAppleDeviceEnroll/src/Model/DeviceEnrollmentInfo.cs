@@ -1,6 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model
 {
     /// <summary>
     /// DEP device credentials.

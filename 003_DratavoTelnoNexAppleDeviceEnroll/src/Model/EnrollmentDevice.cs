@@ -1,9 +1,9 @@
 using System;
 
-using Dratavo.TelnoNex.Entities;
-using Dratavo.TelnoNex.Exceptions;
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Exceptions;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model
 {
     /// <summary>
     /// Represents DEP device in TelnoNex.

@@ -1,10 +1,10 @@
 using System;
 
-using Dratavo.TelnoNex.Entities;
-using Dratavo.TelnoNex.Entities.Utility;
-using Dratavo.TelnoNex.Exceptions;
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Entities.Utility;
+using Dratavo.MobiControl.Exceptions;
 
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model
 {
     /// <summary>
     /// Defines the Apple DEP configurable fields/options.

@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Apple.DeviceEnrollmentProgram.Model
+namespace Dratavo.MobiControl.Apple.DeviceEnrollmentProgram.Model
 {
     /// <summary>
     /// Apple DEP Profile Option type.

@@ -1,7 +1,8 @@
 namespace Dratavo.MobiControl.Core.BusinessLogic
 {
     using System;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Lifetime;
     using Dratavo.Integration.Apple.DeviceActivation.Configuration;
     using Dratavo.MobiControl.Core.Configuration;
     using Dratavo.MobiControl.Entities.Managers;

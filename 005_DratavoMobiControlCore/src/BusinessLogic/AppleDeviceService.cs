@@ -8,7 +8,6 @@ using Dratavo.MobiControl.Entities.Managers;
 using Dratavo.MobiControl.Entities.Providers;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
 using Dratavo.MobiControl.Entities.Providers.Legacy.iOS;
-using Dratavo.MobiControl.Entities.Providers.Legacy.Licensing;
 using Dratavo.MobiControl.Entities.Rules.AddDevices;
 using Dratavo.MobiControl.Entities.Rules.TermsAndConditions;
 using Dratavo.Utilities.Extensions;
@@ -305,7 +304,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
             int? termsConditionsId = mapping != null ? mapping.TermConditionsId : addDevicesRule.TermsAndConditionsRuleId;
             if (termsConditionsId.HasValue && termsConditionsId.Value > 0)
             {
-                var rule = _ruleProvider.GetById(termsConditionsId.Value);
+                var rule = _ruleProvider.GetById(termsConditionsId.Value, GetRuleOptions.None);
                 var tcRule = rule as TermsAndConditionsRule;
                 // If the ID does not resolve to a TermsAndConditionsRule, the state is still
                 // marked pending, with an empty version.
@@ -314,7 +313,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
             }
             else
             {
-                _deviceProvider.UpdateTermsConditions(deviceId, TermsConditionsStates.None, 0);
+                _deviceProvider.UpdateTermsConditions(deviceId, TermsConditionsStates.None, 0, string.Empty);
             }
         }
     }

@@ -11,7 +11,7 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement;
 using Dratavo.MobiControl.DeviceConfiguration.Model;

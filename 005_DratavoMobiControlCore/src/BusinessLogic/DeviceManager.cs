@@ -103,7 +103,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                     throw new InvalidOperationException("String is not a valid device identifier.");
             }
 
-            string deviceId = legacyProvider.GetDeviceIdByValue(type, value);
+            string deviceId = legacyProvider.GetDeviceIdByValue((DeviceIdField)type, value);
             if (deviceId == null)
             {
                 throw new InvalidOperationException("Device not found " + type + " " + value);
@@ -129,7 +129,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 string[] deviceIds = _logicalTreeProvider.MoveDevices(Guid.Empty, logicalIds, originGroupId, destinationGroupId, removeConfig).ToArray();
                 // ToList materializes the devices inside the transaction. A lazy sequence would
                 // query only after commit, outside the transaction.
-                foundDevices = _deviceListProvider.GetByLogicalIds(Guid.Empty, deviceIds).ToList();
+                foundDevices = _deviceListProvider.GetByLogicalIds(Guid.Empty, deviceIds, GetDeviceOptions.None).ToList();
 
                 transaction.Commit();
             }
@@ -278,7 +278,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
 
         public bool UpdateProperties(string deviceId, DeviceProperties propertiesToSet, Device source)
         {
-            return UpdateAggregateProperties(deviceId, new DevicePropertiesAggregate(propertiesToSet), source);
+            return UpdateAggregateProperties(deviceId, new DevicePropertiesAggregate(propertiesToSet, null), source);
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using System.Globalization;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.BusinessLogic;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Dratavo.MobiControl.Core.BusinessLogic
 {

@@ -1,7 +1,7 @@
 using System;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Dratavo.MobiControl.Core.BusinessLogic
 {

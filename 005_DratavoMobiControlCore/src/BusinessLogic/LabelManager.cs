@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dratavo.MobiControl.Entities.Label;
 using Dratavo.MobiControl.Entities.Managers;
 using Dratavo.MobiControl.Entities.Providers.Legacy;

@@ -1,5 +1,5 @@
-using Microsoft.Practices.Unity;
-using Microsoft.Practices.ServiceLocation;
+using Unity;
+using CommonServiceLocator;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Core.BusinessLogic.Reporting;
 using Dratavo.MobiControl.Entities;
@@ -17,6 +17,8 @@ using System.Linq;
 using System.Net.Mail;
 using System.Text;
 using System.Text.RegularExpressions;
+using Schedule = Dratavo.MobiControl.Entities.ReportSchedule.Schedule;
+using ScheduleType = Dratavo.MobiControl.Entities.ReportSchedule.ScheduleType;
 
 namespace Dratavo.MobiControl.Core.BusinessLogic
 {

@@ -18,7 +18,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
     using Dratavo.MobiControl.Entities.RmlSpecific;
     using Dratavo.Utilities.Extensions;
 
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     /// <summary>
     /// The RML manager.
@@ -257,7 +257,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 throw new ArgumentException("The value can be neither empty string nor null.", "deviceId");
             }
 
-            var device = this.DeviceProvider.GetById(deviceId);
+            var device = this.DeviceProvider.GetById(deviceId, GetDeviceOptions.None);
 
             if (string.IsNullOrEmpty(device.LogicalId))
             {
@@ -269,7 +269,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
 
             // Guid.Empty is passed as the first argument everywhere in this class when loading or
             // saving a configuration.
-            var deviceConfigurationLoadResult = this.ConfigurationProvider.Load<RpaConfigSection>(Guid.Empty, device.LogicalId);
+            var deviceConfigurationLoadResult = this.ConfigurationProvider.Load<RpaConfigSection>(Guid.Empty, device.LogicalId, 0);
 
             var rpaConfiguration = deviceConfigurationLoadResult.Configuration;
             if (rpaConfiguration == null)
@@ -345,7 +345,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 throw new ArgumentNullException("device");
             }
 
-            var loadResult = this.ConfigurationProvider.Load<RpaConfigSection>(Guid.Empty, device.LogicalId);
+            var loadResult = this.ConfigurationProvider.Load<RpaConfigSection>(Guid.Empty, device.LogicalId, 0);
 
             if (loadResult.Configuration == null)
             {
@@ -405,7 +405,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
         /// <returns>Get RPA configuration request RML.</returns>
         public string SetRpaConfigurationIdPlusRequestRml(string deviceId, Dictionary<string, string> defaultValues)
         {
-            var device = this.DeviceProvider.GetById(deviceId);
+            var device = this.DeviceProvider.GetById(deviceId, GetDeviceOptions.None);
 
             if (device == null || string.IsNullOrEmpty(device.LogicalId))
             {
@@ -920,7 +920,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
             // platform is in the IsDeviceManager list. It returns null if no ancestor matches.
             while (currentLogicalId.HasValue)
             {
-                var device = this.DeviceProvider.GetByLogicalId(currentLogicalId.Value.ToString());
+                var device = this.DeviceProvider.GetByLogicalId(currentLogicalId.Value.ToString(), GetDeviceOptions.None);
 
                 if (IsDeviceManager(device.Platform))
                 {

@@ -9,7 +9,7 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using AutoMapper;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.Cryptography;
 using Dratavo.MobiControl.Core.Extensions;
 using Dratavo.MobiControl.Entities;

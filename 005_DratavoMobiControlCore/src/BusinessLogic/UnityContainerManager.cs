@@ -1,5 +1,5 @@
-using Microsoft.Practices.ServiceLocation;
-using Microsoft.Practices.Unity;
+using CommonServiceLocator;
+using Unity;
 using Dratavo.Utilities;
 
 namespace Dratavo.MobiControl.Core.BusinessLogic

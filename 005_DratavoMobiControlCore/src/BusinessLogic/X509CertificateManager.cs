@@ -4,7 +4,7 @@ using System.Security.AccessControl;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Principal;
-using Microsoft.Practices.Unity;
+using Unity;
 using Security.Cryptography.X509Certificates;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Entities;

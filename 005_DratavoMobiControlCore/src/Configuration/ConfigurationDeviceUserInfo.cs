@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.MobiControl.Core.BusinessLogic;
 using Dratavo.MobiControl.Entities;
 

@@ -1,7 +1,7 @@
 using System.Globalization;
 using System.Net;
 using System.Web.Script.Serialization;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dratavo.Cryptography;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Managers;

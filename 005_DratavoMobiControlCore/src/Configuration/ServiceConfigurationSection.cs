@@ -1,6 +1,6 @@
 using System;
 using System.Configuration;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
 using Dratavo.Utilities.Extensions;
 

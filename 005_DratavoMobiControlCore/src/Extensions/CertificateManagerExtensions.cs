@@ -1,8 +1,9 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.CertificateManagement;
 using Dratavo.MobiControl.Entities.Managers;
+using Dratavo.MobiControl.Entities.Providers.Legacy;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,6 +49,27 @@ namespace Dratavo.MobiControl.Core.Extensions
             }
 
             return distinguishedName;
+        }
+
+        /// <summary>
+        /// Revokes the certificates the device holds (with the templates they were issued from), on a pool thread
+        /// when asynchronously is set.
+        /// </summary>
+        public static void RevokeAllCertificatesForDevice(this ICertificateManager certificateManager, Device device, bool asynchronously)
+        {
+            var templateProvider = ServiceLocator.Current.GetInstance<ICertificateTemplateProvider>();
+            var revokeEntries = ServiceLocator.Current.GetInstance<IDeviceCertificateProvider>().GetByDeviceId(device.DeviceId)
+                .Where(c => c.TemplateId.HasValue)
+                .ToDictionary(c => (CertificateInfo)c, c => templateProvider.GetById(c.TemplateId.Value));
+            var state = Tuple.Create(device, revokeEntries);
+            if (asynchronously)
+            {
+                System.Threading.ThreadPool.QueueUserWorkItem(certificateManager.RevokeCertificatesAsynchronously, state);
+            }
+            else
+            {
+                certificateManager.RevokeCertificatesAsynchronously(state);
+            }
         }
 
         private static void RevokeCertificatesAsynchronously(this ICertificateManager certificateManager, object stateInfo)

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Entities.Managers;
 using Dratavo.MobiControl.Entities.Providers.Legacy;

@@ -4,7 +4,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Dratavo.Utilities.Extensions;
-using Dratavo.Utilities.Zip;
+using ZipException = Dratavo.MobiControl.Core.Framework.ZipArchiveException;
 
 namespace Dratavo.MobiControl.Core.Framework
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using Dratavo.MobiControl.Core.Framework;
 using Dratavo.MobiControl.Core.Licensing.Com;

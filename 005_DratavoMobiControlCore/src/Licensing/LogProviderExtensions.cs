@@ -1,4 +1,4 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Licensing;
 using Dratavo.MobiControl.Entities.Providers.Legacy;

@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
 
 namespace Dratavo.MobiControl.Core.Operations

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Entities.Providers;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
 using Dratavo.MobiControl.Entities.Providers.Legacy.Printers;
 using Dratavo.MobiControl.Entities.Rules;
@@ -87,7 +88,7 @@ namespace Dratavo.MobiControl.Core.Printers
         {
             // A rule id that the provider does not resolve (null) falls through to the null check
             // and does nothing.
-            var rule = _ruleProvider.GetById(ruleId);
+            var rule = _ruleProvider.GetById(ruleId, GetRuleOptions.None);
             AffectRuleState(rule, execute);
         }
 
@@ -142,7 +143,7 @@ namespace Dratavo.MobiControl.Core.Printers
             foreach (var ruleType in ruleTypes)
             {
                 // Guid.Empty is passed as the first argument for every lookup.
-                var rules = _ruleProvider.GetEnabledAndActiveByRuleType(Guid.Empty, ruleType, DeviceFamily.Printer);
+                var rules = _ruleProvider.GetEnabledAndActiveByRuleType(Guid.Empty, ruleType, DeviceFamily.Printer, GetRuleOptions.None);
                 result.AddRange(rules);
             }
 

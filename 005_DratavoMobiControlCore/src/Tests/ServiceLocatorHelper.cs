@@ -1,5 +1,5 @@
-using Microsoft.Practices.ServiceLocation;
-using Microsoft.Practices.Unity;
+using CommonServiceLocator;
+using Unity;
 using Dratavo.MobiControl.Core.BusinessLogic;
 
 namespace Dratavo.MobiControl.Core.Tests

@@ -1,5 +1,4 @@
 using Dratavo.MobiControl.Entities;
-using Dratavo.MobiControl.Entities.Filter;
 using Dratavo.MobiControl.Exceptions;
 using Dratavo.MobiControl.Entities.DeviceConfiguration;
 

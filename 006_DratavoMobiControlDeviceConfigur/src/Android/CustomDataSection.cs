@@ -2,7 +2,6 @@ using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.DeviceConfiguration;
 using Dratavo.MobiControl.Exceptions;
 using Dratavo.MobiControl.DeviceConfiguration.Model.Extensions;
-using Dratavo.MobiControl.Exceptions.Properties;
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.Android
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Dratavo.MobiControl.Entities.DeviceConfiguration;
 using Dratavo.MobiControl.Exceptions;
 using Dratavo.MobiControl.DeviceConfiguration.Model.Extensions;
-using Dratavo.MobiControl.Exceptions.Properties;
 using Dratavo.Utilities;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.DeviceConfiguration.Converter;

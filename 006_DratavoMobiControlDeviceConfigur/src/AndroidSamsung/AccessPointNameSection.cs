@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratavo.MobiControl.DeviceConfiguration.Model.Common;
-using Dratavo.MobiControl.DeviceConfiguration.Model.Exceptions;
 using Dratavo.MobiControl.DeviceConfiguration.Model.Extensions;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Utility;

@@ -1,5 +1,4 @@
 using Dratavo.MobiControl.DeviceConfiguration.Model.Common;
-using Dratavo.MobiControl.DeviceConfiguration.Model.Exceptions;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Utility;
 using Dratavo.MobiControl.Exceptions;

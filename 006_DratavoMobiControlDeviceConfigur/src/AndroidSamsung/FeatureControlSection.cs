@@ -1,4 +1,3 @@
-using Dratavo.MobiControl.DeviceConfiguration.Util;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Utility;
 

@@ -1,5 +1,4 @@
 using System;
-using Dratavo.MobiControl.DeviceConfiguration.Util;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Utility;
 

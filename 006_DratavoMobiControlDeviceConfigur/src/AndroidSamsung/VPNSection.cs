@@ -3,7 +3,6 @@ using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.DeviceConfiguration;
 using Dratavo.MobiControl.Entities.Utility;
 using Dratavo.MobiControl.Exceptions;
-using Dratavo.MobiControl.Foundation;
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung
 {

@@ -100,16 +100,16 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.Common
                             "User Name", repository.UserName);
                     }
 
-                    // Under Basic authentication, the user name and password must be given
+                    // Under Ldap (user name and password) authentication, the user name and password must be given
                     // together or both left empty.
-                    if (repository.Authentication == AppRepositoryAuthenticationMode.Basic &&
+                    if (repository.Authentication == ContentRepositoryAuthenticationType.Ldap &&
                         string.IsNullOrEmpty(repository.UserName) &&
                         !string.IsNullOrEmpty(repository.Password))
                     {
                         yield return BusinessLogicException.MissingMandatoryParameter("User Name");
                     }
 
-                    if (repository.Authentication == AppRepositoryAuthenticationMode.Basic &&
+                    if (repository.Authentication == ContentRepositoryAuthenticationType.Ldap &&
                         !string.IsNullOrEmpty(repository.UserName) &&
                         string.IsNullOrEmpty(repository.Password))
                     {

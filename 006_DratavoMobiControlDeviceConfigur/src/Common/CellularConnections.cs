@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratavo.MobiControl.Entities.DeviceConfiguration;
 using Dratavo.MobiControl.Exceptions;
-using Dratavo.MobiControl.Global;
-using Dratavo.MobiControl.Services.IRuleEngine;
-using Dratavo.MobiControlStage.Contracts.DeviceConfiguration;
 using Dratavo.MobiControl.DeviceConfiguration.Converter;
 using Dratavo.Utilities;
 

@@ -1,6 +1,3 @@
-using Dratavo.MobiControl.Global;
-using Dratavo.MobiControl.Services.IRuleEngine;
-using Dratavo.MobiControlStage.Contracts.DeviceConfiguration;
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.Common
 {

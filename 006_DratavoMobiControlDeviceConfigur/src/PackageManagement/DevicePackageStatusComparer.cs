@@ -2,7 +2,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.PackageManagement
 {
     using System.Collections.Generic;
     using System.Linq;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using Dratavo.MobiControl.Exceptions;
     using Dratavo.MobiControl.PackageManagement;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Dratavo.MobiControlStage.Entities.DeviceConfiguration;
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.PackageManagement
 {

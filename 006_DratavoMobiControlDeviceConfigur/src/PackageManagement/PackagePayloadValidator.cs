@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.MobiControl.PackageManagement;
 using Dratavo.Utilities.Graphs;
 
@@ -54,7 +54,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.PackageManagement
                     .Where(dep => dep.Distinct().Count(v => v.HasValue) > 1)
                     .Select(dep =>
                     {
-                        var p = packageEngine.GetPackagesByIds(dep.Key);
+                        var p = packageEngine.GetPackagesByIds(new[] { dep.Key });
                         // The duplicated package is reported by its ReferenceId, not its numeric
                         // Id.
                         return p.Select(x => x.ReferenceId).SingleOrDefault();
@@ -95,7 +95,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.PackageManagement
             {
                 // Each payload must resolve to one package; the validator and ReferenceId lookup
                 // below use the result directly.
-                var package = packageEngine.GetPackagesByIds(packagePayload.PackageId).SingleOrDefault();
+                var package = packageEngine.GetPackagesByIds(new[] { packagePayload.PackageId }).SingleOrDefault();
                 packageValidation.ValidatePackage(package);
                 if (!nodeTable.ContainsKey(package.ReferenceId))
                 {
@@ -108,7 +108,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.PackageManagement
                     var dependencyIds = packagePayload.PackagePayloadDependencies;
                     // Lazy query: each dependency is looked up as the loop reaches it, after the
                     // owning package was validated.
-                    var dependencies = dependencyIds.Select(x => packageEngine.GetPackagesByIds(x.PackageId).SingleOrDefault());
+                    var dependencies = dependencyIds.Select(x => packageEngine.GetPackagesByIds(new[] { x.PackageId }).SingleOrDefault());
                     foreach (var dependency in dependencies)
                     {
                         packageValidation.ValidateDependency(dependency);

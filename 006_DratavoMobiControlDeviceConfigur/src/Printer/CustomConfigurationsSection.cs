@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-using Dratavo.MobiControl.DeviceConfiguration.Entities;
 using Dratavo.MobiControl.Entities;
-using Dratavo.MobiControl.Entities.CustomAttributes;
 using Dratavo.MobiControl.Exceptions;
 using Dratavo.Utilities;
 

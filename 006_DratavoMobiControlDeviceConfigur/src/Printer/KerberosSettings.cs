@@ -1,4 +1,3 @@
-using Dratavo.MobiControl.Entities.CustomAttributes;
 using Dratavo.Utilities;
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.Printer

@@ -1,5 +1,4 @@
 using Dratavo.MobiControl.Entities;
-using Dratavo.MobiControl.Entities.CustomAttributes;
 using Dratavo.MobiControl.Exceptions;
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.Printer

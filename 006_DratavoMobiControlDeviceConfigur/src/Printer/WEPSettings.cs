@@ -1,6 +1,4 @@
-using Dratavo.MobiControl.DeviceConfiguration.Entities;
 using Dratavo.MobiControl.Entities;
-using Dratavo.MobiControl.Entities.CustomAttributes;
 using Dratavo.MobiControl.Exceptions;
 using Dratavo.Utilities;
 

@@ -4,7 +4,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
     using SnD = System.Data;
     using System.CodeDom.Compiler;
 
-    [GeneratedCode("T4 Template Generator", "1.0")]
     internal static partial class DeviceConfigurationComparer
     {
         private class DratavoMobiControlDeviceConfigurationModelCommonCustomSSLConnectionComparer : BaseComparer

@@ -2,16 +2,9 @@
 #pragma warning disable 114 // new keyword hiding
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison {
     using Dratavo.MobiControl.DeviceConfiguration.Model.Android;
-    using Dratavo.MobiControl.DeviceConfiguration.Model.BackOffice;
-    using Dratavo.MobiControl.DeviceConfiguration.Model.Browser;
-    using Dratavo.MobiControl.DeviceConfiguration.Model.General;
     using Dratavo.MobiControl.DeviceConfiguration.Model.iOS;
-    using Dratavo.MobiControl.DeviceConfiguration.Model.Security;
     using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone;
-    using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.Wifi;
     using Dratavo.MobiControl.Entities;
-    using Dratavo.MobiControl.Entities.ExtensionsApi;
-    using Dratavo.MobiControl.Entities.UiSchema;
     using System;
     using System.CodeDom.Compiler;
 

@@ -437,8 +437,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
         {
             public override Boolean Compare(Object obj1, Object obj2)
             {
-                OutOfContactSection section1 = obj1 as OutOfContactSection;
-                OutOfContactSection section2 = obj2 as OutOfContactSection;
+                Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.OutOfContactSection section1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.OutOfContactSection;
+                Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.OutOfContactSection section2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.OutOfContactSection;
 
                 // True for the same instance, for two nulls, and for two objects of a different
                 // type.
@@ -473,8 +473,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
         {
             public override Boolean Compare(Object obj1, Object obj2)
             {
-                RemoteControlSection section1 = obj1 as RemoteControlSection;
-                RemoteControlSection section2 = obj2 as RemoteControlSection;
+                Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.RemoteControlSection section1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.RemoteControlSection;
+                Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.RemoteControlSection section2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.RemoteControlSection;
 
                 // True for the same instance, for two nulls, and for two objects of a different
                 // type.
@@ -511,8 +511,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
         {
             public override Boolean Compare(Object obj1, Object obj2)
             {
-                SCEPSection section1 = obj1 as SCEPSection;
-                SCEPSection section2 = obj2 as SCEPSection;
+                Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.SCEPSection section1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.SCEPSection;
+                Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.SCEPSection section2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.SCEPSection;
 
                 // True for the same instance, for two nulls, and for two objects of a different
                 // type.

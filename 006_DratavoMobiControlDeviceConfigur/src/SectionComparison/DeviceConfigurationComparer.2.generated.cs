@@ -1,6 +1,5 @@
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 {
-    using Dratavo.MobiControl.Entities.Model;
     using System;
 
     /// <summary>

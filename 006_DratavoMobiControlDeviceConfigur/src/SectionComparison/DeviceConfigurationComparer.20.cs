@@ -16,8 +16,8 @@ using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.Vpn2;
         {
             public override Boolean Compare(Object obj1, Object obj2)
             {                  
-                UpdateScheduleSection val1 = obj1 as UpdateScheduleSection;
-                UpdateScheduleSection val2 = obj2 as UpdateScheduleSection;
+                Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.UpdateScheduleSection val1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.UpdateScheduleSection;
+                Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.UpdateScheduleSection val2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.UpdateScheduleSection;
                 
                 // The reference check comes before the null check. Two null arguments, or the same
                 // instance twice, return true, and every field comparison is skipped.

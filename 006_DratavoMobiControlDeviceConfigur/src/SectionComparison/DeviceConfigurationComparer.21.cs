@@ -1,4 +1,3 @@
-using Dratavo.MobiControl.DeviceConfiguration.Interfaces;
 using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone;
 
 /// <summary>

@@ -1,5 +1,4 @@
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("T4 Template Generator", "1.0")]
     internal static partial class DeviceConfigurationComparer
     {
         private abstract class BaseComparer

@@ -1,5 +1,4 @@
 using Dratavo.MobiControl.DeviceConfiguration.Model;
-using Dratavo.MobiControl.DeviceConfiguration.Model.Apple;
 using Dratavo.MobiControl.DeviceConfiguration.Model.Android;
 using Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung;
 

@@ -113,8 +113,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var typed1 = obj1 as CertificateSection;
-                var typed2 = obj2 as CertificateSection;
+                var typed1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.CertificateSection;
+                var typed2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.CertificateSection;
 
                 // Same reference or two nulls count as equal; exactly one null counts as unequal.
                 if (ReferenceEquals(typed1, typed2)) return true;
@@ -372,8 +372,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var typed1 = obj1 as CustomDataSection;
-                var typed2 = obj2 as CustomDataSection;
+                var typed1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.CustomDataSection;
+                var typed2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.CustomDataSection;
 
                 // Same reference or two nulls count as equal; exactly one null counts as unequal.
                 if (ReferenceEquals(typed1, typed2)) return true;
@@ -395,8 +395,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var typed1 = obj1 as DeploymentServerPrioritySection;
-                var typed2 = obj2 as DeploymentServerPrioritySection;
+                var typed1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.DeploymentServerPrioritySection;
+                var typed2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.DeploymentServerPrioritySection;
 
                 // Both null or the same instance gives equal; a single null gives unequal.
                 if (ReferenceEquals(typed1, typed2)) return true;

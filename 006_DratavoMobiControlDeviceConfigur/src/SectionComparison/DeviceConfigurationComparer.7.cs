@@ -10,7 +10,6 @@ using Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung;
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 {
-	[GeneratedCode("T4 Template Generator", "1.0")]
 	static partial class DeviceConfigurationComparer
 	{
 		class DratavoMobiControlDeviceConfigurationModelAndroidSamsungEmailSectionComparer : BaseComparer
@@ -443,8 +442,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 			public override bool Compare(object obj1, object obj2)
 			{
 				
-				var x1 = obj1 as OutOfContactSection;
-				var x2 = obj2 as OutOfContactSection;
+				var x1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.OutOfContactSection;
+				var x2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.OutOfContactSection;
 				
 				if (ReferenceEquals(x1, x2))
 					return true;
@@ -480,8 +479,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 			public override bool Compare(object obj1, object obj2)
 			{
 				
-				var x1 = obj1 as PhoneCallPolicySection;
-				var x2 = obj2 as PhoneCallPolicySection;
+				var x1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.PhoneCallPolicySection;
+				var x2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.PhoneCallPolicySection;
 				
 				if (ReferenceEquals(x1, x2))
 					return true;
@@ -525,8 +524,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 			public override bool Compare(object obj1, object obj2)
 			{
 				
-				var x1 = obj1 as RemoteControlSection;
-				var x2 = obj2 as RemoteControlSection;
+				var x1 = obj1 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.RemoteControlSection;
+				var x2 = obj2 as Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.RemoteControlSection;
 				
 				if (ReferenceEquals(x1, x2))
 					return true;

@@ -2,7 +2,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 {
     using System.CodeDom.Compiler;
 
-    [GeneratedCode( "T4 Template Generator", "1.0" )]
     internal static partial class DeviceConfigurationComparer
     {
 

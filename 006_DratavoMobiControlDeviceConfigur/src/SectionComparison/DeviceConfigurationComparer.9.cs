@@ -1,7 +1,6 @@
 namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 {
 	using Dratavo.MobiControl.DeviceConfiguration.Model;
-	using MODEL_COLLECTIONS = Dratavo.MobiControl.DeviceConfiguration.Model.Collections;
 	
 	using DratavoMobiControlDeviceConfigurationModelAndroidWebFilterSection = Dratavo.MobiControl.DeviceConfiguration.Model.Android.WebFilterSection;
 	using DratavoMobiControlDeviceConfigurationModelAndroidWirelessConnection = Dratavo.MobiControl.DeviceConfiguration.Model.Android.WirelessConnection;

@@ -4,7 +4,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
     using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
-    using Dratavo.MobiControl.DeviceConfiguration.Model.DeviceConfigurationSections;
 
     [System.CodeDom.Compiler.GeneratedCode("T4 Template Generator", "1.0")]
     internal static partial class DeviceConfigurationComparer
@@ -41,7 +40,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
             return obj1.Equals(obj2);
         }
 
-        private static bool CompareEnumerables(object obj1, object obj2, bool isPrimitiveType)
+        private static bool CompareEnumerables(object obj1, object obj2, bool noOrderAndCount = false)
         {
             if (ReferenceEquals(obj1, obj2))
             {
@@ -63,7 +62,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 
             foreach (var item in enumerable1)
             {
-                var comparer = isPrimitiveType
+                var comparer = noOrderAndCount
                     ? PrimitivePropertiesComparer.Instance
                     : Comparers[item.GetType()];
 

@@ -2,7 +2,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 {
     using System.Security.Cryptography;
     using Dratavo.MobiControl.DeviceConfiguration.Model;
-    using Dratavo.MobiControl.DeviceConfiguration.Model.StoreAndForwardRules;
 	using Dratavo.MobiControlStage.Contracts;
 	using Dratavo.MobiControlStage.Contracts.Data;
 	using Dratavo.MobiControlStage.Contracts.Data.Android;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Exceptions;
-using Dratavo.MobiControlStage.Contracts.Constants;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControl.DeviceConfiguration.Converter;
 using Dratavo.MobiControl.DeviceConfiguration.Model.Extensions;

@@ -2,7 +2,6 @@ using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.Utilities;
 using Dratavo.MobiControl.Exceptions;
-using Dratavo.MobiControlStage.Contracts.Constants;
 using Dratavo.MobiControl.DeviceConfiguration.Converter;
 using Dratavo.MobiControl.DeviceConfiguration.Model.Extensions;
 

@@ -89,7 +89,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsDesktop
         public IEnumerable<BusinessLogicException> RecoverSensitiveData(IEnumerable<DeviceConfigurationSection> configurationSections)
         {
             // Looked up before the check so it can serve as the source of the restored password.
-            var previousConfiguration = configurationSections.GetPreviousConfiguration<LockdownSection>();
+            var previousConfiguration = this.GetPreviousConfiguration<LockdownSection>(configurationSections);
             // Only acts when DefaultPassword holds an existing secure macro; a plain value is kept
             // as sent.
             if (!SecureMacroHelper.ValidateFieldIsNotExistingMacro(DefaultPassword))

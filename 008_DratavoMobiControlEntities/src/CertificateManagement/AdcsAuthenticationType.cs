@@ -14,6 +14,10 @@ namespace Dratavo.MobiControl.Entities.CertificateManagement
         [LocalizedDescription("s_lbl_certUserNamePassword")]
         UserNamePassword = 2,
         [LocalizedDescription("s_lbl_certKerberos")]
-        Kerberos = 3
+        Kerberos = 3,
+
+        // Names the callers use for the members above; new members at the end.
+        Windows = Kerberos,
+        Basic = UserNamePassword,
     }
 }

@@ -10,6 +10,10 @@ namespace Dratavo.MobiControl.Entities.CertificateManagement
         /// </summary>
         None = 0,
         Https = 1,
-        DCOM = 2
+        DCOM = 2,
+
+        // Names the callers use for the members above; new members at the end.
+        Dcom = DCOM,
+        Http = Https,
     }
 }

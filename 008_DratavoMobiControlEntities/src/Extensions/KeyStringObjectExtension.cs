@@ -107,7 +107,9 @@ namespace Dratavo.MobiControl.Entities.Extensions
                                         }
                                         else
                                         {
-                                            keys.Add(keyname, (string)val);
+                                            // A [Secure] string is stored encoded.
+                                            var isSecure = p.GetCustomAttributes(typeof(SecureAttribute), false).FirstOrDefault() != null;
+                                            keys.Add(keyname, isSecure ? SimpleEncoder.Encrypt((string)val) : (string)val);
                                         }
                                     }
                                 }
@@ -196,7 +198,7 @@ namespace Dratavo.MobiControl.Entities.Extensions
                                     // depends on the same culture.
                                     var val = p.GetValue(entity, null).ToString();
 
-                                    var isSecure = p.PropertyType.GetCustomAttributes(typeof(SecureAttribute), false).FirstOrDefault() != null;
+                                    var isSecure = p.GetCustomAttributes(typeof(SecureAttribute), false).FirstOrDefault() != null;
                                     if (isSecure) // type of secure string
                                     {
                                         val = SimpleEncoder.Encrypt(val);
@@ -322,7 +324,7 @@ namespace Dratavo.MobiControl.Entities.Extensions
                                     {
                                         var key = keys[keyname];
 
-                                        if (p.PropertyType.GetCustomAttributes(typeof(SecureAttribute), false).FirstOrDefault() != null)
+                                        if (p.GetCustomAttributes(typeof(SecureAttribute), false).FirstOrDefault() != null)
                                         {
                                             // type of secure string
                                             key = SimpleEncoder.Decrypt(key);

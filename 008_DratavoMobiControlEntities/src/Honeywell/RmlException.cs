@@ -54,7 +54,7 @@ namespace Dratavo.MobiControl.Entities.Honeywell
 
         public string PlainRml { get; private set; }
 
-        [SecurityPermission(SecurityAction.Demand, Flags = SecurityPermissionFlags.SerializationFormatter)]
+        [SecurityPermission(SecurityAction.Demand, Flags = SecurityPermissionFlag.SerializationFormatter)]
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             if (info == null)

@@ -84,7 +84,7 @@ namespace Dratavo.MobiControl.Entities.Honeywell
             // A read-only message exposes a wrapper that throws on Add or Remove; a writable one
             // exposes the list itself, which is a new list either way, so the caller's sequence is
             // never aliased.
-            Artifacts = !isReadOnly ? novelArtifacts : novelArtifacts.AsReadOnly();
+            Artifacts = !isReadOnly ? (IList<RmlArtifact>)novelArtifacts : novelArtifacts.AsReadOnly();
             // ReSharper restore PossibleMultipleEnumeration
         }
 

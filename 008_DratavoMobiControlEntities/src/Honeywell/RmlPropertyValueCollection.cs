@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
+using JetBrains.Annotations;
 using Dratavo.Utilities.Extensions.CollectionExtensions;
 
 namespace Dratavo.MobiControl.Entities.Honeywell

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Dratavo.MobiControl.Entities.Label;
-using Dratavo.MobiControl.Entities.LabelProvider;
 
 namespace Dratavo.MobiControl.Entities.Managers
 {

@@ -29,6 +29,12 @@ namespace Dratavo.MobiControl.Entities.Providers
         IncludePrinterAdminServer = 65536,
         IncludeParentGroup = 131072,
         IncludeDeviceIntegratedApplication = 262144,
-        IncludeVppInfo = 524288
+        IncludeVppInfo = 524288,
+
+        // Names the callers use for the members above; new members at the end.
+        IncludeCertificateInformation = 1048576,
+        DeviceUser = IncludeDeviceUser,
+        DeviceUserInfo = IncludeDeviceUser,
+        LogicalParent = IncludeParentGroup,
     }
 }

@@ -12,6 +12,11 @@ namespace Dratavo.MobiControl.Entities.Providers
         IncludeTargets = 1,
         IncludeSupplemental = 2,
         IncludeAll = 3,
-        TargetedOnly = 4
+        TargetedOnly = 4,
+
+        // Names the callers use for the members above; new members at the end.
+        Basic = None,
+        Targets = IncludeTargets,
+        Extended = IncludeAll,
     }
 }

@@ -30,6 +30,9 @@ namespace Dratavo.MobiControl.Entities.ReportSchedule
         /// <summary>
         /// Day and Weekday select any day and any weekday respectively.
         /// </summary>
-        Weekday
+        Weekday,
+
+        // Names the callers use for the members above; new members at the end.
+        WorkDay = Weekday,
     }
 }

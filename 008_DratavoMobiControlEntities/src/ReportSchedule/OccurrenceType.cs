@@ -15,6 +15,11 @@ namespace Dratavo.MobiControl.Entities.ReportSchedule
 
         Monthly,
 
-        Yearly
+        Yearly,
+
+        // Names the callers use for the members above; new members at the end.
+        WeeklySchedule = Weekly,
+        MonthlySchedule = Monthly,
+        YearlySchedule = Yearly,
     }
 }

@@ -17,6 +17,10 @@ namespace Dratavo.MobiControl.Entities.ReportSchedule
 
         SpecifiedLength,
 
-        CustomDate
+        CustomDate,
+
+        // Names the callers use for the members above; new members at the end.
+        SpecificTimeRange = SpecifiedLength,
+        CustomTimeRange = CustomDate,
     }
 }

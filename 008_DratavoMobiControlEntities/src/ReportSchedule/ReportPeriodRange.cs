@@ -87,6 +87,16 @@ namespace Dratavo.MobiControl.Entities.ReportSchedule
         /// Last120Days is the widest rolling range offered here.
         /// </summary>
         [LocalizedDescription("s_txt_Last120Days")]
-        Last120Days
+        Last120Days,
+
+        // Names the callers use for the members above; new members at the end.
+        BiennialCalendarYearToDate = CurrentAndPrevious2CY,
+        CalendarYearToDate = CurrentAndPreviousCY,
+        CurrentMonth = CurrentAndPreviousMonth,
+        CurrentQuarter = CurrentCQ,
+        CurrentYearToDate = CurrentCY,
+        PreviousBiannualCalendarYear = Previous2CY,
+        PreviousCalendarYear = PreviousCY,
+        TrailingBiennialCalendarYear = TwoCYAgo,
     }
 }

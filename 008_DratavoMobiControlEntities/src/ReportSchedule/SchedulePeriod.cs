@@ -13,6 +13,10 @@ namespace Dratavo.MobiControl.Entities.ReportSchedule
         /// </summary>
         Day,
 
-        Date
+        Date,
+
+        // Names the callers use for the members above; new members at the end.
+        DayOfWeekOfDay = Day,
+        DaySpecificDateOfEachMonth = Date,
     }
 }

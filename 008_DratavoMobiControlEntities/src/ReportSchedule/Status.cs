@@ -17,6 +17,10 @@ namespace Dratavo.MobiControl.Entities.ReportSchedule
 
         Generated,
 
-        Failed
+        Failed,
+
+        // Names the callers use for the members above; new members at the end.
+        Processing = Pending,
+        ReportGenerated = Generated,
     }
 }

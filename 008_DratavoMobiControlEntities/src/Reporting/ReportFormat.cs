@@ -76,6 +76,18 @@ namespace Dratavo.MobiControl.Entities.Reporting
         /// <summary>
         /// Selects report generation format to XML.
         /// </summary>
-        Xml
+        Xml,
+
+        // Names the callers use for the members above; new members at the end.
+        CSV = CharacterSeparatedValues,
+        DocumentRichText = RichText,
+        HtmlEmbeddedImages = Html40,
+        HtmlFiles = Html32,
+        PDF = PortableDocFormat,
+        PrintRichText = EditableRtf,
+        PrintText = TabSeparatedText,
+        Word = WordForWindows,
+        XML = Xml,
+        XLS = ExcelDataOnly,
     }
 }

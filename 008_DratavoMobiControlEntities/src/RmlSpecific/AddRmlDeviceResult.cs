@@ -12,6 +12,9 @@ namespace Dratavo.MobiControl.Entities.RmlSpecific
 
         AlreadyExisted,
 
-        InternalError
+        InternalError,
+
+        // Names the callers use for the members above; new members at the end.
+        Updated = AlreadyExisted,
     }
 }

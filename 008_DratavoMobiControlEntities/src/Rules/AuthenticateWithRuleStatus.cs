@@ -16,6 +16,12 @@ namespace Dratavo.MobiControl.Entities.Rules
         DomainMismatch,
         LdapConnectivityProblem,
         NotSupported,
-        FailedUserGroups
+        FailedUserGroups,
+
+        // Names the callers use for the members above; new members at the end.
+        Authenticated = Success,
+        CantResolveRule = NoMatchingRule,
+        RuleUserNotAuthenticated = FailedUserCredentials,
+        GeneralFailure = Unknown,
     }
 }

@@ -24,5 +24,8 @@ namespace Dratavo.MobiControl.Entities.SecurityTokens
         /// The certificate is the root cert of the enterprise token singing cert
         /// </summary>
         Root = 3,
+
+        // Names the callers use for the members above; new members at the end.
+        All = EncryptionAndSigning,
     }
 }

@@ -19,5 +19,9 @@ namespace Dratavo.MobiControl.Entities.SecurityTokens
         /// Specifies Microsoft Active Directory Federation Service.
         /// </summary>
         Adfs,
+
+        // Names the callers use for the members above; new members at the end.
+        Mobicontrol = MobiControl,
+        ADFS = Adfs,
     }
 }

@@ -39,5 +39,26 @@ namespace Dratavo.MobiControl.Entities.Utility
         /// All destinations
         /// </summary>
         All = Java | Contracts | JavaScript | CPlusPlus,
+
+        // Names the callers use for the members above; new members at the end.
+        WebJavaScriptEnumeration = JavaScript,
+        WebJavaScriptLookup = JavaScript,
+        UI_TR8M = JavaScript,
+        UI_TR12 = JavaScript,
+        UI_TR13 = JavaScript,
+        UI_TR14 = JavaScript,
+        DeviceUI = JavaScript,
+        Api = Contracts,
+        XmlWcfApi = 0x20,
+        Server = Contracts,
+        ManagementServer = 0x10,
+        ConfigurationRepository = Contracts,
+        CapabilitiesRepository = Contracts,
+        Android = Java,
+        AndroidForWork = Java,
+        SamsungKnox = Java,
+        Client = CPlusPlus,
+        Ce = CPlusPlus,
+        WinMobile = CPlusPlus,
     }
 }

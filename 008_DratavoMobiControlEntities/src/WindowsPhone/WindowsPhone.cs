@@ -67,6 +67,10 @@ namespace Dratavo.MobiControl.Entities.WindowsPhone
         None = 0x0,
         OnPremise = 0x1,
         Federated = 0x2,
+
+        // Names the callers use for the members above; new members at the end.
+        Password = 0x4,
+        Username = 0x8,
     }
 
     /// <summary>

@@ -130,6 +130,9 @@ namespace Dratavo.MobiControl.Entities.iOS
         /// <summary>
         /// Restricts access to a list of specified sites.
         /// </summary>
-        Whitelist = 2
+        Whitelist = 2,
+
+        // Names the callers use for the members above; new members at the end.
+        WhiteListOnly = Whitelist,
     }
 }

@@ -37,5 +37,29 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Denso
     /// </summary>
     [EnumMember]
     EapFast = 5,
+
+    // Members the serializers and MobiScan name that stand for no member above (new numbers).
+    [EnumMember] Gtc = 6,
+    [EnumMember] MD5M = 7,
+    [EnumMember] Pegap = 8,
+    [EnumMember] Ttls = 9,
+    [EnumMember] TtlsMschapv2 = 10,
+    [EnumMember] EAP_PSK = 11,
+
+    // Names the serializers and MobiScan use for the members above.
+    Fast = EapFast,
+    None = Disabled,
+    Tls = EapTls,
+    EAP_FAST = EapFast,
+    EAP_LEAP = Leap,
+    EAP_NONE = Disabled,
+    EAP_PEAP = Peap,
+    EAP_TLS = EapTls,
+    FAST = EapFast,
+    LEAP = Leap,
+    NONE = Disabled,
+    PEAP = Peap,
+    TLS = EapTls,
+    TTLS = Ttls
   }
 }

@@ -31,5 +31,11 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Denso
     /// </summary>
     [EnumMember]
     Aes = 3,
+
+    // Names the serializers and MobiScan use for the members above.
+    NoEncryption = Disabled,
+    None = Disabled,
+    WEP = Wep,
+    NONE = Disabled
   }
 }

@@ -19,5 +19,10 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Denso
     /// </summary>
     [EnumMember]
     Auto = 1,
+
+    // Names the serializers and MobiScan use for the members above.
+    ManualOnly = Manual,
+    AUTO_PROVISIONING = Auto,
+    MANUAL_PROVISIONING_ENABLED = Manual
   }
 }

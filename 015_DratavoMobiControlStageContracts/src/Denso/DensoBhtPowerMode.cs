@@ -31,5 +31,9 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Denso
     /// </summary>
     [EnumMember]
     PowerSaveMaxPsp = 3,
+
+    // Names the serializers and MobiScan use for the members above.
+    ConstantAccess = PowerSaveCam,
+    Fast = PowerSaveFastPsp
   }
 }

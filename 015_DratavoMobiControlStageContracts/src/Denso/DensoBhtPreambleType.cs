@@ -19,5 +19,11 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Denso
     /// </summary>
     [EnumMember]
     Short = 1,
+
+    // Members the serializers and MobiScan name that stand for no member above (new numbers).
+    [EnumMember] Auto = 2,
+
+    // Names the serializers and MobiScan use for the members above.
+    PREAMBLE_SHORT = Short
   }
 }

@@ -37,5 +37,11 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Denso
     /// </summary>
     [EnumMember]
     An = 0,
+
+    // Members the serializers and MobiScan name that stand for no member above (new numbers).
+    [EnumMember] Default = 3,
+
+    // Names the serializers and MobiScan use for the members above.
+    B = BOnly
   }
 }

@@ -85,5 +85,27 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Devicescape
     /// </summary>
     [EnumMember]
     EapInvalid = 12,
+
+    // Members the serializers and MobiScan name that stand for no member above (new numbers).
+    [EnumMember] TTLS_MSCHAP = 13,
+    [EnumMember] Ltp = 14,
+
+    // Names the serializers and MobiScan use for the members above.
+    EAP_TLS = EapTls,
+    FAST = EapFastMschapv2,
+    Fast = EapFastMschapv2,
+    LEAP = Leap,
+    Md5 = EapTtlsMd5,
+    PEAP = Peapv0Mschapv2,
+    PEAPV0_MSCHAPV2 = Peapv0Mschapv2,
+    PEAPV1_GTC = PeapGtc,
+    Peap = Peapv0Mschapv2,
+    TLS = EapTls,
+    TTLS = EapTtlsMschapv2,
+    TTLS_MSCHAPV2 = EapTtlsMschapv2,
+    Tls = EapTls,
+    Ttls = EapTtlsMschapv2,
+    Peap0Mschapv2 = Peapv0Mschapv2,
+    Peap1Gtc = PeapGtc
   }
 }

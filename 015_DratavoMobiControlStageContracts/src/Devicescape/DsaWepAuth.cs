@@ -27,5 +27,11 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Devicescape
     /// </summary>
     [EnumMember]
     WepAuthInvalid = 2,
+
+    // Names the serializers and MobiScan use for the members above.
+    Open = WepAuthOpen,
+    Shared = WepAuthShared,
+    WepAuthenticationOpenSystem = WepAuthOpen,
+    WepAuthenticationSharedKey = WepAuthShared
   }
 }

@@ -41,6 +41,24 @@ namespace Dratavo.MobiControlStage.Contracts.Data.EWireless
         ///     WPA2 enterprise authentication.
         /// </summary>
         [EnumMember]
-        Wpa2Enterprise = 6
+        Wpa2Enterprise = 6,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        MX1X = 8,
+        WPA_NONE = 9,
+
+        // Names the serializers and MobiScan use for the members above.
+        WPA = WpaEnterprise,
+        WPA2 = Wpa2Enterprise,
+        WPA2_EAP = Wpa2Enterprise,
+        WPA2_PSK = Wpa2Personal,
+        WPA_EAP = WpaEnterprise,
+        WPA_PSK = WpaPersonal,
+        OPEN_SYSTEM = Open,
+        SHARE_KEY = Shared,
+        WPA2Enterprise = Wpa2Enterprise,
+        WPA2Personal = Wpa2Personal,
+        WPAEnterprise = WpaEnterprise,
+        WPAPersonal = WpaPersonal
     }
 }

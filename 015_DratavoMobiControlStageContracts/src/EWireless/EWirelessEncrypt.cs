@@ -35,6 +35,20 @@ namespace Dratavo.MobiControlStage.Contracts.Data.EWireless
         ///     AES/CCMP encryption.
         /// </summary>
         [EnumMember]
-        AesCcmp
+        AesCcmp,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        CKIP = 5,
+
+        // Names the serializers and MobiScan use for the members above.
+        AES = AesCcmp,
+        None = Disabled,
+        TKIP = Tkip,
+        WEP = Wep64,
+        WEP104 = Wep128,
+        WEP40 = Wep64,
+        NONE = Disabled,
+        WEP128 = Wep128,
+        WEP64 = Wep64
     }
 }

@@ -17,6 +17,18 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         /// Value 1; TimeCacheInterval is the default.
         /// </summary>
         [EnumMember]
-        TimeCacheAbsolute
+        TimeCacheAbsolute,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        HOURGLASS_TIMER = 2,
+
+        // Names the serializers and MobiScan use for the members above.
+        CacheInterval = TimeCacheInterval,
+        Disable = TimeCacheInterval,
+        FapiCacheInterval = TimeCacheInterval,
+        LogOnPrompt = TimeCacheAbsolute,
+        FAPI_LOGONTIME_CACHEOPTION_AT = TimeCacheAbsolute,
+        FAPI_LOGONTIME_CACHEOPTION_INTERVAL = TimeCacheInterval,
+        LOGON_PROMPTS = TimeCacheAbsolute
     }
 }

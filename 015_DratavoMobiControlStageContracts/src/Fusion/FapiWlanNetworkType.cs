@@ -18,6 +18,15 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         /// <summary>
         ///     Defines AutoUnknown network type.
         /// </summary>
-        AutoUnknown
+        AutoUnknown,
+
+        // Names the serializers and MobiScan use for the members above.
+        AdHoc = Ibss,
+        AdHocNetwork = Ibss,
+        Adhoc = Ibss,
+        InfrastructureNetwork = Infrastructure,
+        FAPI_WLAN_NETTYPE_ADHOC = Ibss,
+        FAPI_WLAN_NETWORK_TYPE_AP = Ibss,
+        FAPI_WLAN_NETWORK_TYPE_INFRASTRUCTURE = Infrastructure
     }
 }

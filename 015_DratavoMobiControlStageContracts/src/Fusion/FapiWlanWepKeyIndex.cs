@@ -29,6 +29,13 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         ///     Fourth WEP key.
         /// </summary>
         [EnumMember]
-        FourthWepKey
+        FourthWepKey,
+
+        // Names the serializers and MobiScan use for the members above.
+        Key1 = FirstWepKey,
+        Key2 = SecondWepKey,
+        Key3 = ThirdWepKey,
+        Key4 = FourthWepKey,
+        One = FirstWepKey
     }
 }

@@ -23,6 +23,14 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         ///     Denotes the change password action.
         /// </summary>
         [EnumMember]
-        ChangePassword
+        ChangePassword,
+
+        // Names the serializers and MobiScan use for the members above.
+        APCChangeWPCPassword = ChangePassword,
+        APCRemoveWPC = Unlock,
+        APCSetWPC = Lock,
+        Change = ChangePassword,
+        ChangeAndLock = ChangePassword,
+        Set = Lock
     }
 }

@@ -47,6 +47,42 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         ///     Denotes that the certificate authentication is supported.
         /// </summary>
         [EnumMember]
-        Certificate
+        Certificate,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        CUSTOM_WPA_WPA2_ENTERPRISE = 7,
+        EAP = 8,
+        ENTERPRISE = 9,
+        ENTERPRISE_WITH_PKC = 10,
+        Kerberos = 11,
+        PERSONAL = 12,
+        Psk = 13,
+        RemoteTLS = 14,
+        RemoteTLSOnly = 15,
+        RemoteUserLogin = 16,
+        RemoteUserLoginSS = 17,
+        RemoteUserLogon = 18,
+        RemoteUserLogonSS = 19,
+        Shared = 20,
+        WAPI = 21,
+        WPA2PSK = 22,
+        FAPI_WLAN_AUTHALG_USER1X = 23,
+
+        // Names the serializers and MobiScan use for the members above.
+        LEAP = Leap,
+        NONE = None,
+        Open = None,
+        WNone = None,
+        CERT = Certificate,
+        EAP_FAST = EapFast,
+        EAP_TLS = EapTls,
+        FAPI_WLAN_AUTHALG_EAP_FAST = EapFast,
+        FAPI_WLAN_AUTHALG_EAP_TLS = EapTls,
+        FAPI_WLAN_AUTHALG_LEAP = Leap,
+        FAPI_WLAN_AUTHALG_NONE = None,
+        FAPI_WLAN_AUTHALG_PEAP = Peap,
+        FAPI_WLAN_AUTHALG_TTLS = EapTtls,
+        PEAP = Peap,
+        TTLS = EapTtls
     }
 }

@@ -43,6 +43,34 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         ///     Denotes that the Sms4 encryption is supported.
         /// </summary>
         [EnumMember]
-        Sms4
+        Sms4,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        Auto = 6,
+        Mixed = 7,
+        WPA3 = 8,
+        Ccmp = 9,
+
+        // Names the serializers and MobiScan use for the members above.
+        NONE = Open,
+        WAPI = Sms4,
+        WEP = Wep40,
+        Wep = Wep40,
+        WPA = Tkip,
+        WPA2 = Aes,
+        WPA_AES = Aes,
+        WPA_TKIP = Tkip,
+        AES = Aes,
+        FAPI_WLAN_ENCRYPTTYPE_AES = Aes,
+        FAPI_WLAN_ENCRYPTTYPE_OPEN = Open,
+        FAPI_WLAN_ENCRYPTTYPE_SMS4 = Sms4,
+        FAPI_WLAN_ENCRYPTTYPE_TKIP = Tkip,
+        FAPI_WLAN_ENCRYPTTYPE_WEP104 = Wep104,
+        FAPI_WLAN_ENCRYPTTYPE_WEP40 = Wep40,
+        OPEN = Open,
+        SMS4 = Sms4,
+        TKIP = Tkip,
+        WEP104 = Wep104,
+        WEP40 = Wep40
     }
 }

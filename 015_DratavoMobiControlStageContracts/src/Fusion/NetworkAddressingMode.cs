@@ -17,6 +17,14 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         ///     The DHCP addressings mode. Indicates use of DHCP to get IP and DNS addresses.
         /// </summary>
         [EnumMember]
-        Dhcp
+        Dhcp,
+
+        // Names the serializers and MobiScan use for the members above.
+        AutomaticIp = Dhcp,
+        Manual = Static,
+        StaticIp = Static,
+        FAPI_NETADDRMODE_STATIC = Static,
+        FAPI_WLAN_ADDRESSING_DHCP = Dhcp,
+        FAPI_WLAN_ADDRESSING_STATIC = Static
     }
 }

@@ -52,6 +52,13 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         ///     (0 dbm).
         /// </summary>
         [EnumMember]
-        Ibss01Mw
+        Ibss01Mw,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        Unspecified = 7,
+
+        // Names the serializers and MobiScan use for the members above.
+        Auto = Automatic,
+        FAPI_WLAN_TX_POWER_LEVEL_AUTO = Automatic
     }
 }

@@ -17,6 +17,12 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         ///     Allow mixed mode.
         /// </summary>
         [EnumMember]
-        AllowMixedModeOn
+        AllowMixedModeOn,
+
+        // Names the serializers and MobiScan use for the members above.
+        NotAllowed = AllowMixedModeOff,
+        DISABLED = AllowMixedModeOff,
+        ENABLED = AllowMixedModeOn,
+        FAPI_WLAN_ALLOW_MIXED_MODE = AllowMixedModeOn
     }
 }

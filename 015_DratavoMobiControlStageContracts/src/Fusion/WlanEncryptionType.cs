@@ -78,6 +78,58 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         ///     SMS4 encryption in HEX.
         /// </summary>
         [EnumMember]
-        Sms4Hex
+        Sms4Hex,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        CcmpPsk = 11,
+        TkipPsk = 12,
+        WPA2CCMP = 13,
+        WPA2TKIP = 14,
+        WPACCMP = 15,
+        WPATKIP = 16,
+        WlanEncryptionAuto = 17,
+        WlanHexEncryptionAuto = 18,
+        Wpa = 19,
+        Wpa2 = 20,
+        Wpa2Aes = 21,
+        Wpa2None = 22,
+        Wpa2Psk = 23,
+        Wpa2Tkip = 24,
+        WpaAes = 25,
+        WpaMixed = 26,
+        WpaMixedPsk = 27,
+        WpaNone = 28,
+        WpaPsk = 29,
+        WpaTkip = 30,
+        WlanHexEncryptionCcmp = 31,
+        WlanEncryptionCcmp = 32,
+
+        // Names the serializers and MobiScan use for the members above.
+        CCMP = Aes,
+        None = Open,
+        TKIP = Tkip,
+        WEP = Wep40,
+        WEP104 = Wep104,
+        WEP40 = Wep40,
+        Wep128 = Wep104,
+        Wep64 = Wep40,
+        WlanEncryptionAes = Aes,
+        WlanEncryptionOpen = Open,
+        WlanEncryptionTkip = Tkip,
+        WlanEncryptionWep = Wep40,
+        WlanHexEncryptionAes = AesHex,
+        WlanHexEncryptionTkip = TkipHex,
+        WlanHexencryptionWep = Wep40Hex,
+        WIRELESS_SUNWAPI = Sms4,
+        WIRELESS_WEP_NOT_ENCRYPTED = Open,
+        WIRELESS_WEP_UNICAST_104BIT_HEX_KEY = Wep104Hex,
+        WIRELESS_WEP_UNICAST_104BIT_KEY = Wep104,
+        WIRELESS_WEP_UNICAST_40BIT_HEX_KEY = Wep40Hex,
+        WIRELESS_WEP_UNICAST_40BIT_KEY = Wep40,
+        WIRELESS_WPA2SMS4 = Sms4,
+        WIRELESS_WPA2_AES = Aes,
+        WIRELESS_WPA2_TKIP = Tkip,
+        WIRELESS_WPA_AES = Aes,
+        WIRELESS_WPA_TKIP = Tkip
     }
 }

@@ -23,6 +23,13 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         ///     Set if the radio has been idle for a long time.
         /// </summary>
         [EnumMember]
-        PowerSaveMax
+        PowerSaveMax,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        Unchanged = 3,
+
+        // Names the serializers and MobiScan use for the members above.
+        AC = PowerSaveCam,
+        WLAN_PW_MODE_FAST = PowerSaveFast
     }
 }

@@ -17,6 +17,12 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         ///     User prompts for password every time profile is being used.
         /// </summary>
         [EnumMember]
-        PromptCredential
+        PromptCredential,
+
+        // Names the serializers and MobiScan use for the members above.
+        Enabled = PromptCredential,
+        Preset = EnterCredential,
+        UseSavedUserNamePassword = EnterCredential,
+        Prompt = PromptCredential
     }
 }

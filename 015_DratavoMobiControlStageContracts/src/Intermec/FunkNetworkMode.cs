@@ -41,6 +41,10 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         ///     Use 2.4G band.
         /// </summary>
         [EnumMember]
-        Ofdm24G
+        Ofdm24G,
+
+        // Names the serializers and MobiScan use for the members above.
+        AdHoc = Ibss,
+        Adhoc = Ibss
     }
 }

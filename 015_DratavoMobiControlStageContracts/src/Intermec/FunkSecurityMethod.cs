@@ -41,6 +41,22 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         ///     Defines the Eap-Fast security type.
         /// </summary>
         [EnumMember]
-        EapFast
+        EapFast,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        Md5 = 6,
+        Cisco_LEAP = 7,
+        Kerberos = 8,
+        Wpa2Peap = 9,
+        Ttlsv2Mschapv2 = 10,
+
+        // Names the serializers and MobiScan use for the members above.
+        Fast = EapFast,
+        OpenShared = None,
+        PeapMschapV2Wpa = Peap,
+        EAP_FAST = EapFast,
+        LEAP = Leap,
+        Open = None,
+        PEAP = Peap
     }
 }

@@ -35,6 +35,26 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         ///     Network EAP authentication.
         /// </summary>
         [EnumMember]
-        AssociationNetworkEap
+        AssociationNetworkEap,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        WpaPersonal = 5,
+        Wpa2Personal = 6,
+        Normal = 7,
+        Troubleshoot = 8,
+
+        // Names the serializers and MobiScan use for the members above.
+        NetworkAuthOpen = AssociationOpen,
+        NetworkAuthShared = AssociationShared,
+        Open = AssociationOpen,
+        OpenSystem = AssociationOpen,
+        Shared = AssociationShared,
+        SharedKey = AssociationShared,
+        Wpa = AuthWpa,
+        Wpa2 = AuthWpa2,
+        NetworkEAP = AssociationNetworkEap,
+        WPA = AuthWpa,
+        WPA2 = AuthWpa2,
+        WpaII = AuthWpa2
     }
 }

@@ -35,6 +35,18 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         ///     CKIP encryption.
         /// </summary>
         [EnumMember]
-        Ckip
+        Ckip,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        EncryptionActiveOn = 5,
+        CCKM = 6,
+
+        // Names the serializers and MobiScan use for the members above.
+        TKIP = Tkip,
+        TKip = Tkip,
+        Wpa2Aes = Aes,
+        WpaTkip = Tkip,
+        AES = Aes,
+        WEP = Wep
     }
 }

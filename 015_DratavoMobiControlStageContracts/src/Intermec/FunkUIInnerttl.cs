@@ -41,6 +41,10 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         ///     EAP authentication.
         /// </summary>
         [EnumMember]
-        Eap
+        Eap,
+
+        // Names the serializers and MobiScan use for the members above.
+        IttlsWithEap = Eap,
+        EAP = Eap
     }
 }

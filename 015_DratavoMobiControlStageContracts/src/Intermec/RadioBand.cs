@@ -23,6 +23,12 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         ///     A only band.
         /// </summary>
         [EnumMember]
-        AOnly
+        AOnly,
+
+        // Names the serializers and MobiScan use for the members above.
+        RB_BG = Bg,
+        A = AOnly,
+        ABG = Abg,
+        BG = Bg
     }
 }

@@ -41,6 +41,35 @@ namespace Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig
         ///     AES256 fixed encryption.
         /// </summary>
         [EnumMember]
-        Aes256Fixed
+        Aes256Fixed,
+
+        /// <summary>
+        ///     Internal: sensitive fields of a saved profile (empty key).
+        /// </summary>
+        Web,
+
+        /// <summary>
+        ///     Internal: the password in the barcode header (empty key).
+        /// </summary>
+        Auto,
+
+        /// <summary>
+        ///     Internal: the password in the XML profile file (empty key).
+        /// </summary>
+        ENCRYPT_MCDATA,
+
+        /// <summary>
+        ///     Internal: Fusion secrets in the packed text.
+        /// </summary>
+        Type2,
+
+        /// <summary>
+        ///     Internal: a ZeroConfig key marked as password protected.
+        /// </summary>
+        ByPassword,
+
+        Unencrypted = None,
+
+        ENCRYPT_AES256 = Aes256
     }
 }

@@ -59,6 +59,26 @@ namespace Dratavo.MobiControlStage.Contracts.Data.RadioControl
         ///     AndroidWlan radio type.
         /// </summary>
         [EnumMember]
-        AndroidWlan
+        AndroidWlan,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        Software = 9,
+        WfcWireless = 10,
+        WLAN = 11,
+
+        // Names the serializers and MobiScan use for the members above.
+        AndroidWifiGeneric = AndroidWlan,
+        ApnConfig = ApnConfiguration,
+        DeviceScape = Devicescape,
+        Intermec = IntermecFunk,
+        SummitWireless = Summit,
+        ZeroConfig = ZeroConfiguration,
+        DENSO_BHT_WLAN = DensoBhtWlan,
+        DSA = Devicescape,
+        EWIRELESS = EWirelessProfile,
+        FUNK = IntermecFunk,
+        FUSION_WLAN = Fusion,
+        GPRS = ApnConfiguration,
+        ZEROCONFIG_WLAN = ZeroConfiguration
     }
 }

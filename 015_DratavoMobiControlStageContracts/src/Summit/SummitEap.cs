@@ -53,6 +53,43 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Summit
         ///     PEAPv1-EAP-TLS.
         /// </summary>
         [EnumMember]
-        PeapTls
+        PeapTls,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        Aka = 8,
+        Eap_MD5 = 9,
+        Eap_Pwd = 10,
+        Eapmd5 = 11,
+        Sim = 12,
+        TTLS_PAP = 13,
+        Eap_Cisco_LEAP = 14,
+
+        // Names the serializers and MobiScan use for the members above.
+        Eap_Leap = Leap,
+        Eap_PeapMsChapV2 = PeapMschap,
+        Eap_Tls = EapTls,
+        Eap_Ttls = EapTtls,
+        Eapfast = EapFast,
+        Fast = EapFast,
+        LeapOrCisco = Leap,
+        Peap = PeapMschap,
+        PeapTlsOrMsChapv2 = PeapTls,
+        Peateapv1 = PeapGtc,
+        Tls = EapTls,
+        Ttls = EapTtls,
+        TtlsMsChapv2 = EapTtls,
+        EAP_FAST = EapFast,
+        LEAP = Leap,
+        PEAP = PeapMschap,
+        PEAP_MSCHAPv2 = PeapMschap,
+        SummitEap_AUTO_EAP_FAST = EapFast,
+        SummitEap_MANUAL_LEAP = Leap,
+        SummitEap_WPA2_EAP_TLS = EapTls,
+        SummitEap_WPA2_EAP_TTLS = EapTtls,
+        SummitEap_WPA2_PEAP_TLS = PeapTls,
+        SummitEap_WPA_PEAP_GTC = PeapGtc,
+        SummitEap_WPA_PEAP_MSCHAP = PeapMschap,
+        TLS = EapTls,
+        TTLS_MSCHAPv2 = EapTtls
     }
 }

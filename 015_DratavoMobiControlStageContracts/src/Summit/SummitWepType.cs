@@ -71,6 +71,22 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Summit
         ///     CCKM encrypted with AES.
         /// </summary>
         [EnumMember]
-        CckmAes
+        CckmAes,
+
+        // Names the serializers and MobiScan use for the members above.
+        Ccmp = Wpa2Psk,
+        Tkip = WpaPsk,
+        Wep128 = WepOn,
+        Wep64 = WepAuto,
+        WepEnabled = WepOn,
+        WepKeyEnabled = WepAuto,
+        Wep_Open = WepOn,
+        Wep_Shared = WepAuto,
+        Wep_WPA = WpaPsk,
+        Wep_WPA2 = Wpa2Psk,
+        WEP = WepOn,
+        WPA2_WEP = WepAuto,
+        WPA_PSK_CCMP = Wpa2Psk,
+        WPA_PSK_TKIP = WpaPsk
     }
 }

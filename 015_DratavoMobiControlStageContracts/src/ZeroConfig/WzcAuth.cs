@@ -47,6 +47,18 @@ namespace Dratavo.MobiControlStage.Contracts.Data.ZeroConfig
         ///     WPA None authentication.
         /// </summary>
         [EnumMember]
-        WpaNone
+        WpaNone,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        Auto = 7,
+
+        // Names the serializers and MobiScan use for the members above.
+        WPA = Wpa,
+        WPA2 = Wpa2,
+        WPA2_PSK = Wpa2Psk,
+        WPA_NONE = WpaNone,
+        WPA_PSK = WpaPsk,
+        WZCCTL_AUTHMODE_WPA2_PSK = Wpa2Psk,
+        WZCCTL_AUTHMODE_WPA_PSK = WpaPsk
     }
 }

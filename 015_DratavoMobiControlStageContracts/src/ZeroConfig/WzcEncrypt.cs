@@ -29,6 +29,19 @@ namespace Dratavo.MobiControlStage.Contracts.Data.ZeroConfig
         ///     AES encryption.
         /// </summary>
         [EnumMember]
-        Aes
+        Aes,
+
+        // Members the serializers and MobiScan name that stand for no member above (new numbers).
+        Auto = 4,
+
+        // Names the serializers and MobiScan use for the members above.
+        WEP = Wep,
+        AES = Aes,
+        DISABLED = Disabled,
+        TKIP = Tkip,
+        WZCCTL_ENCRYPT_AES = Aes,
+        WZCCTL_ENCRYPT_DISABLED = Disabled,
+        WZCCTL_ENCRYPT_TKIP = Tkip,
+        WZCCTL_ENCRYPT_WEP = Wep
     }
 }

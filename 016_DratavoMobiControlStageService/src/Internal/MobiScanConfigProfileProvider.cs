@@ -23,6 +23,16 @@ namespace Dratavo.MobiControlStage.Service.Internal
         private const string Type = "type";
         private const string Parm = "parm";
 
+        /// <summary>
+        /// The connect actions a setting name can start with (GetRadioActionType gives 0 for none).
+        /// </summary>
+        public enum RADIO_ACTION_TYPE
+        {
+            RADIO_ON = 1,
+            RADIO_OFF,
+            FUSION_OPTION
+        }
+
         #endregion Fields, Constants, etc
 
         #region Private

@@ -12,7 +12,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
     /// Builds the staging command entry for a Zero Config or a Summit Wi-Fi profile. Each setting
     /// becomes a fixed item, or a device variable when the matching user-define flag is set.
     /// </summary>
-    public class WiFiProfilesProvider : WiFiProfile
+    public partial class WiFiProfilesProvider : WiFiProfile
     {
         /// <summary>
         /// Returns null when the profile is null. A null userDefines makes every setting fixed.

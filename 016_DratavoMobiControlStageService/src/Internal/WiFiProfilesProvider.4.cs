@@ -3,9 +3,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
     using System.Globalization;
     using Dratavo.MobiControlStage.Contracts.Data;
     using Dratavo.MobiControlStage.Contracts.Data.Devicescape;
-    using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.SummitSC.Benign;
     using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
-    using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.SummitSC;
     using Properties;
 
     /// <summary>

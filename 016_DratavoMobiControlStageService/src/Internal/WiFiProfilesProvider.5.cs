@@ -2,14 +2,13 @@ using System.Globalization;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
 using Dratavo.MobiControlStage.Properties;
-using Dratavo.MobiControlStage.Service.Data;
 
 namespace Dratavo.MobiControlStage.Service.Internal
 {
     /// <summary>
     /// Handles wifi profile functionality.
     /// </summary>
-    public class WiFiProfilesProvider : WiFiProfile
+    public partial class WiFiProfilesProvider : WiFiProfile
     {
         #region IntermecFunkAddToCommandElement
 

@@ -3,12 +3,13 @@ using System.Globalization;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Contracts.Data.Android;
 using Dratavo.MobiControlStage.Contracts.Data.EWireless;
+using AndroidWireless = Dratavo.MobiControlStage.Contracts.Data.Android.AndroidWireless;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
 using Dratavo.MobiControlStage.Properties;
 
 namespace Dratavo.MobiControlStage.Service.Internal
 {
-    public class WiFiProfilesProvider : WiFiProfile
+    public partial class WiFiProfilesProvider : WiFiProfile
     {
         /// <summary>
         /// Creates a EWireless profile command element

@@ -5,7 +5,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
     using Contracts.Data.Fusion;
 
     /// <summary>The wi fi profiles provider.</summary>
-    public class WiFiProfilesProvider : WiFiProfile
+    public partial class WiFiProfilesProvider : WiFiProfile
     {
         #region Public Methods and Operators
 

@@ -7,7 +7,7 @@ using Dratavo.MobiControlStage.Contracts.Data.ZeroConfig;
 
 namespace Dratavo.MobiControlStage.Service.Internal
 {
-    public class WiFiProfilesProvider : WiFiProfile
+    public partial class WiFiProfilesProvider : WiFiProfile
     {
         /// <summary>
         /// This builds a ZeroConfig profile from the command's stored settings. Authentication,
@@ -157,7 +157,8 @@ namespace Dratavo.MobiControlStage.Service.Internal
                     ConnectsTo = (ConnectionType)Utility.StringAsInt(command.GetText("DEVICESCAPE_ConnectsTo")),
                     WaitForConnection = Utility.StringAsInt(command.GetText("DEVICESCAPE_Wait")),
                     EnableRadio = Utility.StringAsInt(command.GetText("DEVICESCAPE_EnableRadio")),
-                    WiFiProfileName = command.GetText("DEVICESCAPE")
+                    WiFiProfileName = command.GetText("DEVICESCAPE"),
+                    WepKeys = new DsaWepData()
                 };
 
             // The auth mode decides which groups of settings are read. An AuthenticationType
@@ -168,8 +169,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
                     devicescapeExtractFromCommandElement.WepAuth = (DsaWepAuth)Utility.StringAsInt(command.GetText("DEVICESCAPE_WEPAuth"));
                     devicescapeExtractFromCommandElement.WepKeyLength = Utility.StringAsInt(command.GetText("DEVICESCAPE_KeyLength"));
                     devicescapeExtractFromCommandElement.WepKeyType = Utility.StringAsInt(command.GetText("DEVICESCAPE_KeyType"));
-                    // WepKeys must already be non-null after construction, because its members are
-                    // assigned here directly.
+                    // WepKeys is created with the profile above; its members are assigned here.
                     devicescapeExtractFromCommandElement.WepKeys.KeyIndex = Utility.StringAsInt(command.GetText("WEPKeySelected"));
 
                     // The stored WEPKey text must hold at least four comma-separated parts. Fewer

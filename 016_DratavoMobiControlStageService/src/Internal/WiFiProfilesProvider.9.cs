@@ -5,6 +5,8 @@ using Dratavo.MobiControlStage.Contracts.Data.Fusion;
 using Dratavo.MobiControlStage.Contracts.Data.Intermec;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
+using EWireless = Dratavo.MobiControlStage.Contracts.Data.EWireless;
+using AndroidWireless = Dratavo.MobiControlStage.Contracts.Data.Android.AndroidWireless;
 
 namespace Dratavo.MobiControlStage.Service.Internal
 {
@@ -287,10 +289,10 @@ namespace Dratavo.MobiControlStage.Service.Internal
                     }
                     break;
 
-                // WPA and WPA2 take the pre-shared key. The initializer already read the same
+                // WPA-PSK and WPA2-PSK take the pre-shared key. The initializer already read the same
                 // field, so the value is the same.
-                case EWireless.EWirelessAuth.WPA:
-                case EWireless.EWirelessAuth.WPA2:
+                case EWireless.EWirelessAuth.WPA_PSK:
+                case EWireless.EWirelessAuth.WPA2_PSK:
                     profile.Psk = command.GetText("WFC_PreSharedKey");
                     break;
 

@@ -8,7 +8,7 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.Cryptography.Scep;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.AdcsRequestBuilders;

@@ -1,7 +1,7 @@
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
 using Dratavo.MobiControl.Entities.Reporting;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Managers;
@@ -25,9 +25,9 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.Reporting
         /// </summary>
         private readonly IDictionary<ReportFormat, string> _formatExtensions = new Dictionary<ReportFormat, string>
         {
-            {ReportFormat.CommaDelimited, "csv"},
+            {ReportFormat.CharacterSeparatedValues, "csv"},
             {ReportFormat.Excel, "xls"},
-            {ReportFormat.TextDelimited, "txt"}
+            {ReportFormat.TabSeparatedText, "txt"}
         };
 
         /// <summary>

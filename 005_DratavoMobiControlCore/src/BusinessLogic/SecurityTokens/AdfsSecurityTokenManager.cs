@@ -12,7 +12,7 @@ using Dratavo.MobiControl.Entities.Managers;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
 using Dratavo.MobiControl.Entities.SecurityTokens;
 using Dratavo.MobiControl.Core.Extensions;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using SecurityTokenService = Dratavo.MobiControl.Entities.SecurityTokens.SecurityTokenService;
 
 namespace Dratavo.MobiControl.Core.BusinessLogic.SecurityTokens

@@ -1,4 +1,7 @@
+using System;
 using System.IdentityModel.Tokens;
+using System.Linq;
+using Dratavo.MobiControl.Core.Extensions;
 using Dratavo.MobiControl.Entities.Managers;
 using Dratavo.MobiControl.Entities.SecurityTokens;
 
@@ -29,5 +32,40 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.SecurityTokens
         /// Gets the security token service configured for the token manager.
         /// </summary>
         public SecurityTokenService SecurityTokenService { get { return _securityTokenService; } }        
+
+        /// <summary>
+        /// The key of the service's certificate (of the role) that the clause names, or null.
+        /// </summary>
+        public SecurityKey FindKeyByClause(SecurityKeyIdentifierClause clause, SecurityTokenServiceCertificateRole role)
+        {
+            var token = FindTokenByClause(clause, role);
+            return token == null ? null : token.SecurityKeys.FirstOrDefault();
+        }
+
+        public SecurityToken FindTokenByClause(SecurityKeyIdentifierClause clause, SecurityTokenServiceCertificateRole role)
+        {
+            if (clause == null)
+            {
+                return null;
+            }
+
+            var certificate = _securityTokenService.GetCertificates(role).FirstOrDefault(c => clause.Matches(new X509IssuerSerialKeyIdentifierClause(c)));
+            return certificate == null ? null : new X509SecurityToken(certificate);
+        }
+
+        /// <summary>
+        /// MobiControl is itself the token service: its tokens are issued by the server's own sign-in, not asked of a service.
+        /// </summary>
+        public string IssueToken(string userName, string domain, string password)
+        {
+            throw new NotSupportedException("The MobiControl security token service does not issue tokens on request.");
+        }
+
+        /// <summary>
+        /// There is no outside service to reach.
+        /// </summary>
+        public void TestConnection()
+        {
+        }
     }
 }

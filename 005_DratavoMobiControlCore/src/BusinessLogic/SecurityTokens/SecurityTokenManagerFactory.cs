@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Security.AccessControl;
-using Security.Cryptography;
 
 using Dratavo.MobiControl.Entities.Managers;
 using Dratavo.MobiControl.Entities.SecurityTokens;

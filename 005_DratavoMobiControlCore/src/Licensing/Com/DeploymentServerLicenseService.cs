@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Core.Extensions;
 using Dratavo.MobiControl.Core.Licensing.Internal;

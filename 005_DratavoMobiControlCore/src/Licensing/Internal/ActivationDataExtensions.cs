@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.MobiControl.Core.Extensions;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Licensing;

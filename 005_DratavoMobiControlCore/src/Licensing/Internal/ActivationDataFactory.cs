@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Entities.Licensing;
 using Dratavo.MobiControl.Entities.Managers;

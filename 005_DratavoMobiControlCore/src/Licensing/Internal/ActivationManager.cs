@@ -3,7 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.ServiceModel;
 using System.Text;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Core.BusinessLogic.Reporting;
 using Dratavo.MobiControl.Entities.Licensing;

@@ -1,5 +1,5 @@
 using System;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Dratavo.MobiControl.Licensing;
 using Dratavo.MobiControl.Entities.Licensing;
 using Dratavo.MobiControl.Entities.Providers.Legacy;

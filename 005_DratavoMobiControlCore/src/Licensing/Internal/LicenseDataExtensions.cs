@@ -5,7 +5,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
 
     using Entities.Licensing;
 
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     using DratavoServicesContracts.ActivationService;
 

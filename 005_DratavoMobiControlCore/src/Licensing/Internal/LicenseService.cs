@@ -14,7 +14,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
 
     using Framework;
 
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     using Dratavo.Cryptography;
 

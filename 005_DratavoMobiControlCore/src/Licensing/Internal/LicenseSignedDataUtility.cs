@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.Serialization;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Core.Extensions;

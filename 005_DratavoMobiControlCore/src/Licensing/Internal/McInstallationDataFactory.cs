@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using Dratavo.MobiControl.Entities.Licensing;
 using Dratavo.MobiControl.Entities.Providers.Legacy;

@@ -10,16 +10,16 @@ using Dratavo.MobiControl.Core.Licensing.Internal;
 using Dratavo.MobiControl.DratavoServicesContracts;
 using Dratavo.MobiControl.DratavoServicesContracts.AndroidWork;
 using EnterpriseBinding = Dratavo.Integration.AndroidWork.Model.EnterpriseBinding;
-using Product = Dratavo.Integration.AndroidWork.Model.Product;
+using Product = Dratavo.MobiControl.AndroidWork.Model.Product;
 using ProductCapability = Dratavo.Integration.AndroidWork.Model.ProductCapability;
 using Capability = Dratavo.Integration.AndroidWork.Model.Capability;
 using IntegrationAuthenticationException = Dratavo.Integration.AndroidWork.IntegrationAuthenticationException;
 using ProductCollection = Dratavo.Integration.AndroidWork.Model.ProductCollection;
 using User = Dratavo.Integration.AndroidWork.Model.User;
-using AccountState = Dratavo.Integration.AndroidWork.Model.AccountState;
+using AccountState = Dratavo.MobiControl.AndroidWork.Model.AccountState;
 using DeviceAccountState = Dratavo.MobiControl.DratavoServicesContracts.AndroidWork.DeviceAccountState;
 using GroupLicense = Dratavo.Integration.AndroidWork.Model.GroupLicense;
-using ModelProductRestrictions = Dratavo.Integration.AndroidWork.Model.ProductRestrictions;
+using ModelProductRestrictions = Dratavo.MobiControl.AndroidWork.Model.ProductRestrictions;
 using ContractProductRestrictions = Dratavo.MobiControl.DratavoServicesContracts.AndroidWork.ProductRestrictions;
 
 namespace Dratavo.MobiControl.Core.SystemConfiguration.AndroidWork
@@ -65,7 +65,8 @@ namespace Dratavo.MobiControl.Core.SystemConfiguration.AndroidWork
             // contract type when mapping through the base ProductRestriction map. Each included
             // pair also needs its own CreateMap below. Without both, a BooleanProductRestriction
             // would come out as a bare base ProductRestriction or fail to map.
-            Mapper.CreateMap<ContractProductRestrictions.ProductRestriction, ModelProductRestrictions.ProductRestriction>()
+            Mapper.Initialize(cfg => {
+            cfg.CreateMap<ContractProductRestrictions.ProductRestriction, ModelProductRestrictions.ProductRestriction>()
                 .Include<ContractProductRestrictions.BooleanProductRestriction, ModelProductRestrictions.BooleanProductRestriction>()
                 .Include<ContractProductRestrictions.IntegerProductRestriction, ModelProductRestrictions.IntegerProductRestriction>()
                 .Include<ContractProductRestrictions.StringProductRestriction, ModelProductRestrictions.StringProductRestriction>()
@@ -74,17 +75,18 @@ namespace Dratavo.MobiControl.Core.SystemConfiguration.AndroidWork
 
             // Restrictions
 
-            Mapper.CreateMap<ContractProductRestrictions.BooleanProductRestriction, ModelProductRestrictions.BooleanProductRestriction>();
+            cfg.CreateMap<ContractProductRestrictions.BooleanProductRestriction, ModelProductRestrictions.BooleanProductRestriction>();
             // Every new restriction subtype needs both an Include above and a CreateMap here.
-            Mapper.CreateMap<ContractProductRestrictions.IntegerProductRestriction, ModelProductRestrictions.IntegerProductRestriction>();
-            Mapper.CreateMap<ContractProductRestrictions.StringProductRestriction, ModelProductRestrictions.StringProductRestriction>();
-            Mapper.CreateMap<ContractProductRestrictions.ChoiceProductRestriction, ModelProductRestrictions.ChoiceProductRestriction>();
-            Mapper.CreateMap<ContractProductRestrictions.MultiselectProductRestriction, ModelProductRestrictions.MultiselectProductRestriction>();
+            cfg.CreateMap<ContractProductRestrictions.IntegerProductRestriction, ModelProductRestrictions.IntegerProductRestriction>();
+            cfg.CreateMap<ContractProductRestrictions.StringProductRestriction, ModelProductRestrictions.StringProductRestriction>();
+            cfg.CreateMap<ContractProductRestrictions.ChoiceProductRestriction, ModelProductRestrictions.ChoiceProductRestriction>();
+            cfg.CreateMap<ContractProductRestrictions.MultiselectProductRestriction, ModelProductRestrictions.MultiselectProductRestriction>();
 
             // Account
 
-            Mapper.CreateMap<AccountState, DeviceAccountState>()
+            cfg.CreateMap<AccountState, DeviceAccountState>()
                 .ReverseMap();
+            });
         }
 
         /// <summary>

@@ -10,6 +10,9 @@ namespace Dratavo.MobiControl.Entities.Rules.AddDevices
         /// </summary>
         None,
         PasswordOnly,
-        ActiveDirectory
+        ActiveDirectory,
+
+        // Names the callers use for the members above; new members at the end.
+        Password = PasswordOnly,
     }
 }

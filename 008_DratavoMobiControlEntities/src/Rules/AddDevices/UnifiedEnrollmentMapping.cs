@@ -1,4 +1,3 @@
-using Dratavo.MobiControl.Entities.EnrollmentLicenseCount;
 
 // ReSharper disable CheckNamespace
 namespace Dratavo.MobiControl.Entities.Rules.AddDevices

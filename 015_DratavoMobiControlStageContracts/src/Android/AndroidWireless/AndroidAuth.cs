@@ -22,5 +22,19 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Android.AndroidWireless
 
     [EnumMember]
     Enterprise802X = 4,
+
+    // Names the serializers and MobiScan use for the members above.
+    WEP = Wep,
+    WPA2PSK = Wpa2Personal,
+    WPA2_Personal = Wpa2Personal,
+    WPAPSK = WpaPersonal,
+    WPA_Enterprise = Enterprise802X,
+    WPA_Personal = WpaPersonal,
+    EAP = Enterprise802X,
+    OPEN = Open,
+    WPA = WpaPersonal,
+    WPA2 = Wpa2Personal,
+    WPA2_PSK = Wpa2Personal,
+    WPA_PSK = WpaPersonal
   }
 }

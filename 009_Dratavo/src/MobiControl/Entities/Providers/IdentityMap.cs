@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using Dratavo.MobiControl.Entities.Providers.ChangeTracking;
 using Dratavo.MobiControl.Exceptions;
 using Dratavo.Utilities;
 using Dratavo.Utilities.Extensions;

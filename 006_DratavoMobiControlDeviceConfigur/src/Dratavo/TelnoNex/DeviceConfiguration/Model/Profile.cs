@@ -2,20 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using Microsoft.Practices.ServiceLocation;
-using Dratavo.TelnoNex.Entities;
-using Dratavo.TelnoNex.Entities.Extensions;
-using Dratavo.TelnoNex.Exceptions;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.AndroidSamsung;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.Common;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.DeviceManager;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.iOS;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison;
-using Dratavo.TelnoNex.DeviceConfiguration.Util;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.PackageManagement;
+using CommonServiceLocator;
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Entities.Extensions;
+using Dratavo.MobiControl.Exceptions;
+using Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung;
+using ApplicationSettingsSection = Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.ApplicationSettingsSection;
+using EmailSection = Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung.EmailSection;
+using Dratavo.MobiControl.DeviceConfiguration.Model.Common;
+using Dratavo.MobiControl.DeviceConfiguration.Model.DeviceManager;
+using Dratavo.MobiControl.DeviceConfiguration.Model.iOS;
+using Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison;
+using Dratavo.MobiControl.DeviceConfiguration.Model.PackageManagement;
 using Dratavo.Utilities.Extensions;
 
-namespace Dratavo.TelnoNex.DeviceConfiguration.Model
+namespace Dratavo.MobiControl.DeviceConfiguration.Model
 {
     /// <summary>
     /// Represents a configuration profile in the system.
@@ -585,7 +586,7 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model
         /// <see cref="Package.Entities.AppRepositoryConfiguration"/> and <see cref="Package.Entities.PayloadTargetItemAppRepository"/>
         /// during DD processing. Since a new ID gets generated every time for the exact same repository, we can 
         /// mimic this on the TFE side to make these relations function in a stable way, until ofcourse we move them to use
-        /// the TelnoNex ID they already have (which would still need a catalog search)
+        /// the MobiControl ID they already have (which would still need a catalog search)
         /// </summary>
         /// <param name="deviceConfigurationSection"></param>
         private void HackRepositoryConfigurationId(DeviceConfigurationSection deviceConfigurationSection)

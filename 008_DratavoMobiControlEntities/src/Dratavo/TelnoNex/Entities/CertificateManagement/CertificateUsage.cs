@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Entities.Utility;
+using Dratavo.MobiControl.Entities.Utility;
 
-namespace Dratavo.TelnoNex.Entities.CertificateManagement
+namespace Dratavo.MobiControl.Entities.CertificateManagement
 {
     [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
     public enum CertificateUsage
@@ -12,6 +12,14 @@ namespace Dratavo.TelnoNex.Entities.CertificateManagement
         None = 0,
         Signing = 1,
         Encryption= 2,
-        SigningAndEncryption = 3
+        SigningAndEncryption = 3,
+
+        // Names the callers use for the members above; new members at the end.
+        Signature = Signing,
+        DigitalSignature = Signing,
+        DataEncipherment = Encryption,
+        KeyEncipherment = Encryption,
+        Combined = SigningAndEncryption,
+        SigningAndDataEncipherment = SigningAndEncryption,
     }
 }

@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Entities.Utility;
+using Dratavo.MobiControl.Entities.Utility;
 
-namespace Dratavo.TelnoNex.Entities.CertificateManagement
+namespace Dratavo.MobiControl.Entities.CertificateManagement
 {
     [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
     public enum CertificationAuthorityType
@@ -13,6 +13,10 @@ namespace Dratavo.TelnoNex.Entities.CertificateManagement
         Entrust = 2,
         VeriSign = 3,
         GenericScep = 4,
-        SymantecPKI = 5
+        SymantecPKI = 5,
+
+        // Names the callers use for the members above; new members at the end.
+        Adcs = ADCS,
+        PublicKeyInfrastructure = SymantecPKI,
     }
 }

@@ -1,6 +1,6 @@
 using System;
 
-namespace Dratavo.TelnoNex.Entities.CertificateManagement
+namespace Dratavo.MobiControl.Entities.CertificateManagement
 {
     [Flags]
     public enum HashAlgorithm

@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Entities.Utility;
+using Dratavo.MobiControl.Entities.Utility;
 
-namespace Dratavo.TelnoNex.Entities.CertificateManagement
+namespace Dratavo.MobiControl.Entities.CertificateManagement
 {
     [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
     public enum KeyProtection

@@ -1,6 +1,6 @@
-namespace Dratavo.TelnoNex.Entities.DeviceFilter
+namespace Dratavo.MobiControl.Entities.DeviceFilter
 {
-    using Dratavo.TelnoNex.Entities.Utility;
+    using Dratavo.MobiControl.Entities.Utility;
 
     [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
     public enum DeviceFilterOperator
@@ -25,6 +25,18 @@ namespace Dratavo.TelnoNex.Entities.DeviceFilter
         WithinDays,
         WithinNextDays,
         NotBetween,
-        AnyVersion = 1000
+        AnyVersion = 1000,
+
+        // Names the callers use for the members above; new members at the end.
+        StartsWith = BeginWith,
+        DoesNotStartWith = NotBeginWith,
+        Contains = Contain,
+        DoesNotContain = NotContain,
+        EndsWith = EndWith,
+        DoesNoEndWith = NotEndWith,
+        GreaterThan = Greater,
+        GreaterThanOrEqual = GreaterOrEqual,
+        LessThan = Lesser,
+        LessThanOrEqual = LesserOrEqual,
     }
 }

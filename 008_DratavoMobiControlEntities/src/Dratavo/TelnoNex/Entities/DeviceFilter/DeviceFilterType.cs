@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.DeviceFilter
+namespace Dratavo.MobiControl.Entities.DeviceFilter
 {
     /// <summary>
     /// The types of supported filters.
@@ -53,6 +53,9 @@ namespace Dratavo.TelnoNex.Entities.DeviceFilter
         /// <summary>
         /// This is the filter type of the filter in a rule allowing the rule to add devices.
         /// </summary>
-        AddDeviceRuleFilter = 3
+        AddDeviceRuleFilter = 3,
+
+        // Names the callers use for the members above; new members at the end.
+        Add = AddDeviceRuleFilter,
     }
 }

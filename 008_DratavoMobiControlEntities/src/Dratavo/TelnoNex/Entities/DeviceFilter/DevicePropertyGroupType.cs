@@ -1,6 +1,6 @@
-namespace Dratavo.TelnoNex.Entities.DeviceFilter
+namespace Dratavo.MobiControl.Entities.DeviceFilter
 {
-    using Dratavo.TelnoNex.Entities.Utility;
+    using Dratavo.MobiControl.Entities.Utility;
 
     [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
     public enum DevicePropertyGroupType

@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Entities.Utility;
+using Dratavo.MobiControl.Entities.Utility;
 
-namespace Dratavo.TelnoNex.Entities.DeviceProperty
+namespace Dratavo.MobiControl.Entities.DeviceProperty
 {
     /// <summary>
     /// Uses the same numbers as the first three DevicePropertyGroupType members; keep them

@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.DirectoryServices
+namespace Dratavo.MobiControl.Entities.DirectoryServices
 {
     /// <summary>
     /// The mode of bind to ldap server
@@ -27,7 +27,7 @@ namespace Dratavo.TelnoNex.Entities.DirectoryServices
     /// The type of folder structure used by the context 
     /// provider that the directory service is based.
     /// </summary>
-    [Dratavo.TelnoNex.Entities.Utility.Export(Dratavo.TelnoNex.Entities.Utility.ExportDestinations.Contracts | Dratavo.TelnoNex.Entities.Utility.ExportDestinations.JavaScript)]
+    [Dratavo.MobiControl.Entities.Utility.Export(Dratavo.MobiControl.Entities.Utility.ExportDestinations.Contracts | Dratavo.MobiControl.Entities.Utility.ExportDestinations.JavaScript)]
     public enum ContextProviderType
     {
         /// <summary>

@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Entities.DirectoryServices.Schemas;
+using Dratavo.MobiControl.Entities.DirectoryServices.Schemas;
 
-namespace Dratavo.TelnoNex.Entities.DirectoryServices
+namespace Dratavo.MobiControl.Entities.DirectoryServices
 {
     /// <summary>
     /// Represents an ldap directory service.

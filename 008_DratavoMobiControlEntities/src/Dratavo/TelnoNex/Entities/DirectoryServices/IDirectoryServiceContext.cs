@@ -1,8 +1,8 @@
-using Dratavo.TelnoNex.Entities.DirectoryServices.Schemas;
+using Dratavo.MobiControl.Entities.DirectoryServices.Schemas;
 using System;
 using System.Collections.Generic;
 
-namespace Dratavo.TelnoNex.Entities.DirectoryServices
+namespace Dratavo.MobiControl.Entities.DirectoryServices
 {
     /// <summary>
     /// Represents an ldap service context.

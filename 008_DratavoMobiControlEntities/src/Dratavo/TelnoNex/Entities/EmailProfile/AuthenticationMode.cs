@@ -1,6 +1,6 @@
-namespace Dratavo.TelnoNex.Entities.EmailProfile
+namespace Dratavo.MobiControl.Entities.EmailProfile
 {
-    using Dratavo.TelnoNex.Entities.Utility;
+    using Dratavo.MobiControl.Entities.Utility;
 
     /// <summary>
     /// Exported only to JavaScript, not to contracts, unlike the other email profile enums.
@@ -13,6 +13,10 @@ namespace Dratavo.TelnoNex.Entities.EmailProfile
         NTLM,
         Digest,
         Kerberos,
-        Negotiate
+        Negotiate,
+
+        // Names the callers use for the members above; new members at the end.
+        NoAuthentication = Anonymous,
+        Ntlm = NTLM,
     }
 }

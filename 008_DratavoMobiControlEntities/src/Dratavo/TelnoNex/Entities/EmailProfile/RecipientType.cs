@@ -1,5 +1,5 @@
-using Dratavo.TelnoNex.Entities.Utility;
-namespace Dratavo.TelnoNex.Entities.EmailProfile
+using Dratavo.MobiControl.Entities.Utility;
+namespace Dratavo.MobiControl.Entities.EmailProfile
 {
     [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
     public enum RecipientType
@@ -9,6 +9,10 @@ namespace Dratavo.TelnoNex.Entities.EmailProfile
         /// </summary>
         Recipient = 0,
         CC,
-        Bcc
+        Bcc,
+
+        // Names the callers use for the members above; new members at the end.
+        CarbonCopy = CC,
+        BlindCarbonCopy = Bcc,
     }
 }

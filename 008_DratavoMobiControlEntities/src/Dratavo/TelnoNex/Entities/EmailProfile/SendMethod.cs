@@ -1,6 +1,6 @@
-namespace Dratavo.TelnoNex.Entities.EmailProfile
+namespace Dratavo.MobiControl.Entities.EmailProfile
 {
-    using Dratavo.TelnoNex.Entities.Utility;
+    using Dratavo.MobiControl.Entities.Utility;
 
     [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript)]
     public enum SendMethod

@@ -1,6 +1,6 @@
-using Dratavo.TelnoNex.Entities.EmailProfile;
+using Dratavo.MobiControl.Entities.EmailProfile;
 
-namespace Dratavo.TelnoNex.Entities.EmailServices
+namespace Dratavo.MobiControl.Entities.EmailServices
 {
     /// <summary>
     /// Represents the email service.

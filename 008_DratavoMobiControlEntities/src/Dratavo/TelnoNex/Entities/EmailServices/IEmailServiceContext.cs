@@ -1,6 +1,6 @@
 using System.Net.Mail;
 
-namespace Dratavo.TelnoNex.Entities.EmailServices
+namespace Dratavo.MobiControl.Entities.EmailServices
 {
     /// <summary>
     /// Represents the email service context.

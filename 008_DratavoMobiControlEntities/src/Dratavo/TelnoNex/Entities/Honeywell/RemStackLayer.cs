@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.Honeywell
+namespace Dratavo.MobiControl.Entities.Honeywell
 {
     using System;
 

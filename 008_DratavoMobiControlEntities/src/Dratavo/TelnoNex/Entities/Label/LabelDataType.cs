@@ -1,6 +1,6 @@
-namespace Dratavo.TelnoNex.Entities.Label
+namespace Dratavo.MobiControl.Entities.Label
 {
-    using Dratavo.TelnoNex.Entities.Utility;
+    using Dratavo.MobiControl.Entities.Utility;
 
     /// <summary>
     /// Numbers are not contiguous: 4, 5 and 7 are unused, and Enum and Date are pinned so their

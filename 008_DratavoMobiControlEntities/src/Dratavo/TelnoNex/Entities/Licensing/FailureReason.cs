@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     /// <summary>
     /// Values are implicit from 0; append new reasons to keep stored numbers.
@@ -10,5 +10,11 @@ namespace Dratavo.TelnoNex.Entities.Licensing
         Communication,
         FailedActivationState,
         Internal,
+
+        // Names the callers use for the members above; new members at the end.
+        ActivationFailed = ActivationServiceLogic,
+        ConnectionFailed = Communication,
+        NoInternetConnection = Communication,
+        VerificationFailed = Internal,
     }
 }

@@ -1,9 +1,9 @@
-using Dratavo.TelnoNex.Licensing;
-using Dratavo.TelnoNex.DratavoServicesContracts;
-using Dratavo.TelnoNex.DratavoServicesContracts.ActivationService;
-using Dratavo.TelnoNex.DratavoServicesContracts.KnoxAttestationService;
+using Dratavo.MobiControl.Licensing;
+using Dratavo.MobiControl.DratavoServicesContracts;
+using Dratavo.MobiControl.DratavoServicesContracts.ActivationService;
+using Dratavo.MobiControl.DratavoServicesContracts.KnoxAttestationService;
 
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     /// <summary>
     /// Calls the remote activation service; license and failure replies come back as signed data.

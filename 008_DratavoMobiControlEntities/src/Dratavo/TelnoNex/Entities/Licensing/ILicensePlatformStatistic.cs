@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     /// <summary>
     /// Represents license platform statistics

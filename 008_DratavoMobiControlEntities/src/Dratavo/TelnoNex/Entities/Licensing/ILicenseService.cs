@@ -1,8 +1,8 @@
-using Dratavo.TelnoNex.Licensing;
-using Dratavo.TelnoNex.DratavoServicesContracts.ActivationService;
+using Dratavo.MobiControl.Licensing;
+using Dratavo.MobiControl.DratavoServicesContracts.ActivationService;
 using System.IO;
 
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     /// <summary>
     /// Represents license service

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     /// <summary>
     /// Represented licensing statistics

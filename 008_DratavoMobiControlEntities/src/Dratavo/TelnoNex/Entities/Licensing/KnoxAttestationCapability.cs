@@ -1,8 +1,8 @@
-using Dratavo.TelnoNex.Entities.Utility;
+using Dratavo.MobiControl.Entities.Utility;
 using System;
 using System.Runtime.InteropServices;
 
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     [Export(ExportDestinations.Java | ExportDestinations.Contracts | ExportDestinations.JavaScript)]
     [ComVisible(true)]

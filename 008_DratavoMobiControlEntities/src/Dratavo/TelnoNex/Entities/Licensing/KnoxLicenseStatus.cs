@@ -1,7 +1,7 @@
-using Dratavo.TelnoNex.Entities.Utility;
+using Dratavo.MobiControl.Entities.Utility;
 using System.Runtime.InteropServices;
 
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     [ComVisible(true)]
     [Export(ExportDestinations.Java | ExportDestinations.Contracts | ExportDestinations.JavaScript)]

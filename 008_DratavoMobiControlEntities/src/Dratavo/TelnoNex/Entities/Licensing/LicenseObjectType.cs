@@ -1,8 +1,8 @@
-using Dratavo.TelnoNex.Entities.Utility;
+using Dratavo.MobiControl.Entities.Utility;
 using System;
 using System.Runtime.InteropServices;
 
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     [Export(ExportDestinations.Java | ExportDestinations.Contracts | ExportDestinations.JavaScript)]
     [ComVisible(true)]
@@ -32,6 +32,12 @@ namespace Dratavo.TelnoNex.Entities.Licensing
         SamsungKnoxPerpetual = 0x0010,
 
         [LocalizedDescription("s_lbl_samsungKnoxElm")]
-        SamsungKnoxElm = 0x0020
+        SamsungKnoxElm = 0x0020,
+
+        // Names the callers use for the members above; new members at the end.
+        WebRoot = WebrootWebFilter,
+        Antivirus = WebrootAntivirus,
+        SamsungELM = SamsungElm,
+        SamsungElmKnox = SamsungKnoxElm,
     }
 }

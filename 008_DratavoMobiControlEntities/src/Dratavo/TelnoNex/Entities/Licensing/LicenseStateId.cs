@@ -1,7 +1,7 @@
 using System.Runtime.Serialization;
-using Dratavo.TelnoNex.Entities.Utility;
+using Dratavo.MobiControl.Entities.Utility;
 
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     /// <summary>
     /// Enumerates the current license state.
@@ -79,6 +79,28 @@ namespace Dratavo.TelnoNex.Entities.Licensing
         /// undefined
         /// </summary>
         [EnumMember]
-        None = 11
+        None = 11,
+
+        // Names the callers use for the members above; new members at the end.
+        Unregistered = Clean,
+        NotActivated = Clean,
+        NoActivation = Clean,
+        InGracePeriod = Grace,
+        NeedActivation = Grace,
+        GracePeriodExpired = Expired,
+        Decommission = Decommissioned,
+        Active = Production,
+        Valid = Production,
+        AboutToExpire = MaintenanceExpiring,
+        AdministratorLocked = MaintenanceExpiring,
+        Expiration = MaintenanceExpired,
+        DecommissioningGracePeriod = MaintenanceExpired,
+        Subscribed = Subscription,
+        ValidEnterprise = Subscription,
+        SubsGracePerNotExpired = SubscriptionExpiring,
+        DecommissionedValid = SubscriptionExpiring,
+        SubsGracePerExpired = SubscriptionGrace,
+        ValidServiceGracePeriod = SubscriptionGrace,
+        NotLicensed = Trial,
     }
 }

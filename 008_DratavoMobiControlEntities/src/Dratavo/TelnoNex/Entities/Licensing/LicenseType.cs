@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     public enum LicenseType
     {
@@ -13,6 +13,12 @@ namespace Dratavo.TelnoNex.Entities.Licensing
         WindowsDesktop,
         WindowsPhone,
         Printer,
-        Blackberry
+        Blackberry,
+
+        // Names the callers use for the members above; new members at the end.
+        Apple = Ios,
+        Premium = WindowsMobile,
+        Desktop = WindowsDesktop,
+        BlackBerry = Blackberry,
     }
 }

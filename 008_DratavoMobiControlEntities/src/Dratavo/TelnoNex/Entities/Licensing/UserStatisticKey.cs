@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.Licensing
+namespace Dratavo.MobiControl.Entities.Licensing
 {
     /// <summary>
     /// Keys of user statistics.
@@ -15,5 +15,15 @@ namespace Dratavo.TelnoNex.Entities.Licensing
         UsersNumber,
         DevicePerUserAverage,
         OverageDevices,
+
+        // Names the callers use for the members above; new members at the end.
+        AvailableLicenses = UserLicenses,
+        TotalLimit = UserLicenses,
+        LicenseAvailable = ConsumedLicenses,
+        RegisteredDevices = DevicesNumber,
+        BonusDevices = NoUserDevices,
+        RegisteredUsers = UsersNumber,
+        AverageDevicesPerUser = DevicePerUserAverage,
+        MismatchedUsers = OverageDevices,
     }
 }

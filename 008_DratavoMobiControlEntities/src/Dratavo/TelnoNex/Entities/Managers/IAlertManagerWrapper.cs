@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 
-namespace Dratavo.TelnoNex.Entities.Managers
+namespace Dratavo.MobiControl.Entities.Managers
 {
     /// <summary>
     /// Enterprise and AC have diferent implementations for bellow methods, For MC-31678 technical design

@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.Managers
+namespace Dratavo.MobiControl.Entities.Managers
 {
     public interface IAppleDeviceActivationService
     {

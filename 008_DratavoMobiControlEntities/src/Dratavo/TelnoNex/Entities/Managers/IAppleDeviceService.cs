@@ -1,5 +1,5 @@
-using Dratavo.TelnoNex.Entities.Rules.AddDevices;
-namespace Dratavo.TelnoNex.Entities.Managers
+using Dratavo.MobiControl.Entities.Rules.AddDevices;
+namespace Dratavo.MobiControl.Entities.Managers
 {
     public interface IAppleDeviceService
     {

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 
-namespace Dratavo.TelnoNex.Entities.Managers
+namespace Dratavo.MobiControl.Entities.Managers
 {
     /// <summary>
     /// Each method builds a management profile for one device and returns it as a stream. The

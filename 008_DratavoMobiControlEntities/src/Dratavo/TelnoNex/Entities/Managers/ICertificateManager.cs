@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
-using Dratavo.TelnoNex.Entities.CertificateManagement;
+using Dratavo.MobiControl.Entities.CertificateManagement;
 
-namespace Dratavo.TelnoNex.Entities.Managers
+namespace Dratavo.MobiControl.Entities.Managers
 {
     /// <summary>
     /// Represents the certificate manager.

@@ -1,8 +1,9 @@
-using Dratavo.MobiControl.AndroidWork.Model;
 using System;
 
 namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
+    using Dratavo.MobiControl.AndroidWork.Model;
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("T4 Template Generator", "1.0")]
     public  class DeviceChangeTracker 
     {

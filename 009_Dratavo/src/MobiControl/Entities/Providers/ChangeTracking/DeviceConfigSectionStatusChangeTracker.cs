@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 using Dratavo.MobiControl.DeviceConfiguration.Model;
-using Dratavo.MobiControl.Foundation;
 using Dratavo.MobiControl.Entities;
 using Dratavo.Utilities;
 

@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Linq;
-using Dratavo.MobiControl.Foundation;
 using Dratavo.MobiControl.Entities;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -83,7 +83,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             _changeTrackers.Clear();
 
             // Stops the previous lazy collection from triggering Refresh later.
-            DisableEventHandlerIfAny(_collection as global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser>);
+            DisableEventHandlerIfAny(_collection as global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser>);
             _collection = _getter();
 
             // A null collection leaves an empty snapshot, so all later users are reported as
@@ -93,7 +93,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             }
 
             // If the collection is lazy-loaded, check if it has been loaded and set the tracking state accordingly.
-            var lazyLoadingCollection = _collection as global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser>;
+            var lazyLoadingCollection = _collection as global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser>;
             _isCollectionLoaded = lazyLoadingCollection == null || lazyLoadingCollection.IsLoaded;
             if (!_isCollectionLoaded) {
                 // Snapshotting waits for the Loaded event.
@@ -125,11 +125,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             get { return CalculateChanges().Any(); }
         }
 
-        private void EnableEventHandlerIfAny(global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser> collection) {
+        private void EnableEventHandlerIfAny(global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser> collection) {
             collection.Loaded += LazyCollectionLoaded;
         }
 
-        private void DisableEventHandlerIfAny(global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser> collection) {
+        private void DisableEventHandlerIfAny(global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser> collection) {
             if (collection == null) {
                 return;
             }
@@ -179,7 +179,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// </summary>
         private void LazyCollectionLoaded(object collection, global::System.EventArgs args) {
             _isCollectionLoaded = true;
-            DisableEventHandlerIfAny(collection as global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser>);
+            DisableEventHandlerIfAny(collection as global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.Entities.LdapUser>);
             Refresh();
         }
     }

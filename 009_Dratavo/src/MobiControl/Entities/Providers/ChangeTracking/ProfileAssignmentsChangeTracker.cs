@@ -91,7 +91,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
 
             // Unsubscribes from the previous lazy collection so its Loaded event can no longer
             // trigger a Refresh on this tracker.
-            DisableEventHandlerIfAny(_collection as global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment>);
+            DisableEventHandlerIfAny(_collection as global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment>);
             _collection = _getter();
 
             // With a null collection the snapshot stays empty, so any elements that appear later
@@ -101,7 +101,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             }
 
             // If the collection is lazy-loaded, check if it has been loaded and set the tracking state accordingly.
-            var lazyLoadingCollection = _collection as global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment>;
+            var lazyLoadingCollection = _collection as global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment>;
             _isCollectionLoaded = lazyLoadingCollection == null || lazyLoadingCollection.IsLoaded;
             if (!_isCollectionLoaded) {
                 // The snapshot is taken when the collection finishes loading; until then every
@@ -134,13 +134,13 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             get { return CalculateChanges().Any(); }
         }
 
-        private void EnableEventHandlerIfAny(global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment> collection) {
+        private void EnableEventHandlerIfAny(global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment> collection) {
             // Only called with a non-null collection, since Refresh returns before this when the
             // collection is not lazy.
             collection.Loaded += LazyCollectionLoaded;
         }
 
-        private void DisableEventHandlerIfAny(global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment> collection) {
+        private void DisableEventHandlerIfAny(global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment> collection) {
             if (collection == null) {
                 return;
             }
@@ -193,7 +193,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// </summary>
         private void LazyCollectionLoaded(object collection, global::System.EventArgs args) {
             _isCollectionLoaded = true;
-            DisableEventHandlerIfAny(collection as global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment>);
+            DisableEventHandlerIfAny(collection as global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment>);
             Refresh();
         }
     }

@@ -3,7 +3,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
     using System;
     using System.CodeDom.Compiler;
 
-    using DeviceConfiguration.Model;
+    using Dratavo.MobiControl.DeviceConfiguration.Model;
 using Entities;
 
     [GeneratedCode("T4 Template Generator", "1.0")]

@@ -7,7 +7,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
     using System.Linq;
     using Utilities;
 
-    using DeviceConfiguration.Model;
+    using Dratavo.MobiControl.DeviceConfiguration.Model;
 
 [GeneratedCode("T4 Template Generator", "1.0")]
     public class ProfilesChangeTracker

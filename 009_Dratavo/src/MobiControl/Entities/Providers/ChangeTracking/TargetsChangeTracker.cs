@@ -89,7 +89,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
 
             // Detaches from the old lazy collection so its later Loaded event cannot reset this
             // tracker.
-            DisableEventHandlerIfAny(_collection as global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target>);
+            DisableEventHandlerIfAny(_collection as global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target>);
             _collection = _getter();
 
             // A null collection leaves an empty snapshot, so later elements all show up as added.
@@ -98,7 +98,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             }
 
             // If the collection is lazy-loaded, check if it has been loaded and set the tracking state accordingly.
-            var lazyLoadingCollection = _collection as global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target>;
+            var lazyLoadingCollection = _collection as global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target>;
             _isCollectionLoaded = lazyLoadingCollection == null || lazyLoadingCollection.IsLoaded;
             if (!_isCollectionLoaded) {
                 // The snapshot is taken once the collection finishes loading; until then no
@@ -130,11 +130,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             get { return CalculateChanges().Any(); }
         }
 
-        private void EnableEventHandlerIfAny(global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target> collection) {
+        private void EnableEventHandlerIfAny(global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target> collection) {
             collection.Loaded += LazyCollectionLoaded;
         }
 
-        private void DisableEventHandlerIfAny(global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target> collection) {
+        private void DisableEventHandlerIfAny(global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target> collection) {
             if (collection == null) {
                 return;
             }
@@ -185,7 +185,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// </summary>
         private void LazyCollectionLoaded(object collection, global::System.EventArgs args) {
             _isCollectionLoaded = true;
-            DisableEventHandlerIfAny(collection as global::Dratavo.MobiControl.Data.LazyLoading.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target>);
+            DisableEventHandlerIfAny(collection as global::Dratavo.MobiControl.Entities.Providers.ILazyLoadingCollection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target>);
             Refresh();
         }
     }

@@ -15,6 +15,8 @@ namespace Dratavo.MobiControl.Entities.Providers.Legacy
         Inherited = 1,
         Default = 2,
         Disabled = 4,
-        HasChildren = 8
+        HasChildren = 8,
+        // Name that callers in 005 use.
+        InheritedFromDevice = Inherited
     }
 }

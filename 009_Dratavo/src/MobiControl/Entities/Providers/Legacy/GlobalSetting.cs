@@ -100,6 +100,20 @@ namespace Dratavo.MobiControl.Entities.Providers.Legacy
         /// <summary>
         /// Last member; adding new keys after it leaves all existing values unchanged.
         /// </summary>
-        DeviceTreeSettings
+        DeviceTreeSettings,
+        // Names that callers in 005 and 007 use for the keys above.
+        ClientRootCertificateId = MobiControlClientRootCertificateId,
+        CloudLinkCertificatId = MobiControlCloudLinkCertificateId,
+        EnforceSecureConnections = ManagementServiceUseHttps,
+        ExchangeSyncServerMdmPublishCertificates = PublishSystemCertificates,
+        HasUnpublishedCertificates = PublishSystemCertificates,
+        FeatureTogglesCachingTimeInSeconds = FeatureTogglesCachingPeriod,
+        MailAlertHandlerSmtpTimeout = SmtpTimeout,
+        McProductVersion = SystemVersion,
+        McServicePackVersion = SystemBuildNumber,
+        ProfileSigningCertificateId = IosProfileSigningCertificateId,
+        ProxyServerName = ProxyAddress,
+        ProxyUserName = ProxyCredential,
+        SelfServiceSettings = SSPCustomization
     }
 }

@@ -6,7 +6,7 @@ namespace Dratavo.MobiControl.Entities.Providers.Legacy
     public enum TenantSetting
     {
         /// <summary>
-        /// Values run from 0 to 32 without gaps.
+        /// Values run from 0 to 35 without gaps.
         /// </summary>
         AccessControlPolicy = 0,
         APNSTopicString = 1,
@@ -49,6 +49,19 @@ namespace Dratavo.MobiControl.Entities.Providers.Legacy
         /// The period is given in hours.
         /// </summary>
         AppleDeviceValidateApplicationsPeriodInHours = 31,
-        SurfTargetTestEnv = 32
+        SurfTargetTestEnv = 32,
+        AgentMaxConcurrentCommandThroughput = 33,
+        LastProductEnvironmentTime = 34,
+        StatisticSendingDateTimeSetting = 35,
+        // Names that callers in 005 use for the keys above.
+        APNSCertTopic = APNSTopicString,
+        InstallationID = InstallationId,
+        InstallationIdSetting = InstallationId,
+        LicenseActivationId = ActivationId,
+        ActivationStatusChangeDateTime = ActivationDate,
+        LicenseExpiryDateTime = GracePeriodExpiryDate,
+        ManualActivationLink = ActivationManualActivationPage,
+        LastTimeCheck4UpdateSucceeded = LicenseUpdateCheck,
+        SendUpdateCheckWhenGreaterResult = LicenseUpdateCheck
     }
 }

@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     using System;
     using System.Collections.Generic;
@@ -6,9 +6,8 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
     using System.Collections.ObjectModel;
     using System.CodeDom.Compiler;
     using Dratavo.Utilities;
-    using Dratavo.TelnoNex.Entities;
-    using Dratavo.TelnoNex.Entities.iOS;
-    using Dratavo.TelnoNex.Entities.Providers.Exceptions;
+    using Dratavo.MobiControl.Entities;
+    using Dratavo.MobiControl.Entities.iOS;
 
     /// <summary>
     /// Tracks changes to a collection of AppleCommand.

@@ -1,11 +1,10 @@
 // ReSharper disable once CheckNamespace
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     using System;
     using System.CodeDom.Compiler;
-    using Dratavo.TelnoNex.Entities;
-    using Dratavo.TelnoNex.Entities.iOS;
-    using Dratavo.TelnoNex.Entities.Providers.Exceptions;
+    using Dratavo.MobiControl.Entities;
+    using Dratavo.MobiControl.Entities.iOS;
 
     /// <summary>
     /// Tracks changes of an instance of AppleEnrollmentSessionState.

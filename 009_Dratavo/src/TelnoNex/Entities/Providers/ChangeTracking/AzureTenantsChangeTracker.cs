@@ -1,11 +1,11 @@
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Linq;
 
-    using Dratavo.TelnoNex.Microsoft.Azure.Model;
+    using Dratavo.MobiControl.Microsoft.Azure.Model;
     using Dratavo.Utilities;
 
     /// <summary>

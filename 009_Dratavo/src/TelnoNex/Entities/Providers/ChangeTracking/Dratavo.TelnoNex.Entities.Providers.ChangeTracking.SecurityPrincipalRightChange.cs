@@ -1,7 +1,7 @@
 using System.CodeDom.Compiler;
-using Dratavo.TelnoNex.Entities;
-using Dratavo.TelnoNex.Security.Model;
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Security.Model;
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     /// <summary>
     /// SecurityPrincipalRight change.

@@ -1,8 +1,8 @@
 using System;
 using System.CodeDom.Compiler;
-using Dratavo.TelnoNex.Entities;
-using Dratavo.TelnoNex.Security.Model;
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Security.Model;
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     /// <summary>
     /// SecurityPrincipalWrapper Change Tracker.

@@ -3,10 +3,10 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Dratavo.TelnoNex.Entities;
-using Dratavo.TelnoNex.Security.Model;
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Security.Model;
 using Dratavo.Utilities;
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     
     

@@ -1,10 +1,9 @@
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     using System.CodeDom.Compiler;
-    using Dratavo.TelnoNex.AndroidWork.Model;
-    using Dratavo.TelnoNex.AndroidWork.Model.DataTransferObjects;
-    using Dratavo.TelnoNex.AndroidWork.Model.ProductRestrictions;
-    using Dratavo.TelnoNex.DeviceConfiguration.Model;
+    using Dratavo.MobiControl.AndroidWork.Model;
+    using Dratavo.MobiControl.AndroidWork.Model.ProductRestrictions;
+    using Dratavo.MobiControl.DeviceConfiguration.Model;
     
     
     [GeneratedCodeAttribute("T4 Template Generator", "1.0")]

@@ -1,13 +1,12 @@
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     using System;
     using System.CodeDom.Compiler;
     using System.Collections.Generic;
     using System.Linq;
-    using Dratavo.TelnoNex.AndroidWork.Model;
-    using Dratavo.TelnoNex.AndroidWork.Model.DataTransferObjects;
-    using Dratavo.TelnoNex.AndroidWork.Model.ProductRestrictions;
-    using Dratavo.TelnoNex.DeviceConfiguration.Model;
+    using Dratavo.MobiControl.AndroidWork.Model;
+    using Dratavo.MobiControl.AndroidWork.Model.ProductRestrictions;
+    using Dratavo.MobiControl.DeviceConfiguration.Model;
     
     
     [GeneratedCodeAttribute("T4 Template Generator", "1.0")]

@@ -1,8 +1,8 @@
 using System.CodeDom.Compiler;
-using Dratavo.TelnoNex.Entities;
-using Dratavo.TelnoNex.AndroidWork.Model.ProductRestrictions;
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.AndroidWork.Model.ProductRestrictions;
 
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     [GeneratedCode("T4 Template Generator", "1.0")]
     public class ProductRestrictionChangeTracker

@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     using System;
     using System.Linq;
@@ -6,18 +6,18 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
     using System.Collections.ObjectModel;
     using System.CodeDom.Compiler;
     using System.Diagnostics.CodeAnalysis;
-	using Dratavo.TelnoNex;
-    using Dratavo.TelnoNex.Entities;
+	using Dratavo.MobiControl;
+    using Dratavo.MobiControl.Entities;
 	using Dratavo.Utilities;
 
     [GeneratedCode("T4 Template Generator", "1.0")]
     public class VppAccountChangeTracker
     {
-        private Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount _oldValue;
+        private Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount _oldValue;
 
-        private readonly Func<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount> _getter;
+        private readonly Func<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount> _getter;
 
-        public VppAccountChangeTracker(Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount vppAccount)
+        public VppAccountChangeTracker(Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount vppAccount)
         {
             if (vppAccount == null)
             {
@@ -28,10 +28,10 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
             NameTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.Name);
             VppTokenTracker = new VppTokenChangeTracker(() => _oldValue.VppToken);
             CountryCodeTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.CountryCode);
-            StatusTracker = new PrimitivePropertyTracker<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccountStatus>(() => _oldValue == null ? default(Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccountStatus) : _oldValue.Status);
+            StatusTracker = new PrimitivePropertyTracker<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccountStatus>(() => _oldValue == null ? default(Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccountStatus) : _oldValue.Status);
         }
 
-        public VppAccountChangeTracker(Func<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount> getter)
+        public VppAccountChangeTracker(Func<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount> getter)
         {
             if (getter == null)
             {
@@ -43,7 +43,7 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
             NameTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.Name);
             VppTokenTracker = new VppTokenChangeTracker(() => _oldValue.VppToken);
             CountryCodeTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.CountryCode);
-            StatusTracker = new PrimitivePropertyTracker<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccountStatus>(() => _oldValue == null ? default(Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccountStatus) : _oldValue.Status);
+            StatusTracker = new PrimitivePropertyTracker<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccountStatus>(() => _oldValue == null ? default(Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccountStatus) : _oldValue.Status);
         }
 
         public PrimitivePropertyTracker<String> NameTracker { get; private set; }
@@ -52,13 +52,13 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
 
         public PrimitivePropertyTracker<String> CountryCodeTracker { get; private set; }
 
-        public PrimitivePropertyTracker<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccountStatus> StatusTracker { get; private set; }
+        public PrimitivePropertyTracker<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccountStatus> StatusTracker { get; private set; }
 
         public VppAccountChange GetChange()
         {
             if (!HasChanges)
             {
-                return Change<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>.Empty as VppAccountChange;
+                return Change<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>.Empty as VppAccountChange;
             }
 
             return new VppAccountChange(_oldValue, _getter == null ? _oldValue : _getter(), NameTracker.GetChange(), VppTokenTracker.GetChange(), CountryCodeTracker.GetChange(), StatusTracker.GetChange());
@@ -88,21 +88,21 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
 
         private bool _changesCalculated;
 
-        private Collection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount> _oldValues;
+        private Collection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount> _oldValues;
 
-        private Dictionary<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount, VppAccountChangeTracker> _changeTrackers;
+        private Dictionary<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount, VppAccountChangeTracker> _changeTrackers;
 
-        private ICollection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount> _collection;
+        private ICollection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount> _collection;
 
-        private Func<ICollection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>> _getter;
+        private Func<ICollection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>> _getter;
 
         private Boolean _isCollectionLoaded = true;
 
-        internal VppAccountsChangeTracker(Func<ICollection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>> getter)
+        internal VppAccountsChangeTracker(Func<ICollection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>> getter)
         {
             _getter = getter;
-            _oldValues = new Collection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>();
-		    _changeTrackers = new Dictionary<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount, VppAccountChangeTracker>(ByReferenceEqualityComparer<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>.Instance);
+            _oldValues = new Collection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>();
+		    _changeTrackers = new Dictionary<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount, VppAccountChangeTracker>(ByReferenceEqualityComparer<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>.Instance);
             _changes = new List<VppAccountChange>();
             Refresh();
         }
@@ -129,14 +129,14 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
 		    _changes = new List<VppAccountChange>();
 		    _oldValues.Clear();
 		    _changeTrackers.Clear();
-            DisableEventHandlerIfAny(_collection as ILazyLoadingCollection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>);
+            DisableEventHandlerIfAny(_collection as ILazyLoadingCollection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>);
             _collection = _getter();
             if (_collection == null)
             {
                 return;
             }
 
-            var lazyLoadingCollection = _collection as ILazyLoadingCollection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>;
+            var lazyLoadingCollection = _collection as ILazyLoadingCollection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>;
             _isCollectionLoaded = lazyLoadingCollection == null || lazyLoadingCollection.IsLoaded;
             if (!_isCollectionLoaded)
             {
@@ -144,7 +144,7 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
                 return;
             }
 
-            foreach (Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount item in _collection)
+            foreach (Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount item in _collection)
             {
                 _oldValues.Add(item);
                 var entityBeingTracked = item;
@@ -161,12 +161,12 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
             }
         }
 
-        private void EnableEventHandlerIfAny(ILazyLoadingCollection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount> collection)
+        private void EnableEventHandlerIfAny(ILazyLoadingCollection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount> collection)
 	    {
 		    collection.Loaded += LazyCollectionLoaded;
 	    }
 
-	    private void DisableEventHandlerIfAny(ILazyLoadingCollection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount> collection)
+	    private void DisableEventHandlerIfAny(ILazyLoadingCollection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount> collection)
 	    {
 		    if (collection == null)
 		    {
@@ -184,13 +184,13 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
             }
 
 		    _changes = new List<VppAccountChange>();
-            ICollection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount> newCollection = _getter();
+            ICollection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount> newCollection = _getter();
             if (newCollection == null)
             {
-                newCollection = new List<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>();
+                newCollection = new List<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>();
             }
 
-		    foreach (Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount item in _oldValues.Intersect(newCollection, ByReferenceEqualityComparer<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>.Instance))
+		    foreach (Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount item in _oldValues.Intersect(newCollection, ByReferenceEqualityComparer<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>.Instance))
             {
                 if (_changeTrackers[item].HasChanges)
                 {
@@ -198,8 +198,8 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
                 }
             }
 
-            _changes.AddRange(_oldValues.Except(newCollection, ByReferenceEqualityComparer<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>.Instance).Select(VppAccountChange.CreateAsRemoved));
-            _changes.AddRange(newCollection.Except(_oldValues, ByReferenceEqualityComparer<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>.Instance).Select(VppAccountChange.CreateAsAdded));
+            _changes.AddRange(_oldValues.Except(newCollection, ByReferenceEqualityComparer<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>.Instance).Select(VppAccountChange.CreateAsRemoved));
+            _changes.AddRange(newCollection.Except(_oldValues, ByReferenceEqualityComparer<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>.Instance).Select(VppAccountChange.CreateAsAdded));
             _changesCalculated = true;
             return _changes.ToArray();
         }
@@ -207,15 +207,15 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
         private void LazyCollectionLoaded(Object collection, EventArgs args)
 	    {
 		    _isCollectionLoaded = true;
-		    DisableEventHandlerIfAny(collection as ILazyLoadingCollection<Dratavo.TelnoNex.Apple.VolumePurchaseProgram.Model.VppAccount>);
+		    DisableEventHandlerIfAny(collection as ILazyLoadingCollection<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccount>);
 		    Refresh();
 	    }
     }
 
     [GeneratedCode("T4 Template Generator", "1.0")]
-    public class AppleProductChange : Change<Dratavo.TelnoNex.Entities.AppleProduct>
+    public class AppleProductChange : Change<Dratavo.MobiControl.Entities.AppleProduct>
     {
-        public AppleProductChange(Dratavo.TelnoNex.Entities.AppleProduct appleProductOldValue, Dratavo.TelnoNex.Entities.AppleProduct appleProductNewValue, Change<Dratavo.TelnoNex.Entities.ProductType> productTypeChange, Change<String> bundleIdChange, Change<Int64> productIdChange, Change<String> nameChange, Change<String> publisherChange, Change<String> versionChange, Change<Nullable<Int32>> iconFileIdChange, Change<Nullable<Double>> priceChange, Change<Nullable<System.Boolean>> isIrrevocableChange, Change<Nullable<System.Boolean>> isDeviceAssignableChange)
+        public AppleProductChange(Dratavo.MobiControl.Entities.AppleProduct appleProductOldValue, Dratavo.MobiControl.Entities.AppleProduct appleProductNewValue, Change<Dratavo.MobiControl.Entities.ProductType> productTypeChange, Change<String> bundleIdChange, Change<Int64> productIdChange, Change<String> nameChange, Change<String> publisherChange, Change<String> versionChange, Change<Nullable<Int32>> iconFileIdChange, Change<Nullable<Double>> priceChange, Change<Nullable<System.Boolean>> isIrrevocableChange, Change<Nullable<System.Boolean>> isDeviceAssignableChange)
             : base(appleProductOldValue, appleProductNewValue, ChangeType.Modification)
         {
             ProductTypeChange = productTypeChange;
@@ -230,10 +230,10 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
             IsDeviceAssignableChange = isDeviceAssignableChange;
         }
 
-        private AppleProductChange(Dratavo.TelnoNex.Entities.AppleProduct appleProductOldValue, Dratavo.TelnoNex.Entities.AppleProduct appleProductNewValue, ChangeType changeType)
+        private AppleProductChange(Dratavo.MobiControl.Entities.AppleProduct appleProductOldValue, Dratavo.MobiControl.Entities.AppleProduct appleProductNewValue, ChangeType changeType)
             : base(appleProductOldValue, appleProductNewValue, changeType)
         {
-            ProductTypeChange = Change<Dratavo.TelnoNex.Entities.ProductType>.Empty;
+            ProductTypeChange = Change<Dratavo.MobiControl.Entities.ProductType>.Empty;
             BundleIdChange = Change<String>.Empty;
             ProductIdChange = Change<Int64>.Empty;
             NameChange = Change<String>.Empty;
@@ -245,17 +245,17 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
             IsDeviceAssignableChange = Change<Nullable<System.Boolean>>.Empty;
         }
 
-        public static AppleProductChange CreateAsAdded(Dratavo.TelnoNex.Entities.AppleProduct appleProduct)
+        public static AppleProductChange CreateAsAdded(Dratavo.MobiControl.Entities.AppleProduct appleProduct)
         {
             return new AppleProductChange(null, appleProduct, ChangeType.Addition);
         }
 
-        public static AppleProductChange CreateAsRemoved(Dratavo.TelnoNex.Entities.AppleProduct appleProduct)
+        public static AppleProductChange CreateAsRemoved(Dratavo.MobiControl.Entities.AppleProduct appleProduct)
         {
             return new AppleProductChange(appleProduct, null, ChangeType.Removal);
         }
 
-        public Change<Dratavo.TelnoNex.Entities.ProductType> ProductTypeChange { get; private set; }
+        public Change<Dratavo.MobiControl.Entities.ProductType> ProductTypeChange { get; private set; }
 
         public Change<String> BundleIdChange { get; private set; }
 
@@ -279,11 +279,11 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
     [GeneratedCode("T4 Template Generator", "1.0")]
     public class AppleProductChangeTracker
     {
-        private Dratavo.TelnoNex.Entities.AppleProduct _oldValue;
+        private Dratavo.MobiControl.Entities.AppleProduct _oldValue;
 
-        private readonly Func<Dratavo.TelnoNex.Entities.AppleProduct> _getter;
+        private readonly Func<Dratavo.MobiControl.Entities.AppleProduct> _getter;
 
-        public AppleProductChangeTracker(Dratavo.TelnoNex.Entities.AppleProduct appleProduct)
+        public AppleProductChangeTracker(Dratavo.MobiControl.Entities.AppleProduct appleProduct)
         {
             if (appleProduct == null)
             {
@@ -291,7 +291,7 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
             }
 
             _oldValue = appleProduct;
-            ProductTypeTracker = new PrimitivePropertyTracker<Dratavo.TelnoNex.Entities.ProductType>(() => _oldValue == null ? default(Dratavo.TelnoNex.Entities.ProductType) : _oldValue.ProductType);
+            ProductTypeTracker = new PrimitivePropertyTracker<Dratavo.MobiControl.Entities.ProductType>(() => _oldValue == null ? default(Dratavo.MobiControl.Entities.ProductType) : _oldValue.ProductType);
             BundleIdTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.BundleId);
             ProductIdTracker = new PrimitivePropertyTracker<Int64>(() => _oldValue == null ? 0L : _oldValue.ProductId);
             NameTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.Name);
@@ -303,7 +303,7 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
             IsDeviceAssignableTracker = new PrimitivePropertyTracker<Nullable<System.Boolean>>(() => _oldValue == null ? default(Nullable<System.Boolean>) : _oldValue.IsDeviceAssignable);
         }
 
-        public AppleProductChangeTracker(Func<Dratavo.TelnoNex.Entities.AppleProduct> getter)
+        public AppleProductChangeTracker(Func<Dratavo.MobiControl.Entities.AppleProduct> getter)
         {
             if (getter == null)
             {
@@ -312,7 +312,7 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
 
             _getter = getter;
             _oldValue = getter();
-            ProductTypeTracker = new PrimitivePropertyTracker<Dratavo.TelnoNex.Entities.ProductType>(() => _oldValue == null ? default(Dratavo.TelnoNex.Entities.ProductType) : _oldValue.ProductType);
+            ProductTypeTracker = new PrimitivePropertyTracker<Dratavo.MobiControl.Entities.ProductType>(() => _oldValue == null ? default(Dratavo.MobiControl.Entities.ProductType) : _oldValue.ProductType);
             BundleIdTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.BundleId);
             ProductIdTracker = new PrimitivePropertyTracker<Int64>(() => _oldValue == null ? 0L : _oldValue.ProductId);
             NameTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.Name);
@@ -324,7 +324,7 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
             IsDeviceAssignableTracker = new PrimitivePropertyTracker<Nullable<System.Boolean>>(() => _oldValue == null ? default(Nullable<System.Boolean>) : _oldValue.IsDeviceAssignable);
         }
 
-        public PrimitivePropertyTracker<Dratavo.TelnoNex.Entities.ProductType> ProductTypeTracker { get; private set; }
+        public PrimitivePropertyTracker<Dratavo.MobiControl.Entities.ProductType> ProductTypeTracker { get; private set; }
 
         public PrimitivePropertyTracker<String> BundleIdTracker { get; private set; }
 
@@ -348,7 +348,7 @@ namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
         {
             if (!HasChanges)
             {
-                return Change<Dratavo.TelnoNex.Entities.AppleProduct>.Empty as AppleProductChange;
+                return Change<Dratavo.MobiControl.Entities.AppleProduct>.Empty as AppleProductChange;
             }
 
             return new AppleProductChange(_oldValue, _getter == null ? _oldValue : _getter(), ProductTypeTracker.GetChange(), BundleIdTracker.GetChange(), ProductIdTracker.GetChange(), NameTracker.GetChange(), PublisherTracker.GetChange(), VersionTracker.GetChange(), IconFileIdTracker.GetChange(), PriceTracker.GetChange(), IsIrrevocableTracker.GetChange(), IsDeviceAssignableTracker.GetChange());

@@ -1,8 +1,8 @@
 using System.CodeDom.Compiler;
-using Dratavo.TelnoNex.Entities;
-using Dratavo.TelnoNex.AndroidWork.Model;
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.AndroidWork.Model;
 
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     [GeneratedCode("T4 Template Generator", "1.0")]
     public class UserProductCollectionChangeTracker

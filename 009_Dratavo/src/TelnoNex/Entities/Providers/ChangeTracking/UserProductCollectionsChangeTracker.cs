@@ -3,11 +3,11 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Dratavo.TelnoNex.Entities;
-using Dratavo.TelnoNex.AndroidWork.Model;
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.AndroidWork.Model;
 using Dratavo.Utilities;
 
-namespace Dratavo.TelnoNex.Entities.Providers.ChangeTracking
+namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 {
     [GeneratedCode("T4 Template Generator", "1.0")]
     public class UserProductCollectionsChangeTracker

@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Dratavo.TelnoNex.DeviceConfiguration.Converter;
-using Dratavo.TelnoNex.Entities.DeviceConfiguration;
-using Dratavo.TelnoNex.Exceptions;
-using Dratavo.TelnoNex.Foundation.DataSchema.VPN;
+using Dratavo.MobiControl.DeviceConfiguration.Converter;
+using Dratavo.MobiControl.Entities.DeviceConfiguration;
+using Dratavo.MobiControl.Exceptions;
 using Dratavo.Utilities;
 
-namespace Dratavo.TelnoNex.DeviceConfiguration.Model.Common
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.Common
 {
     /// <summary>
     /// A VPN connection for the SonicWall iOS client.
@@ -51,7 +50,7 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.Common
         public override bool UsesCertificateFile(int certificateFileId)
         {
             return base.UsesCertificateFile(certificateFileId) ||
-                    IsCertificateInfoEqual(IdentityCertificateRetrievalMethod, IdentityCertificateId, CertificateRetrievalMethod.TelnoNexCertificateFile, certificateFileId);
+                    IsCertificateInfoEqual(IdentityCertificateRetrievalMethod, IdentityCertificateId, CertificateRetrievalMethod.MobiControlCertificateFile, certificateFileId);
         }
 
         /// <summary>
@@ -71,12 +70,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.Common
         }
 
         /// <summary>
-        /// Only a certificate file retrieved through the TelnoNex file method counts; an ID equal
+        /// Only a certificate file retrieved through the MobiControl file method counts; an ID equal
         /// to a template ID is ignored.
         /// </summary>
         public override void RemoveCertificateFileDependency(int certificateFileId)
         {
-            if (IsCertificateInfoEqual(IdentityCertificateRetrievalMethod, IdentityCertificateId, CertificateRetrievalMethod.TelnoNexCertificateFile, certificateFileId))
+            if (IsCertificateInfoEqual(IdentityCertificateRetrievalMethod, IdentityCertificateId, CertificateRetrievalMethod.MobiControlCertificateFile, certificateFileId))
             {
                 IdentityCertificateRetrievalMethod = null;
                 IdentityCertificateId = null;

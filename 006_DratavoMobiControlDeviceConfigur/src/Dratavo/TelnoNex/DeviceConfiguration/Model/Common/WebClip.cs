@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.DeviceConfiguration.Model.Common
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.Common
 {
     /// <summary>
     /// Schema for a iOS WebClip profile (shortcut to web page included as part of an app).

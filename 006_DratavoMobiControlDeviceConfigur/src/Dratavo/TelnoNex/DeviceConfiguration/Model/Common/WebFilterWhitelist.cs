@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.DeviceConfiguration.Model.Common
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.Common
 {
     /// <summary>
     /// Schema class for a url that should be whitelisted by the proxy.

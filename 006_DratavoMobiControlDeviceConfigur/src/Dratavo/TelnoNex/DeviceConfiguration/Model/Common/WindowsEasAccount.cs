@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Dratavo.TelnoNex.DeviceConfiguration.Converter;
-using Dratavo.TelnoNex.Exceptions;
-using Dratavo.TelnoNex.Foundation.DataSchema.EmailAccounts;
+using Dratavo.MobiControl.DeviceConfiguration.Converter;
+using Dratavo.MobiControl.Exceptions;
 using Dratavo.Utilities;
 
-namespace Dratavo.TelnoNex.DeviceConfiguration.Model.Common
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.Common
 {
     /// <summary>
     /// Schema class for the Windows Phone/iOS EAS Email Account

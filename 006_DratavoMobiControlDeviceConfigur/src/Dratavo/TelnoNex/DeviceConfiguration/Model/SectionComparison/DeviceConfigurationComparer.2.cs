@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 {
     internal static partial class DeviceConfigurationComparer
     {
@@ -6,12 +6,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// Compares two FusionWiFiProfile instances field by field. The result is true only when
         /// every listed field matches.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataFusionWiFiProfileComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataFusionWiFiProfileComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.FusionWiFiProfile;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.FusionWiFiProfile;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.FusionWiFiProfile;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.FusionWiFiProfile;
         
                 // Also covers both arguments being null, and both being objects of some other
                 // type, since "as" turns each into null. Two unrelated objects that are not this
@@ -183,12 +183,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// Compares two IntermecFunkRadioSetting instances. Only the band and the common setting
         /// fields are checked.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataIntermecFunkRadioSettingComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataIntermecFunkRadioSettingComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.IntermecFunkRadioSetting;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.IntermecFunkRadioSetting;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.IntermecFunkRadioSetting;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.IntermecFunkRadioSetting;
         
                 // Covers two nulls and two arguments of another type, since "as" yields null for
                 // both.
@@ -229,12 +229,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// <summary>
         /// Compares two FunkWepKey instances: the active index and all four key slots.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataIntermecFunkWepKeyComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataIntermecFunkWepKeyComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.Intermec.FunkWepKey;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.Intermec.FunkWepKey;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.Intermec.FunkWepKey;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.Intermec.FunkWepKey;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -271,12 +271,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// Compares two IntermecFunkWiFiProfile instances, including the EAP and PAC options and
         /// the common setting fields.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataIntermecFunkWiFiProfileComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataIntermecFunkWiFiProfileComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.IntermecFunkWiFiProfile;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.IntermecFunkWiFiProfile;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.IntermecFunkWiFiProfile;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.IntermecFunkWiFiProfile;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -403,14 +403,14 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         
         /// <summary>
         /// Compares the APN-section Android overrides. It checks the same four fields as the
-        /// TelnoNex-section comparer, though on a different type.
+        /// MobiControl-section comparer, though on a different type.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataMobiScanConfigUserDefineAndroidApnSettingAndroidUserDefinesComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataMobiScanConfigUserDefineAndroidApnSettingAndroidUserDefinesComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.Android.ApnSettingAndroidUserDefines;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.Android.ApnSettingAndroidUserDefines;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.Android.ApnSettingAndroidUserDefines;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.Android.ApnSettingAndroidUserDefines;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -442,12 +442,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// <summary>
         /// Compares the FTP-section Android overrides, but only for presence; see the final return.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataMobiScanConfigUserDefineAndroidFtpSettingAndroidUserDefinesComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataMobiScanConfigUserDefineAndroidFtpSettingAndroidUserDefinesComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.Android.FtpSettingAndroidUserDefines;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.Android.FtpSettingAndroidUserDefines;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.Android.FtpSettingAndroidUserDefines;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.Android.FtpSettingAndroidUserDefines;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -467,15 +467,15 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         }
         
         /// <summary>
-        /// Compares the TelnoNex-section Android overrides: enrollment name, device name, site name
+        /// Compares the MobiControl-section Android overrides: enrollment name, device name, site name
         /// and server address.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataMobiScanConfigUserDefineAndroidTelnoNexSettingAndroidUserDefinesComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataMobiScanConfigUserDefineAndroidMobiControlSettingAndroidUserDefinesComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.Android.TelnoNexSettingAndroidUserDefines;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.Android.TelnoNexSettingAndroidUserDefines;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.Android.MobiControlSettingAndroidUserDefines;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.Android.MobiControlSettingAndroidUserDefines;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -506,12 +506,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// <summary>
         /// Compares the Android Wi-Fi overrides: network name and network key only.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataMobiScanConfigUserDefineAndroidWiFiUserDefinesComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataMobiScanConfigUserDefineAndroidWiFiUserDefinesComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.AndroidWiFiUserDefines;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.AndroidWiFiUserDefines;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.AndroidWiFiUserDefines;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.AndroidWiFiUserDefines;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -536,12 +536,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// <summary>
         /// Compares the carrier APN overrides: APN name, credentials and URL.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataMobiScanConfigUserDefineApnUserDefinesComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataMobiScanConfigUserDefineApnUserDefinesComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.ApnUserDefines;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.ApnUserDefines;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.ApnUserDefines;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.ApnUserDefines;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -572,12 +572,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// <summary>
         /// Compares the DensoBht Wi-Fi overrides, from the SSID to the client certificate id.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataMobiScanConfigUserDefineDensoBhtWiFiUserDefinesComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataMobiScanConfigUserDefineDensoBhtWiFiUserDefinesComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.DensoBhtWiFiUserDefines;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.DensoBhtWiFiUserDefines;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.DensoBhtWiFiUserDefines;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.DensoBhtWiFiUserDefines;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -617,12 +617,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// <summary>
         /// Compares the Dsa Wi-Fi overrides, including the PAC tunnel and PAC machine values.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataMobiScanConfigUserDefineDsaUserDefinesComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataMobiScanConfigUserDefineDsaUserDefinesComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.DsaUserDefines;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.DsaUserDefines;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.DsaUserDefines;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.DsaUserDefines;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -668,12 +668,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// <summary>
         /// Compares the EWireless overrides: network name and network key only.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataMobiScanConfigUserDefineEWirelessUserDefinesComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataMobiScanConfigUserDefineEWirelessUserDefinesComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.EWirelessUserDefines;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.EWirelessUserDefines;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.EWirelessUserDefines;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.EWirelessUserDefines;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))
@@ -698,12 +698,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
         /// <summary>
         /// Compares the FTP client overrides: host, port, credentials and both paths.
         /// </summary>
-        private class DratavoTelnoNexStageContractsDataMobiScanConfigUserDefineFtpClientSettingUserDefinesComparer : BaseComparer
+        private class DratavoMobiControlStageContractsDataMobiScanConfigUserDefineFtpClientSettingUserDefinesComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var _compareObj1 = obj1 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.FtpClientSettingUserDefines;
-                var _compareObj2 = obj2 as global::Dratavo.TelnoNexStage.Contracts.Data.MobiScanConfig.UserDefine.FtpClientSettingUserDefines;
+                var _compareObj1 = obj1 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.FtpClientSettingUserDefines;
+                var _compareObj2 = obj2 as global::Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine.FtpClientSettingUserDefines;
         
                 // Two nulls, or two arguments of another type, count as equal.
                 if (ReferenceEquals(_compareObj1, _compareObj2))

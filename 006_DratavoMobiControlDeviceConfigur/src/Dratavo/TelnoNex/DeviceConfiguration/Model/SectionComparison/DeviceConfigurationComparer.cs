@@ -1,15 +1,14 @@
 #pragma warning disable 1591
-namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 {
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("T4 Template Generator", "1.0")]
 internal static partial class DeviceConfigurationComparer
 	{
-		private class DratavoTelnoNexStageContractsDataFusionCacheOptionsComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionCacheOptionsComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.CacheOptions;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.CacheOptions;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.Fusion.CacheOptions;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.Fusion.CacheOptions;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -26,12 +25,12 @@ ComparePrimitives(first.OptionTime, second.OptionTime);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionRemoteCertificateDataComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionRemoteCertificateDataComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.RemoteCertificateData;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.RemoteCertificateData;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.Fusion.RemoteCertificateData;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.Fusion.RemoteCertificateData;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -49,12 +48,12 @@ ComparePrimitives(first.ServerName, second.ServerName);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionPasswordConfigComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionPasswordConfigComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.FusionPasswordConfig;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.FusionPasswordConfig;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.FusionPasswordConfig;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.FusionPasswordConfig;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -77,12 +76,12 @@ CompareAbstracts(first.SettingUserDefines, second.SettingUserDefines);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionServerCertificateDataComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionServerCertificateDataComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.ServerCertificateData;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.ServerCertificateData;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.Fusion.ServerCertificateData;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.Fusion.ServerCertificateData;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -98,12 +97,12 @@ ComparePrimitives(first.ServerCertificatePath, second.ServerCertificatePath);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionAdvanced8021XSettingsComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionAdvanced8021XSettingsComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.Advanced8021XSettings;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.Advanced8021XSettings;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.Fusion.Advanced8021XSettings;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.Fusion.Advanced8021XSettings;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -119,12 +118,12 @@ ComparePrimitives(first.Domain, second.Domain);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionUserLogOnPromptsComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionUserLogOnPromptsComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.UserLogOnPrompts;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.UserLogOnPrompts;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.Fusion.UserLogOnPrompts;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.Fusion.UserLogOnPrompts;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -142,12 +141,12 @@ ComparePrimitives(first.FourthLogOnPromptTime, second.FourthLogOnPromptTime);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionOptionsComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionOptionsComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.FusionOptions;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.FusionOptions;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.FusionOptions;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.FusionOptions;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -181,12 +180,12 @@ CompareAbstracts(first.SettingUserDefines, second.SettingUserDefines);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionWepDataComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionWepDataComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.WepData;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.WepData;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.Fusion.WepData;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.Fusion.WepData;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -205,12 +204,12 @@ ComparePrimitives(first.Key4, second.Key4);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionCredentialAttributesComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionCredentialAttributesComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.CredentialAttributes;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.CredentialAttributes;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.Fusion.CredentialAttributes;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.Fusion.CredentialAttributes;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -228,12 +227,12 @@ ComparePrimitives(first.UseTokenPasswordAttribute, second.UseTokenPasswordAttrib
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionIpv4SettingsComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionIpv4SettingsComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.Ipv4Settings;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.Ipv4Settings;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.Fusion.Ipv4Settings;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.Fusion.Ipv4Settings;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -259,12 +258,12 @@ ComparePrimitives(first.Ipv4SetWins, second.Ipv4SetWins);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataFusionUserCredentialsComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataFusionUserCredentialsComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.UserCredentials;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.Fusion.UserCredentials;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.Fusion.UserCredentials;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.Fusion.UserCredentials;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -281,12 +280,12 @@ ComparePrimitives(first.Password, second.Password);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataEWirelessProfileComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataEWirelessProfileComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.EWirelessProfile;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.EWirelessProfile;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.EWirelessProfile;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.EWirelessProfile;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -328,12 +327,12 @@ CompareAbstracts(first.SettingUserDefines, second.SettingUserDefines);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataEWirelessEWirelessWepKeyComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataEWirelessEWirelessWepKeyComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.EWireless.EWirelessWepKey;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.EWireless.EWirelessWepKey;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.EWireless.EWirelessWepKey;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.EWireless.EWirelessWepKey;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;
@@ -352,12 +351,12 @@ ComparePrimitives(first.Key4, second.Key4);
             }
 		}
 
-		private class DratavoTelnoNexStageContractsDataDsaWiFiProfileComparer : BaseComparer
+		private class DratavoMobiControlStageContractsDataDsaWiFiProfileComparer : BaseComparer
 		{
             public override bool Compare(object obj1, object obj2)
 			{
-	    		var first = obj1 as Dratavo.TelnoNexStage.Contracts.Data.DsaWiFiProfile;
-	    		var second = obj2 as Dratavo.TelnoNexStage.Contracts.Data.DsaWiFiProfile;
+	    		var first = obj1 as Dratavo.MobiControlStage.Contracts.Data.DsaWiFiProfile;
+	    		var second = obj2 as Dratavo.MobiControlStage.Contracts.Data.DsaWiFiProfile;
 	    		if (ReferenceEquals(first, second)) 
 		    	{
 			    	return true;

@@ -1,16 +1,15 @@
-namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
 {
     using System.CodeDom.Compiler;
 
-    [GeneratedCode("T4 Template Generator", "1.0")]
     internal static partial class DeviceConfigurationComparer
     {
-        private class DratavoTelnoNexDeviceConfigurationModeliOSFeatureControlSectionComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSFeatureControlSectionComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_FeatureControlSection1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.FeatureControlSection;
-                var iOS_FeatureControlSection2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.FeatureControlSection;
+                var iOS_FeatureControlSection1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.FeatureControlSection;
+                var iOS_FeatureControlSection2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.FeatureControlSection;
 
                 if (ReferenceEquals(iOS_FeatureControlSection1, iOS_FeatureControlSection2))
                     return true;
@@ -113,12 +112,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSFeatureControlSingleAppSectionComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSFeatureControlSingleAppSectionComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_FeatureControlSingleAppSection1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.FeatureControlSingleAppSection;
-                var iOS_FeatureControlSingleAppSection2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.FeatureControlSingleAppSection;
+                var iOS_FeatureControlSingleAppSection1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.FeatureControlSingleAppSection;
+                var iOS_FeatureControlSingleAppSection2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.FeatureControlSingleAppSection;
 
                 if (ReferenceEquals(iOS_FeatureControlSingleAppSection1, iOS_FeatureControlSingleAppSection2))
                     return true;
@@ -131,12 +130,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSFontComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSFontComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_Font1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.Font;
-                var iOS_Font2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.Font;
+                var iOS_Font1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.Font;
+                var iOS_Font2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.Font;
 
                 if (ReferenceEquals(iOS_Font1, iOS_Font2))
                     return true;
@@ -149,12 +148,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSFontSectionComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSFontSectionComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_FontSection1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.FontSection;
-                var iOS_FontSection2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.FontSection;
+                var iOS_FontSection1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.FontSection;
+                var iOS_FontSection2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.FontSection;
 
                 if (ReferenceEquals(iOS_FontSection1, iOS_FontSection2))
                     return true;
@@ -173,12 +172,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSGlobalHttpProxySectionComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSGlobalHttpProxySectionComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_GlobalHttpProxySection1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.GlobalHttpProxySection;
-                var iOS_GlobalHttpProxySection2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.GlobalHttpProxySection;
+                var iOS_GlobalHttpProxySection1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.GlobalHttpProxySection;
+                var iOS_GlobalHttpProxySection2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.GlobalHttpProxySection;
 
                 if (ReferenceEquals(iOS_GlobalHttpProxySection1, iOS_GlobalHttpProxySection2))
                     return true;
@@ -200,12 +199,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSLDAPAccountComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSLDAPAccountComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_LDAPAccount1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.LDAPAccount;
-                var iOS_LDAPAccount2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.LDAPAccount;
+                var iOS_LDAPAccount1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.LDAPAccount;
+                var iOS_LDAPAccount2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.LDAPAccount;
 
                 if (ReferenceEquals(iOS_LDAPAccount1, iOS_LDAPAccount2))
                     return true;
@@ -222,12 +221,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSLDAPSectionComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSLDAPSectionComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_LDAPSection1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.LDAPSection;
-                var iOS_LDAPSection2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.LDAPSection;
+                var iOS_LDAPSection1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.LDAPSection;
+                var iOS_LDAPSection2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.LDAPSection;
 
                 if (ReferenceEquals(iOS_LDAPSection1, iOS_LDAPSection2))
                     return true;
@@ -249,12 +248,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSMobileCodeComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSMobileCodeComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_MobileCode1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.MobileCode;
-                var iOS_MobileCode2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.MobileCode;
+                var iOS_MobileCode1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.MobileCode;
+                var iOS_MobileCode2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.MobileCode;
 
                 if (ReferenceEquals(iOS_MobileCode1, iOS_MobileCode2))
                     return true;
@@ -267,12 +266,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSNetworkUsageSectionComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSNetworkUsageSectionComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_NetworkUsageSection1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.NetworkUsageSection;
-                var iOS_NetworkUsageSection2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.NetworkUsageSection;
+                var iOS_NetworkUsageSection1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.NetworkUsageSection;
+                var iOS_NetworkUsageSection2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.NetworkUsageSection;
 
                 if (ReferenceEquals(iOS_NetworkUsageSection1, iOS_NetworkUsageSection2))
                     return true;
@@ -291,12 +290,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSRemoteControlSectionComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSRemoteControlSectionComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_RemoteControlSection1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.RemoteControlSection;
-                var iOS_RemoteControlSection2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.RemoteControlSection;
+                var iOS_RemoteControlSection1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.RemoteControlSection;
+                var iOS_RemoteControlSection2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.RemoteControlSection;
 
                 if (ReferenceEquals(iOS_RemoteControlSection1, iOS_RemoteControlSection2))
                     return true;
@@ -317,12 +316,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSRoamingRestrictionsSectionComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSRoamingRestrictionsSectionComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_RoamingRestrictionsSection1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.RoamingRestrictionsSection;
-                var iOS_RoamingRestrictionsSection2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.RoamingRestrictionsSection;
+                var iOS_RoamingRestrictionsSection1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.RoamingRestrictionsSection;
+                var iOS_RoamingRestrictionsSection2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.RoamingRestrictionsSection;
 
                 if (ReferenceEquals(iOS_RoamingRestrictionsSection1, iOS_RoamingRestrictionsSection2))
                     return true;
@@ -344,12 +343,12 @@ namespace Dratavo.TelnoNex.DeviceConfiguration.Model.SectionComparison
             }
         }
 
-        private class DratavoTelnoNexDeviceConfigurationModeliOSSafariOptionsComparer : BaseComparer
+        private class DratavoMobiControlDeviceConfigurationModeliOSSafariOptionsComparer : BaseComparer
         {
             public override bool Compare(object obj1, object obj2)
             {
-                var iOS_SafariOptions1 = obj1 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.SafariOptions;
-                var iOS_SafariOptions2 = obj2 as global::Dratavo.TelnoNex.DeviceConfiguration.Model.iOS.SafariOptions;
+                var iOS_SafariOptions1 = obj1 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.SafariOptions;
+                var iOS_SafariOptions2 = obj2 as global::Dratavo.MobiControl.DeviceConfiguration.Model.iOS.SafariOptions;
 
                 if (ReferenceEquals(iOS_SafariOptions1, iOS_SafariOptions2))
                     return true;

@@ -1,7 +1,7 @@
-namespace Dratavo.TelnoNex.Entities.DeviceConfiguration.Common
+namespace Dratavo.MobiControl.Entities.DeviceConfiguration.Common
 {
     using System;
-    using Dratavo.TelnoNex.Entities.Utility;
+    using Dratavo.MobiControl.Entities.Utility;
 
     [Export(ExportDestinations.Contracts | ExportDestinations.JavaScript | ExportDestinations.CPlusPlus)]
     [Flags]
@@ -16,6 +16,9 @@ namespace Dratavo.TelnoNex.Entities.DeviceConfiguration.Common
         WiFi = 4, //0x004
         Cellular = 8, //0x008
         Roaming = 16, //0x010
-        AnyNetwork = 65535
+        AnyNetwork = 65535,
+
+        // Names the callers use for the members above; new members at the end.
+        Default = AnyNetwork,
     }
 }

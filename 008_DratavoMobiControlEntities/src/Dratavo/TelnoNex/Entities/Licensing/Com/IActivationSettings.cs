@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Dratavo.TelnoNex.Entities.Licensing.Com
+namespace Dratavo.MobiControl.Entities.Licensing.Com
 {
     /// <summary>
     /// IUnknown-only COM interface; member order forms the vtable, so members must not be

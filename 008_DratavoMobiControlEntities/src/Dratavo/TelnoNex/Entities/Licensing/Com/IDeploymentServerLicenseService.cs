@@ -1,7 +1,7 @@
-using Dratavo.TelnoNex.Entities.Utility;
+using Dratavo.MobiControl.Entities.Utility;
 using System.Runtime.InteropServices;
 
-namespace Dratavo.TelnoNex.Entities.Licensing.Com
+namespace Dratavo.MobiControl.Entities.Licensing.Com
 {
     /// <summary>
     /// Deployment server license service interface.
@@ -29,7 +29,7 @@ namespace Dratavo.TelnoNex.Entities.Licensing.Com
         /// Reduces full license state to the four values of LicenseSimplifiedState for native
         /// callers.
         /// </summary>
-        LicenseSimplifiedState GetTelnoNexLicenseSimplifiedState();
+        LicenseSimplifiedState GetMobiControlLicenseSimplifiedState();
         string GetKnoxAttestationNonce();
         KnoxAttestationResult PerformKnoxAttestation(string nonce, byte[] blob);
         ILicenseDataAttributes GetLicenseAttributes();

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Dratavo.TelnoNex.Entities.Licensing.Com
+namespace Dratavo.MobiControl.Entities.Licensing.Com
 {
     /// <summary>
     /// Attributes of the current license.

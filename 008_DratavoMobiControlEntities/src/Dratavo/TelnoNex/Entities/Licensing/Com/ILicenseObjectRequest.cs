@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace Dratavo.TelnoNex.Entities.Licensing.Com
+namespace Dratavo.MobiControl.Entities.Licensing.Com
 {
     /// <summary>
     /// Request for a license object.

@@ -1,4 +1,4 @@
-namespace Dratavo.TelnoNex.Core.BusinessLogic.CertificateManagement.Interop
+namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.Interop
 {
     using System;
     using System.CodeDom.Compiler;

@@ -6,7 +6,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Validation.WindowsPhone.AppLoc
     using Model.WindowsPhone.AppLocker;
     using Model.WindowsPhone.AppLocker.Rules;
     using System;
-    using Common.Extensions;
 
     public static class FileRuleValidationExtensions
     {
@@ -23,7 +22,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Validation.WindowsPhone.AppLoc
                 // both checks fail.
                 if (!(Enum.TryParse(rule.UserOrGroupSid.Trim(), out WindowsCommonSid defaultRuleFilePath) &&
                        Model.WindowsSidLookupHelper.WindowsSidLookupDictionary.ContainsKey(defaultRuleFilePath))
-                    && !(CommonValidation.Validate(rule.UserOrGroupSid, CommonValidationConstraint.Mandatory, CommonValidationConstraint.WindowsSid) == ValidationBehavior.Validate && rule.UserOrGroupSid.Length >= 7))
+                    && !(CommonValidation.Validate(rule.UserOrGroupSid, CommonValidationConstraint.Mandatory, CommonValidationConstraint.WindowsSid) == CommonValidationConstraint.None && rule.UserOrGroupSid.Length >= 7))
                 {
                     yield return DeviceConfigurationValidationException.WindowsAppLockerInvalidUserOrGroupSid(rule.UserOrGroupSid);
                 }

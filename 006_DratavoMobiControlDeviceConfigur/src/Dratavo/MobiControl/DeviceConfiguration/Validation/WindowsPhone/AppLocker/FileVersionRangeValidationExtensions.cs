@@ -23,7 +23,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Validation.WindowsPhone.AppLoc
         /// </summary>
         private static bool IsVersionSectionValid(string version)
         {
-            if (CommonValidation.Validate(version, CommonValidationConstraint.Mandatory, CommonValidationConstraint.WindowsVersion) != ValidationBehavior.Validate)
+            if (CommonValidation.Validate(version, CommonValidationConstraint.Mandatory, CommonValidationConstraint.WindowsVersion) != CommonValidationConstraint.None)
             {
                 return version.Equals("*", System.StringComparison.OrdinalIgnoreCase);
             }

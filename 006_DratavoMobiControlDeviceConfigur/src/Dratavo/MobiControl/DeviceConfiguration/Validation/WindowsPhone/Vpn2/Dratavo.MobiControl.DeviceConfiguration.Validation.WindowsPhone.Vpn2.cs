@@ -4,6 +4,7 @@ using Dratavo.MobiControl.DeviceConfiguration.Model;
 using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.Vpn2;
 using Dratavo.Utilities.Extensions;
 using Dratavo.MobiControl.Entities;
+using ProxySettings = Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.Vpn2.ProxySettings;
 
 
 namespace Dratavo.MobiControl.DeviceConfiguration.Validation.WindowsPhone.Vpn2

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.WindowsPhone.AppLocker.Common;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.WindowsPhone.AppLocker.Conditions;
-using Dratavo.TelnoNex.Exceptions;
+using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.AppLocker.Common;
+using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.AppLocker.Conditions;
+using Dratavo.MobiControl.Exceptions;
 
-namespace Dratavo.TelnoNex.DeviceConfiguration.Validation.WindowsPhone.AppLocker
+namespace Dratavo.MobiControl.DeviceConfiguration.Validation.WindowsPhone.AppLocker
 {
     public static class FileHashConditionValidationExtensions
     {

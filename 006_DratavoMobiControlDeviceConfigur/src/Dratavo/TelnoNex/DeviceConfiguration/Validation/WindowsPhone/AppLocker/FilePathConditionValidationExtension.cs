@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.WindowsPhone.AppLocker.Conditions;
-using Dratavo.TelnoNex.Exceptions;
+using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.AppLocker.Conditions;
+using Dratavo.MobiControl.Exceptions;
 
-namespace Dratavo.TelnoNex.DeviceConfiguration.Validation.WindowsPhone.AppLocker
+namespace Dratavo.MobiControl.DeviceConfiguration.Validation.WindowsPhone.AppLocker
 {
     public static class FilePathConditionValidationExtension
     {

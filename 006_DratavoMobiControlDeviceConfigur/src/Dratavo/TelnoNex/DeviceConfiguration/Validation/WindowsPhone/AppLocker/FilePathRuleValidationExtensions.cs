@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.WindowsPhone.AppLocker.Rules;
-using Dratavo.TelnoNex.Exceptions;
+using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.AppLocker.Rules;
+using Dratavo.MobiControl.Exceptions;
 
-namespace Dratavo.TelnoNex.DeviceConfiguration.Validation.WindowsPhone.AppLocker
+namespace Dratavo.MobiControl.DeviceConfiguration.Validation.WindowsPhone.AppLocker
 {
     public static class FilePathRuleValidationExtensions
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Dratavo.TelnoNex.DeviceConfiguration.Model.WindowsPhone.AppLocker.Conditions;
+using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.AppLocker.Conditions;
 
-namespace Dratavo.TelnoNex.DeviceConfiguration.Model.WindowsPhone.AppLocker.Rules
+namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.AppLocker.Rules
 {
     /// <summary>
     /// The validator enumerates all four collections, so none of them may be null. Empty

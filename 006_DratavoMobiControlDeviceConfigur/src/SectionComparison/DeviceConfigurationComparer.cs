@@ -40,6 +40,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
             return obj1.Equals(obj2);
         }
 
+        // noOrderAndCount (the name the generated comparers pass): true for lists of primitive values, false for lists of generated types.
         private static bool CompareEnumerables(object obj1, object obj2, bool noOrderAndCount = false)
         {
             if (ReferenceEquals(obj1, obj2))

@@ -6,9 +6,9 @@ namespace Dratavo.Cryptography
 {
     /// <summary>
     /// Reversible encoding of stored secrets (settings, passwords in key strings): the UTF-8 text XORed
-    /// with a SHA-256 key stream, as Base64. Salted (the default) puts 8 random bytes in front, so equal
-    /// texts encode differently; unsalted gives one encoding per text. A value is decoded with the same
-    /// flag it was encoded with. This is the maker's encoder's stand-in: values stored by the original
+    /// with a SHA-256 key stream, as Base64 of [salt length][salt][data]. Salted (the default) puts 8
+    /// random bytes in front, so equal texts encode differently; unsalted gives one encoding per text.
+    /// Decrypt reads both. This stands in for the maker's encoder: values stored by the original
     /// product are not readable with it.
     /// </summary>
     public static class SimpleEncoder
@@ -40,38 +40,63 @@ namespace Dratavo.Cryptography
 
             var data = Encoding.UTF8.GetBytes(plainText);
             Transform(data, salt);
-            var result = new byte[salt.Length + data.Length];
-            Buffer.BlockCopy(salt, 0, result, 0, salt.Length);
-            Buffer.BlockCopy(data, 0, result, salt.Length, data.Length);
+            var result = new byte[1 + salt.Length + data.Length];
+            result[0] = (byte)salt.Length;
+            Buffer.BlockCopy(salt, 0, result, 1, salt.Length);
+            Buffer.BlockCopy(data, 0, result, 1 + salt.Length, data.Length);
             return Convert.ToBase64String(result);
         }
 
+        /// <exception cref="FormatException">The text is not an encoding of this encoder.</exception>
         public static string Decrypt(string encodedText)
         {
             return Decrypt(encodedText, true);
         }
 
-        /// <exception cref="FormatException">The text is not an encoding of this encoder.</exception>
-        public static string Decrypt(string encodedText, bool salted)
+        /// <summary>
+        /// Decodes the text; when it is not an encoding of this encoder, throws or (with
+        /// <paramref name="throwOnError"/> false) gives null.
+        /// </summary>
+        public static string Decrypt(string encodedText, bool throwOnError)
         {
             if (encodedText == null)
             {
                 return null;
             }
 
-            var bytes = Convert.FromBase64String(encodedText);
-            var saltLength = salted ? SaltLength : 0;
-            if (bytes.Length < saltLength)
+            try
             {
-                throw new FormatException("The encoded text is too short.");
-            }
+                var bytes = Convert.FromBase64String(encodedText);
+                if (bytes.Length == 0 || (bytes[0] != 0 && bytes[0] != SaltLength) || bytes.Length < 1 + bytes[0])
+                {
+                    throw new FormatException("The text is not an encoded value.");
+                }
 
-            var salt = new byte[saltLength];
-            var data = new byte[bytes.Length - saltLength];
-            Buffer.BlockCopy(bytes, 0, salt, 0, saltLength);
-            Buffer.BlockCopy(bytes, saltLength, data, 0, data.Length);
-            Transform(data, salt);
-            return Encoding.UTF8.GetString(data);
+                var salt = new byte[bytes[0]];
+                var data = new byte[bytes.Length - 1 - salt.Length];
+                Buffer.BlockCopy(bytes, 1, salt, 0, salt.Length);
+                Buffer.BlockCopy(bytes, 1 + salt.Length, data, 0, data.Length);
+                Transform(data, salt);
+                return new UTF8Encoding(false, true).GetString(data);
+            }
+            catch (FormatException)
+            {
+                if (throwOnError)
+                {
+                    throw;
+                }
+
+                return null;
+            }
+            catch (ArgumentException)
+            {
+                if (throwOnError)
+                {
+                    throw new FormatException("The text is not an encoded value.");
+                }
+
+                return null;
+            }
         }
 
         private static void Transform(byte[] data, byte[] salt)

@@ -143,7 +143,7 @@ namespace Dratavo.MobiControlStage.Service
             var ftpClientFilePathObj = new FtpClientFilePath
             {
                 FileName = string.IsNullOrEmpty(sourceFilePath) ? "" : sourceFilePath.Substring(lastBackslashIndex + 1),
-                SourceFolderPath = string.IsNullOrEmpty(sourceFilePath) ? "" : sourceFilePath.Substring(0, lastBackslashIndex),
+                SourceFolderPath = string.IsNullOrEmpty(sourceFilePath) || lastBackslashIndex < 0 ? "" : sourceFilePath.Substring(0, lastBackslashIndex),
                 DestinationFolderPath = profileElement.Value
             };
             var transferFiles = new List<FtpClientFilePath>
@@ -177,7 +177,7 @@ namespace Dratavo.MobiControlStage.Service
                 ftpClientFilePathObj = new FtpClientFilePath
                 {
                     FileName = string.IsNullOrEmpty(sourceFilePath) ? "" : sourceFilePath.Substring(lastBackslashIndex + 1),
-                    SourceFolderPath = string.IsNullOrEmpty(sourceFilePath) ? "" : sourceFilePath.Substring(0, lastBackslashIndex),
+                    SourceFolderPath = string.IsNullOrEmpty(sourceFilePath) || lastBackslashIndex < 0 ? "" : sourceFilePath.Substring(0, lastBackslashIndex),
                     DestinationFolderPath = profileElement.Value
                 };
                 transferFiles.Add(ftpClientFilePathObj);

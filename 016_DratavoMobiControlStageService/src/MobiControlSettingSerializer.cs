@@ -31,6 +31,7 @@ namespace Dratavo.MobiControlStage.Service
                 ServerAddress = string.IsNullOrEmpty(mobiControlOptions.ServerAddress) ? "" : mobiControlOptions.ServerAddress,
                 StableStorage = string.IsNullOrEmpty(mobiControlOptions.StableStorage) ? "" : mobiControlOptions.StableStorage,
                 DeviceClass = string.IsNullOrEmpty(mobiControlOptions.DeviceClass) ? "" : mobiControlOptions.DeviceClass,
+                Rebranding = mobiControlOptions.Rebranding,
                 NameType = mobiControlOptions.NameType,
                 Method = mobiControlOptions.Method,
                 AgentId = mobiControlOptions.AgentId,

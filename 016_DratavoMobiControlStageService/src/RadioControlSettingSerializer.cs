@@ -50,7 +50,7 @@ namespace Dratavo.MobiControlStage.Service
             text = text.Substring(2);
             // Text after the command code: when the first eight characters hold "<#" and "#>", a
             // marker is skipped, otherwise only the two-character length code is.
-            text = text.Substring(0, 8).Contains("<#") && text.Substring(0, 8).Contains("#>") ? text.Substring(8) : text.Substring(2);
+            text = text.Length >= 8 && text.Substring(0, 8).Contains("<#") && text.Substring(0, 8).Contains("#>") ? text.Substring(8) : text.Substring(2);
 
             text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(RadioControlSetting)]);
             MobiScanSetting msSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };

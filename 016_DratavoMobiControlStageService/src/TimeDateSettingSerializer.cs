@@ -6,7 +6,8 @@ using Dratavo.MobiControlStage.Service.Internal;
 namespace Dratavo.MobiControlStage.Service
 {
     /// <summary>
-    /// Packs and unpacks the time zone and clock settings as four fields in a fixed order.
+    /// Packs and unpacks the time zone and clock settings as up to four fields in a fixed order;
+    /// the time zone and the clock time are present only when enabled.
     /// </summary>
     public class TimeDateSettingSerializer : IMsSettingSerializer
     {
@@ -73,16 +74,24 @@ namespace Dratavo.MobiControlStage.Service
             // empty one, gives false.
             settingOptions.TimeZoneEnable = "1" == tmpUD.Value;
             i++;
-            tmpUD = Utility.RetrieveTypeValueFromData(tmpData[i]);
-            settingOptions.TimeZoneSelectedId = tmpUD.Value;
-            i++;
+            // The time zone and the clock time are present only when their flag is set, as
+            // TimeDateSettingAddToCommandElement writes them.
+            if (settingOptions.TimeZoneEnable)
+            {
+                tmpUD = Utility.RetrieveTypeValueFromData(tmpData[i]);
+                settingOptions.TimeZoneSelectedId = tmpUD.Value;
+                i++;
+            }
             tmpUD = Utility.RetrieveTypeValueFromData(tmpData[i]);
             settingOptions.ClockEnable = "1" == tmpUD.Value;
             i++;
-            tmpUD = Utility.RetrieveTypeValueFromData(tmpData[i]);
-            // Parsing uses the current culture, and an empty or unparsable value throws
-            // FormatException.
-            settingOptions.ClockSet = DateTime.Parse(tmpUD.Value);
+            if (settingOptions.ClockEnable)
+            {
+                tmpUD = Utility.RetrieveTypeValueFromData(tmpData[i]);
+                // Parsing uses the current culture, and an empty or unparsable value throws
+                // FormatException.
+                settingOptions.ClockSet = DateTime.Parse(tmpUD.Value);
+            }
 
             options = settingOptions;
 

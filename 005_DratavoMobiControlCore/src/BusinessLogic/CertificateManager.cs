@@ -839,7 +839,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
             // The device family has certificate sections.
             if (sectionTypes != null)
             {
-                var config = DeviceConfigurationProvider.Load(System.Guid.Empty, device.LogicalId, sectionTypes);
+                var config = DeviceConfigurationProvider.Load(System.Guid.Empty, device.LogicalId, sectionTypes, 0);
                 foreach (var section in config.Sections)
                 {
                     var certificateSection = section as ICertificateClient;

@@ -419,7 +419,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                    systemCertificate.CertificateType == SystemCertificateType.ExternalRootAuthority;
         }
 
-        public static X509Certificate2 ToX509Certificate2(SystemCertificate systemCertificate, bool exportKey)
+        public static X509Certificate2 ToX509Certificate2(this SystemCertificate systemCertificate, bool exportKey)
         {
             if (systemCertificate == null || string.IsNullOrEmpty(systemCertificate.CertificateData))
                 return null;

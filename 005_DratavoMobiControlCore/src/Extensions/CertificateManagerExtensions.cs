@@ -18,7 +18,7 @@ namespace Dratavo.MobiControl.Core.Extensions
         /// Example: "CN=Alpha, O=Org, CN=Beta" gives "Alpha, Beta"; input with no CN part is
         /// returned unchanged, as are null and empty.
         /// </summary>
-        public static string GetCommonName(string distinguishedName)
+        public static string GetCommonName(this string distinguishedName)
         {
             if (!string.IsNullOrEmpty(distinguishedName))
             {

@@ -10,7 +10,7 @@ namespace Dratavo.MobiControl.Core.Framework
         /// The lambda body must be a direct property access such as x =&gt; x.Name. Any other shape
         /// fails on the casts with InvalidCastException.
         /// </summary>
-        public static void SetValue<TInstance, TValue>(TInstance instance, Expression<Func<TInstance, TValue>> memberLambda, TValue value)
+        public static void SetValue<TInstance, TValue>(this TInstance instance, Expression<Func<TInstance, TValue>> memberLambda, TValue value)
         {
             if (memberLambda == null)
                 throw new ArgumentNullException("memberLambda");
@@ -20,7 +20,7 @@ namespace Dratavo.MobiControl.Core.Framework
             property.SetValue(instance, value, null);
         }
 
-        public static TValue GetValue<TInstance, TValue>(TInstance instance, Expression<Func<TInstance, TValue>> memberLambda)
+        public static TValue GetValue<TInstance, TValue>(this TInstance instance, Expression<Func<TInstance, TValue>> memberLambda)
         {
             if (memberLambda == null)
                 throw new ArgumentNullException("memberLambda");

@@ -63,11 +63,11 @@ namespace Dratavo.MobiControlStage.Contracts.Data.RadioControl
 
         // Members the serializers and MobiScan name that stand for no member above (new numbers).
         Software = 9,
-        WfcWireless = 10,
         WLAN = 11,
 
         // Names the serializers and MobiScan use for the members above.
         AndroidWifiGeneric = AndroidWlan,
+        WfcWireless = EWirelessProfile,
         ApnConfig = ApnConfiguration,
         DeviceScape = Devicescape,
         Intermec = IntermecFunk,

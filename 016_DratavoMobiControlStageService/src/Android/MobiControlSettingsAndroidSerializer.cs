@@ -70,9 +70,9 @@ namespace Dratavo.MobiControlStage.Service.Android
             MobiScanSetting mobiScan = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
             MobiControlSettingsAndroid mcProfile = mobiScan as MobiControlSettingsAndroid;
             mcProfile = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
-            // Because the user-define object is a plain UserDefines, this cast gives null and the
-            // flag assignments below throw.
-            var userDefined = mobiScan.SettingUserDefines as MobiControlSettingUserDefines;
+            // The user-define object is a plain UserDefines, so the cast gives null and a new set
+            // of flags is made.
+            var userDefined = mobiScan.SettingUserDefines as MobiControlSettingUserDefines ?? new MobiControlSettingUserDefines();
             var values = text.Split(new[] { "~" }, StringSplitOptions.None);
             int i = 0;
             // The first field is read and then read again at the same index, since i is not
@@ -84,8 +84,7 @@ namespace Dratavo.MobiControlStage.Service.Android
             mcProfile.ServerAddress = profile.Value;
             i++;
 
-            // This reuses the profile read for the server address, so the site name gets the same
-            // value and flag as the server address.
+            profile = Utility.RetrieveTypeValueFromData(values[i]);
             userDefined.SiteNameUserDefine = profile.Type == "user" ? true : false;
             mcProfile.SiteName = profile.Value;
             i++;

@@ -303,6 +303,21 @@ namespace Dratavo.MobiControlStage.Service.Internal
                     pce = osp.DateSettingsAndroidAddToCommandElement((DateSettingAndroid)setting, null);
                     prcmdList.Add(pce);
                 }
+                else if (setting is UrlSetting)
+                {
+                    pce = osp.UrlSettingAddToCommandElement((UrlSetting)setting);
+                    prcmdList.Add(pce);
+                }
+                else if (setting is XmlConfigSetting)
+                {
+                    pce = osp.XmlConfigSettingAddToCommandElement((XmlConfigSetting)setting);
+                    prcmdList.Add(pce);
+                }
+                else if (setting is FtpClientSetting)
+                {
+                    pce = osp.FtpClientSettingAddToCommandElement((FtpClientSetting)setting, ((FtpClientSettingUserDefines)setting.SettingUserDefines));
+                    prcmdList.Add(pce);
+                }
             }
             // Each Command holds one Data element and one UserDefined element, in that order. Load
             // expects that order.
@@ -752,6 +767,19 @@ namespace Dratavo.MobiControlStage.Service.Internal
                             break;
                         case "DATE_SETTINGS_ANDROID":
                             setting = osp.DateSettingsAndroidExtractFromCommandElement(cmdElement);
+                            setting.SettingName = cmdElement.Name;
+                            break;
+                        case "HTTP_URL":
+                            setting = osp.UrlSettingExtractFromCommandElement(cmdElement);
+                            setting.SettingName = cmdElement.Name;
+                            break;
+                        case "XML_CONFIG":
+                        case "COMPACT_XML_CONFIG":
+                            setting = osp.XmlConfigSettingExtractFromCommandElement(cmdElement);
+                            setting.SettingName = cmdElement.Name;
+                            break;
+                        case "FTPCLIENT":
+                            setting = osp.FtpClientSettingExtractFromCommandElement(cmdElement);
                             setting.SettingName = cmdElement.Name;
                             break;
                         default:

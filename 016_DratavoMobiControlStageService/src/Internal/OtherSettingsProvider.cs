@@ -1030,6 +1030,8 @@ namespace Dratavo.MobiControlStage.Service.Internal
                 Port = Utility.StringAsInt(command.GetText("FTPClient_Port")),
                 UserName = command.GetText("FTPClient_UserName"),
                 Password = command.GetText("Password"),
+                SourceFilePath = command.GetText("FTPClient_SourceFilePath"),
+                DestinationFolderPath = command.GetText("FTPClient_DestinationFolderPath"),
                 TransferFile = new List<FtpClientFilePath>(),
                 UseSFTP = "1" == command.GetText("FTPClient_UseSFTP"),
                 OtherSettingName = command.GetText("FTPCLIENT"),

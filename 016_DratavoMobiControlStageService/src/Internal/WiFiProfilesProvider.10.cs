@@ -60,7 +60,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
         {
             IntermecFunkUserDefines intermecFunkUd = new IntermecFunkUserDefines()
             {
-                ProfileLabelUserDefine = command.GetIsUserDefined("ProfileLabel"),
+                ProfileLabelUserDefine = command.GetIsUserDefined("ConfigName"),
                 SsidUserDefine = command.GetIsUserDefined("SSID"),
                 WepKeysUserDefine = command.GetIsUserDefined("WEPKey"),
                 PskUserDefine = command.GetIsUserDefined("PreSharedKey"),

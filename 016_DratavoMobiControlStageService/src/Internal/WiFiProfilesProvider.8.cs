@@ -275,6 +275,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
                     ProfileIndex = Utility.StringAsInt(command.GetText("Intermec_Profile")),
                     ProfileLabel = command.GetText("ConfigName"),
                     NetworkType = (FunkNetworkMode)Utility.StringAsInt(command.GetText("Intermec_NetworkType")),
+                    Channel = Utility.StringAsInt(command.GetText("Intermec_Channel")),
                     Ssid = command.GetText("SSID"),                    
                     PowerMode = (FunkPowerMode)Utility.StringAsInt(command.GetText("Intermec_PowerMode")),
                     SecurityMethod = (FunkSecurityMethod)Utility.StringAsInt(command.GetText("Intermec_8021x")),

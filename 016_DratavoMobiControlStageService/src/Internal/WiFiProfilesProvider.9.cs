@@ -684,14 +684,14 @@ namespace Dratavo.MobiControlStage.Service.Internal
         }
 
         /// <summary>
-        /// This reads the same two keys as the zero-config defines, including "Network Key" with
-        /// its space.
+        /// This reads the network name flag from "SSID", the key the eWireless builder writes it
+        /// under, and the key flag from "Network Key", with its space, as the zero-config defines.
         /// </summary>
         public EWirelessUserDefines EWirelessUserDefinesUserDefinesExtractFromCommandElement(ProfileCommandElement command)
         {
             var profile = new EWirelessUserDefines
             {
-                NetworkNameUserDefine = command.GetIsUserDefined("NetworkName"),
+                NetworkNameUserDefine = command.GetIsUserDefined("SSID"),
                 NetworkKeyUserDefine = command.GetIsUserDefined("Network Key")
             };
             return profile;

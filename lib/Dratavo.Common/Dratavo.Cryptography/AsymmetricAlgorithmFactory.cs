@@ -33,5 +33,18 @@ namespace Dratavo.Cryptography
 
             return provider;
         }
+    
+        /// <summary>
+        /// A new RSA key pair of <paramref name="keySize"/> bits in the CryptoAPI key container of that
+        /// name, of a provider of the given type, in the machine's key store or the user's.
+        /// </summary>
+        public static RSACryptoServiceProvider CreateRSAServiceProvider(int keySize, string containerName, int providerType, bool machineKeyStore)
+        {
+            var parameters = new CspParameters(providerType, null, containerName)
+            {
+                Flags = machineKeyStore ? CspProviderFlags.UseMachineKeyStore : CspProviderFlags.NoFlags
+            };
+            return new RSACryptoServiceProvider(keySize, parameters);
+        }
     }
 }

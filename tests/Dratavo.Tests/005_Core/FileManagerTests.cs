@@ -6,6 +6,7 @@ using Dratavo.MobiControl.Core.BusinessLogic;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Managers;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
+using Dratavo.MobiControl.Entities.Settings;
 using Moq;
 using Unity;
 using Xunit;
@@ -36,6 +37,8 @@ namespace Dratavo.Tests.P005
             databaseProvider.Setup(p => p.Retrieve(It.IsAny<FileInformation>())).Returns<FileInformation>(f => new MemoryStream(database[f.FileId]));
             host.Container.RegisterType<IFileContentProvider, UncFileContentProvider>("FileSystem");
             host.Container.RegisterType<IFileContentProviderFactory, FileContentProviderFactory>();
+            host.Provide<IAgentProvider>();
+            host.Provide<IDatabaseTimeoutSettings>().Setup(s => s.LongOperationTimeout).Returns(TimeSpan.FromMinutes(10));
             host.Container.RegisterType<IFileManager, FileManager>();
             var fileManager = host.Resolve<IFileManager>();
 

@@ -1,3 +1,5 @@
+using CommonServiceLocator;
+using Dratavo.MobiControl.Core.BusinessLogic;
 using Moq;
 using Unity;
 
@@ -24,6 +26,19 @@ namespace Dratavo.Tests.P005
             var mock = new Mock<T>();
             Container.RegisterInstance(name, mock.Object);
             return mock;
+        }
+
+        /// <summary>
+        /// A new static container as UnityContainerManager gives it to the host, with ServiceLocator.Current
+        /// answering from it again (other parts' tests point the locator elsewhere).
+        /// </summary>
+        public static UnityContainer ResetStaticContainer()
+        {
+            UnityContainerManager.ResetContainer();
+            var container = UnityContainerManager.UnityContainer;
+            var locator = new UnityServiceLocator(container);
+            ServiceLocator.SetLocatorProvider(() => locator);
+            return container;
         }
 
         public T Resolve<T>()

@@ -4,12 +4,13 @@ using System.Linq;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using CommonServiceLocator;
-using Microsoft.Practices.Unity.Utility;
+using Dratavo.Utilities;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.X509;
 using Org.BouncyCastle.X509.Extension;
 using Dratavo.Diagnostics;
+using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 
 namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement
 {

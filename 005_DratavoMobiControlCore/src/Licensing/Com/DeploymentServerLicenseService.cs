@@ -209,7 +209,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Com
 
         public KnoxAttestationResult PerformKnoxAttestation(string nonce, byte[] blob)
         {
-            return CallWithErrorHandling(() => _activationServiceProxy.PerformKnoxAttestation(nonce, blob));
+            return CallWithErrorHandling(() => (KnoxAttestationResult)_activationServiceProxy.PerformKnoxAttestation(nonce, blob));
         }
 
         public ILicenseDataAttributes GetLicenseAttributes()

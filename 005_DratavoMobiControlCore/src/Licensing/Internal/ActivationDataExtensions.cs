@@ -88,7 +88,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
 
             if (activationData.Environment.RegistrationCode == null)
             {
-                return StateFactory.CreateState(LicenseStateId.Unregistered, activationData);
+                return StateFactory.CreateState(LicenseStateId.Clean, activationData);
             }
 
             if (activationData.License != null)
@@ -96,7 +96,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
                 return activationData.CalculateStateFromLicense();
             }
 
-            return activationData.ProcessExpiryDate(activationData.Environment.GracePeriodExpiryDate, LicenseStateId.InGracePeriod, LicenseStateId.GracePeriodExpired);
+            return activationData.ProcessExpiryDate(activationData.Environment.GracePeriodExpiryDate, LicenseStateId.Grace, LicenseStateId.Expired);
         }
 
         private static LicenseState CalculateStateFromLicense(this ActivationData activationData)
@@ -104,27 +104,27 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
             var license = activationData.License;
             if (license.DecommissionDate.HasValue)
             {
-                return activationData.ProcessExpiryDate(license.DecommissionDate.Value, LicenseStateId.Decommission, LicenseStateId.GracePeriodExpired);
+                return activationData.ProcessExpiryDate(license.DecommissionDate.Value, LicenseStateId.Decommissioned, LicenseStateId.Expired);
             }
 
             if (license.IsTrial)
             {
-                return activationData.ProcessExpiryDate(license.ServiceExpDate, LicenseStateId.Trial, LicenseStateId.GracePeriodExpired);
+                return activationData.ProcessExpiryDate(license.ServiceExpDate, LicenseStateId.Trial, LicenseStateId.Expired);
             }
 
             if (license.IsSubscription)
             {
                 if (!license.ServiceExpDate.IsExpired())
                 {
-                    return activationData.ProcessExpiryDate(license.ServiceExpDate.AddDays(-30), LicenseStateId.Subscribed, LicenseStateId.SubsGracePerNotExpired);
+                    return activationData.ProcessExpiryDate(license.ServiceExpDate.AddDays(-30), LicenseStateId.Subscription, LicenseStateId.SubscriptionExpiring);
                 }
 
-                return activationData.ProcessExpiryDate(license.ServiceExpDate.AddDays(30), LicenseStateId.SubsGracePerExpired, LicenseStateId.GracePeriodExpired);
+                return activationData.ProcessExpiryDate(license.ServiceExpDate.AddDays(30), LicenseStateId.SubscriptionGrace, LicenseStateId.Expired);
             }
 
             if (!license.ServiceExpDate.IsExpired())
             {
-                return activationData.ProcessExpiryDate(license.ServiceExpDate.AddDays(-30), LicenseStateId.Active, LicenseStateId.AboutToExpire);
+                return activationData.ProcessExpiryDate(license.ServiceExpDate.AddDays(-30), LicenseStateId.Production, LicenseStateId.MaintenanceExpiring);
             }
 
             return StateFactory.CreateState(LicenseStateId.Expired, activationData);

@@ -92,7 +92,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
         public LicenseActivationResult ActivateRegistrationCode(IRegistrationCode registrationCode, LicenseState currentState)
         {
             //save registration code to database if it is first activation
-            if (currentState.StateId == LicenseStateId.NoActivation)
+            if (currentState.StateId == LicenseStateId.Clean)
             {
                 var registrationCodeText = registrationCode.ToString();
                 ServiceLocator.Current.GetInstance<ISettingProvider>().Save(Guid.Empty, TenantSetting.RegistrationCode, registrationCodeText);
@@ -307,7 +307,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
             // Once a licence is in place and was not replaced, the user is told the previous
             // registration code stays in use.
             var additionalMessage= !licenseUpdated &&
-                       (previousState.StateId == LicenseStateId.Expiration ||
+                       (previousState.StateId == LicenseStateId.MaintenanceExpired ||
                         previousState.StateId == LicenseStateId.Production ||
                         previousState.StateId == LicenseStateId.Subscription)
                 ?

@@ -52,6 +52,15 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
             return new Tuple<bool, string>(true, null);
         }
 
+        /// <summary>
+        /// A licence counted per user carries the number of user licences; a per-device licence
+        /// leaves it empty.
+        /// </summary>
+        public static bool IsUserLicense(this LicenseData license)
+        {
+            return license.UserLicenses.HasValue;
+        }
+
         private static Tuple<bool, string> Failed(string message)
         {
             return Tuple.Create(false, message);

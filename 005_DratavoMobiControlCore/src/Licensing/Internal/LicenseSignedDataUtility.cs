@@ -60,7 +60,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
                 serializer.WriteObject(memoryStream, signedData);
                 // The serializer leaves the position at the end; the save reads from the start.
                 memoryStream.Position = 0;
-                ServiceLocator.Current.GetInstance<IFileManager>().Save(Guid.Empty, "license.xml", FileCategory.LicenseFile, memoryStream);
+                ServiceLocator.Current.GetInstance<IFileManager>().Save(Guid.Empty, "license.xml", FileCategory.LicenseFile, memoryStream, null);
             }
         }
 

@@ -10,7 +10,6 @@ using System.Xml;
 using System.Xml.Linq;
 
 using Dratavo.Cryptography;
-using Dratavo.Cryptography.RSA;
 using Dratavo.MobiControl.DratavoServicesContracts.ActivationService;
 
 namespace Dratavo.MobiControl.Core.Licensing.Internal

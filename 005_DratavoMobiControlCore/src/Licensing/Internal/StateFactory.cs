@@ -13,14 +13,14 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
     {
         private static readonly Dictionary<LicenseStateId, Func<ActivationData, LicenseState>> Dictionary = new Dictionary<LicenseStateId, Func<ActivationData, LicenseState>>
         {
-            { LicenseStateId.NotActivated, data => new LicenseState() },
-            { LicenseStateId.NeedActivation, data => CreateState(data.Environment.GracePeriodExpiryDate) },
-            { LicenseStateId.NotLicensed, CreateState },
+            { LicenseStateId.Clean, data => new LicenseState() },
+            { LicenseStateId.Grace, data => CreateState(data.Environment.GracePeriodExpiryDate) },
+            { LicenseStateId.Trial, CreateState },
             { LicenseStateId.Expired, CreateState },
-            { LicenseStateId.Valid, CreateState },
-            { LicenseStateId.ValidEnterprise, CreateState },
-            { LicenseStateId.AdministratorLocked, CreateState },
-            { LicenseStateId.ValidServiceGracePeriod, data =>
+            { LicenseStateId.Production, CreateState },
+            { LicenseStateId.Subscription, CreateState },
+            { LicenseStateId.MaintenanceExpiring, CreateState },
+            { LicenseStateId.SubscriptionGrace, data =>
                 {
                     var expiryDate = data.License.ServiceExpDate;
 
@@ -32,8 +32,8 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
                     return state;
                 }
             },
-            { LicenseStateId.Decommissioned, CreateState },
-            { LicenseStateId.DecommissioningGracePeriod,
+            { LicenseStateId.SubscriptionExpiring, CreateState },
+            { LicenseStateId.Decommissioned,
                 data =>
                 {
                     // With no decommission date the state falls back to Posix.InitialDate rather
@@ -42,7 +42,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
                     return CreateState(dateTime);
                 }
             },
-            { LicenseStateId.DecommissionedValid,
+            { LicenseStateId.MaintenanceExpired,
                 data =>
                 {
                     // Without a licence or a decommission date this falls back to the service

@@ -33,10 +33,10 @@ namespace Dratavo.MobiControl.DratavoServicesContracts.ActivationService
         [DataMember] public int WindowsPhoneDeviceLicenses { get; set; }
         [DataMember] public int? UserLicenses { get; set; }
         [DataMember] public int? MaxDevicesPerUserLicense { get; set; }
-        [DataMember] public string WebRootWebFilterLicenseKey { get; set; }
-        [DataMember] public string WebRootAntivirusLicenseKey { get; set; }
-        [DataMember] public string SamsungElmLicenseKey { get; set; }
-        [DataMember] public string SamsungElmKnoxLicenseKey { get; set; }
+        [DataMember] public LicenseKey WebRootWebFilterLicenseKey { get; set; }
+        [DataMember] public LicenseKey WebRootAntivirusLicenseKey { get; set; }
+        [DataMember] public LicenseKey SamsungElmLicenseKey { get; set; }
+        [DataMember] public LicenseKey SamsungElmKnoxLicenseKey { get; set; }
         [DataMember] public string ClearReportsLicense { get; set; }
     }
 }

@@ -44,6 +44,10 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.Interop
         /// </summary>
         public const string AlternativeNameGuid = @"884E2013-217D-11DA-B2A4-000E7BBB2B09";
         
+        /// <summary>Key usage extension (CX509ExtensionKeyUsage).
+        /// </summary>
+        public const string X509ExtensionKeyUsageGuid = @"884E200F-217D-11DA-B2A4-000E7BBB2B09";
+        
         /// <summary>Alternative names.
         /// </summary>
         public const string AlternativeNamesGuid = @"884E2014-217D-11DA-B2A4-000E7BBB2B09";

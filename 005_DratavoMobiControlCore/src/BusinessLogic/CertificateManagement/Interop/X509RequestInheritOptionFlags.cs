@@ -19,6 +19,9 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.Interop
         InheritSubject = 0x80,
         InheritExtensions = 0x100,
         InheritSubjectAltName = 0x200,
-        InheritValidityPeriod = 0x400
+        InheritValidityPeriod = 0x400,
+        InheritTemplateFlag = InheritTemplate,
+        InheritSubjectFlag = InheritSubject,
+        InheritSubjectAltNameFlag = InheritSubjectAltName
     }
 }

@@ -17,6 +17,6 @@ namespace Dratavo.MobiControl.Entities.CertificateManagement
 
         // Names the callers use for the members above; new members at the end.
         Adcs = ADCS,
-        PublicKeyInfrastructure = SymantecPKI,
+        PublicKeyInfrastructure = ADCS,
     }
 }

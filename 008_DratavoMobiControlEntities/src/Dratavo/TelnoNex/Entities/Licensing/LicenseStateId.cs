@@ -80,27 +80,5 @@ namespace Dratavo.MobiControl.Entities.Licensing
         /// </summary>
         [EnumMember]
         None = 11,
-
-        // Names the callers use for the members above; new members at the end.
-        Unregistered = Clean,
-        NotActivated = Clean,
-        NoActivation = Clean,
-        InGracePeriod = Grace,
-        NeedActivation = Grace,
-        GracePeriodExpired = Expired,
-        Decommission = Decommissioned,
-        Active = Production,
-        Valid = Production,
-        AboutToExpire = MaintenanceExpiring,
-        AdministratorLocked = MaintenanceExpiring,
-        Expiration = MaintenanceExpired,
-        DecommissioningGracePeriod = MaintenanceExpired,
-        Subscribed = Subscription,
-        ValidEnterprise = Subscription,
-        SubsGracePerNotExpired = SubscriptionExpiring,
-        DecommissionedValid = SubscriptionExpiring,
-        SubsGracePerExpired = SubscriptionGrace,
-        ValidServiceGracePeriod = SubscriptionGrace,
-        NotLicensed = Trial,
     }
 }

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
-using Dratavo.MobiControl.AndroidWork.Model;
 
 namespace Dratavo.MobiControl.Entities.Providers.AndroidWork
 {
+    using Dratavo.MobiControl.AndroidWork.Model;
+
     /// <summary>
     /// Provides operations on device user identity entities.
     /// </summary>

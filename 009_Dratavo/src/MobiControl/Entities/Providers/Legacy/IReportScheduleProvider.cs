@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Dratavo.MobiControl.Entities.ReportSchedule;
 
 namespace Dratavo.MobiControl.Entities.Providers.Legacy
 {
+    using Dratavo.MobiControl.Entities.ReportSchedule;
+
     /// <summary>
     ///     Provides report schedule data
     /// </summary>

@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Dratavo.MobiControl.Entities.iOS;
 
 namespace Dratavo.MobiControl.Entities.Providers.Legacy.iOS
 {
+    using Dratavo.MobiControl.Entities.iOS;
+
     /// <summary>
     /// Per-device iOS push and enrollment state.
     /// </summary>

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Dratavo.Diagnostics;
+using Dratavo.MobiControl.Core.BusinessLogic;
+using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Entities.Managers;
+using Dratavo.MobiControl.Entities.Providers.Legacy;
+using Dratavo.MobiControl.Entities.Reporting;
+using Dratavo.MobiControl.Entities.ReportSchedule;
+using Moq;
+using Unity;
+using Xunit;
+using Schedule = Dratavo.MobiControl.Entities.ReportSchedule.Schedule;
+
+namespace Dratavo.Tests.P005
+{
+    [Collection("ServiceLocator")]
+    public class ReportScheduleManagerTests
+    {
+        private static Schedule Weekly(int id, string lastSent)
+        {
+            return new Schedule
+            {
+                ScheduleId = id,
+                ScheduleName = "weekly " + id,
+                FileId = 7,
+                DeviceFamily = DeviceFamily.Android,
+                Enabled = true,
+                OccurrenceType = OccurrenceType.Weekly,
+                ScheduleType = new WeeklySchedule { WeekValue = 1, Days = new[] { Days.Monday, Days.Thursday } },
+                ActivationDateTime = new DateTime(2024, 1, 1),
+                ReportSendTime = new DateTime(2024, 1, 1, 9, 30, 0),
+                LastReportSendOn = lastSent == null ? (DateTime?)null : DateTime.Parse(lastSent),
+                FormatType = ReportFormat.CSV,
+                ReportParameters = new ReportParameter[0]
+            };
+        }
+
+        [Theory]
+        [InlineData("2024-01-04 09:30", "2024-01-08 09:30")]
+        [InlineData("2024-01-08 09:30", "2024-01-11 09:30")]
+        [InlineData(null, "2024-01-01 09:30")]
+        public void WeeklyScheduleRunsNextOnItsFollowingDay(string lastSent, string next)
+        {
+            Assert.Equal(DateTime.Parse(next), ReportScheduleManager.CalculateNextReportSendTime(Weekly(1, lastSent)));
+        }
+
+        [Fact]
+        public void FinishedDisabledOrExpiredSchedulesHaveNoNextRun()
+        {
+            var finished = Weekly(1, "2024-01-04 09:30");
+            finished.DeactivationAfter = 3;
+            finished.OccurrenceCount = 3;
+            var disabled = Weekly(2, "2024-01-04 09:30");
+            disabled.Enabled = false;
+            var expired = Weekly(3, "2024-01-04 09:30");
+            expired.DeactivationDateTime = new DateTime(2024, 1, 6);
+
+            Assert.All(new[] { finished, disabled, expired }, s => Assert.Null(ReportScheduleManager.CalculateNextReportSendTime(s)));
+        }
+
+        [Fact]
+        public void DueScheduleIsGeneratedUpToTheReportDatabaseAndRescheduledOnFailureWhileABusyOneIsSkipped()
+        {
+            var container = Host.ResetStaticContainer();
+            var due = Weekly(1, "2024-01-04 09:30");
+            due.Status = Status.Generated;
+            var busy = Weekly(2, "2024-01-04 09:30");
+            busy.Status = Status.Processing;
+            busy.LastStatusChange = DateTime.UtcNow.AddMinutes(-2);
+            var schedules = container.RegisterMock<IReportScheduleProvider>();
+            schedules.Setup(p => p.FindAllScheduleForReportGeneration()).Returns(new[] { due, busy });
+            schedules.Setup(p => p.UpdateScheduleBeforeProcessing(It.IsAny<int>(), It.IsAny<Status>(), It.IsAny<DateTime?>())).Returns(1);
+            container.RegisterMock<IFileManager>().Setup(f => f.GetContentById(7)).Returns(() => new FileContentResult(
+                new MemoryStream(Encoding.UTF8.GetBytes("<Report><Parameter Name=\"RootID\" /><Query>SELECT 1</Query></Report>")), new FileInformation { Name = "Devices.rpt" }));
+            container.RegisterMock<IDeviceGroupProvider>().Setup(p => p.GetByTenant(Guid.Empty, true)).Returns(new DeviceGroup[0]);
+            var security = container.RegisterMock<IReportSecurityProvider>();
+            container.RegisterInstance<IProgramTrace>(new ProgramTrace());
+            ClearReportManagerTests.SetConnectionString("DbConnectionString", ClearReportManagerTests.UnreachableDatabase);
+
+            container.Resolve<ReportScheduleManager>().ProcessGenerateReport();
+
+            schedules.Verify(p => p.UpdateScheduleBeforeProcessing(1, Status.Generated, null));
+            schedules.Verify(p => p.UpdateScheduleOnFailure(1, new DateTime(2024, 1, 8, 9, 30, 0), It.IsAny<DateTime?>(), 0));
+            schedules.Verify(p => p.UpdateScheduleBeforeProcessing(2, It.IsAny<Status>(), It.IsAny<DateTime?>()), Times.Never());
+            schedules.Verify(p => p.UpdateScheduleAfterProcessing(It.IsAny<int>(), It.IsAny<DateTime?>(), It.IsAny<DateTime?>(), It.IsAny<int>()), Times.Never());
+            security.Verify(p => p.Insert(It.IsAny<string>(), It.IsAny<IEnumerable<string>>()));
+            security.Verify(p => p.Delete(It.IsAny<string>()));
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Dratavo.MobiControlStage.Contracts.Data;
+using Dratavo.MobiControlStage.Contracts.Data.Android;
+using Dratavo.MobiControlStage.Contracts.Data.EWireless;
+using Dratavo.MobiControlStage.Contracts.Data.Intermec;
+using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
+using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
+using Dratavo.MobiControlStage.Contracts.Data.RadioControl;
+using Dratavo.MobiControlStage.Service;
+using Xunit;
+
+namespace Dratavo.Tests.P016
+{
+    /// <summary>
+    /// Round trips of single setting kinds whose reader and writer had to be brought to agree: the
+    /// packed settings text and the profile file.
+    /// </summary>
+    public class SettingRoundTripTests
+    {
+        // The fields are compared with those of the setting given, or with expected when the
+        // reader puts them elsewhere.
+        private static object[] Case<T>(T setting, Func<T, object[]> fields, object[] expected = null) where T : MobiScanSetting
+        {
+            return new object[] { setting, (Func<MobiScanSetting, object[]>)(s => fields((T)s)), expected ?? fields(setting) };
+        }
+
+        public static IEnumerable<object[]> PackedSettings()
+        {
+            yield return Case(new MobiControlSetting { SettingName = "MC", DeviceName = "Dev", SiteName = "Site", ServerAddress = "localhost", Rebranding = 3 },
+                s => new object[] { s.Rebranding, s.DeviceName, s.ServerAddress });
+            yield return Case(new MobiControlSettingsAndroid { SettingName = "Enroll", AndroidEnrollmentName = "", ServerAddress = "localhost", SiteName = "Site", RuleTag = "Tag" },
+                s => new object[] { s.ServerAddress, s.SiteName, s.RuleTag });
+            yield return Case(new RadioControlSetting { SettingName = "Radio On WFC", TypeRadio = RadioType.EWIRELESS, RadioAction = 1 },
+                s => new object[] { s.TypeRadio, s.RadioAction });
+            yield return Case(new TimeDateSetting { SettingName = "Clock", TimeZoneEnable = false, ClockEnable = true, ClockSet = new DateTime(2020, 3, 4, 5, 6, 0) },
+                s => new object[] { s.TimeZoneEnable, s.ClockEnable, s.ClockSet });
+            yield return Case(new FtpClientSetting { SettingName = "Ftp", HostName = "localhost", Port = 21, UserName = "u", Password = "p", SourceFilePath = "a.txt", DestinationFolderPath = "\\dst" },
+                s => new object[] { s.HostName, s.Port, s.TransferFile.Single().FileName, s.TransferFile.Single().SourceFolderPath, s.TransferFile.Single().DestinationFolderPath },
+                new object[] { "localhost", 21, "a.txt", "", "\\dst" });
+        }
+
+        public static IEnumerable<object[]> SavedSettings()
+        {
+            yield return Case(new UrlSetting { SettingName = "Url", OtherSettingName = "Url", Address = "http://localhost/a" },
+                s => new object[] { s.Address });
+            yield return Case(new XmlConfigSetting { SettingName = "Xml", OtherSettingName = "Xml", FilePath = "\\cfg.xml", Data = "<a/>", IsCompacted = true },
+                s => new object[] { s.FilePath, s.Data, s.IsCompacted });
+            yield return Case(new FtpClientSetting { SettingName = "Ftp", OtherSettingName = "Ftp", HostName = "localhost", Port = 21, UserName = "u", Password = "p", SourceFilePath = "\\src\\a.txt", DestinationFolderPath = "\\dst", SettingUserDefines = new FtpClientSettingUserDefines { PortUserDefine = true } },
+                s => new object[] { s.HostName, s.Port, s.Password, s.SourceFilePath, s.DestinationFolderPath, ((FtpClientSettingUserDefines)s.SettingUserDefines).PortUserDefine });
+            yield return Case(new RadioControlSetting { SettingName = "Radio On WFC", OtherSettingName = "Radio On WFC", TypeRadio = RadioType.EWIRELESS, RadioAction = 1 },
+                s => new object[] { s.TypeRadio, s.RadioAction });
+            yield return Case(new IntermecFunkWiFiProfile { SettingName = "Funk", WiFiProfileName = "Funk", ProfileLabel = "Label", Ssid = "Net", NetworkType = FunkNetworkMode.AdHoc, Channel = 6, WepKey = new FunkWepKey(), SettingUserDefines = new IntermecFunkUserDefines { ProfileLabelUserDefine = true } },
+                s => new object[] { s.Channel, s.ProfileLabel, ((IntermecFunkUserDefines)s.SettingUserDefines).ProfileLabelUserDefine });
+            yield return Case(new EWirelessProfile { SettingName = "Wfc", WiFiProfileName = "Wfc", NetworkName = "Net", Ssid = "Net", WepKey = new EWirelessWepKey(), SettingUserDefines = new EWirelessUserDefines { NetworkNameUserDefine = true } },
+                s => new object[] { s.Ssid, ((EWirelessUserDefines)s.SettingUserDefines).NetworkNameUserDefine });
+        }
+
+        [Theory]
+        [MemberData(nameof(PackedSettings))]
+        public void PackedSetting_ReadsBackWithItsFields(MobiScanSetting setting, Func<MobiScanSetting, object[]> fields, object[] expected)
+        {
+            var serializer = new MobiScanSettingsSerializer();
+
+            var back = serializer.Deserialize(serializer.Serialize(new[] { setting }, ProfileEncryptType.None, ""), ProfileEncryptType.None, "", 0).Single();
+
+            Assert.IsType(setting.GetType(), back);
+            Assert.Equal(expected, fields(back));
+        }
+
+        [Theory]
+        [MemberData(nameof(SavedSettings))]
+        public void SavedSetting_LoadsBackWithItsFields(MobiScanSetting setting, Func<MobiScanSetting, object[]> fields, object[] expected)
+        {
+            var path = Path.GetTempFileName();
+            try
+            {
+                var serializer = new MobiScanConfigProfilesSerializer();
+                var profile = new MobiScanConfigProfile { ConfigName = "Depot", Version = "3", UnencryptedPassword = "", Comments = "", EscapeCharacter = "^", SettingList = new List<MobiScanSetting> { setting } };
+                Assert.Equal(0, serializer.Serialize(profile, path));
+
+                var back = serializer.Deserialize("", path).SettingList.Single();
+
+                Assert.IsType(setting.GetType(), back);
+                Assert.Equal(setting.SettingName, back.SettingName);
+                Assert.Equal(expected, fields(back));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}

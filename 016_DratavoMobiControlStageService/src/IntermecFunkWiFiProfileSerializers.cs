@@ -190,7 +190,7 @@ namespace Dratavo.MobiControlStage.Service
                             break;
                     }
                     break;
-                case FunkSecurityMethod.Leap:
+                case FunkSecurityMethod.Peap:
 
                     element = Utility.RetrieveTypeValueFromData(str[iCmdPos]);
                     profile.CredentialPrompt = (FunkCredentialPrompt)Utility.StringAsInt(element.Value);
@@ -313,9 +313,9 @@ namespace Dratavo.MobiControlStage.Service
                     iCmdPos++;
 
                     break;
-                // PEAP carries only the credential fields. No anonymous name or certificate fields
-                // follow, unlike LEAP and TTLS.
-                case FunkSecurityMethod.Peap:
+                // LEAP carries only the credential fields. No anonymous name or certificate fields
+                // follow, unlike PEAP and TTLS.
+                case FunkSecurityMethod.Leap:
                     element = Utility.RetrieveTypeValueFromData(str[iCmdPos]);
                     profile.CredentialPrompt = (FunkCredentialPrompt)Utility.StringAsInt(element.Value);
                     iCmdPos++;

@@ -69,9 +69,9 @@ namespace Dratavo.MobiControl.PackageManagement.Model
                 throw BusinessLogicException.MissingMandatoryParameter("referenceId");
             }
 
-            // DeviceFamily.None is rejected because a package must belong to a real device family;
+            // DeviceFamily.NotSpecified is rejected because a package must belong to a real device family;
             // every other value is accepted here.
-            if (deviceFamily == DeviceFamily.None)
+            if (deviceFamily == DeviceFamily.NotSpecified)
             {
                 throw BusinessLogicException.ParameterHasInvalidValue("Device family", deviceFamily.ToString());
             }

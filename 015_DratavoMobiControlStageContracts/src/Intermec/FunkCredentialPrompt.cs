@@ -20,7 +20,7 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         PromptCredential,
 
         // Names the serializers and MobiScan use for the members above.
-        Enabled = PromptCredential,
+        Enabled = EnterCredential,
         Preset = EnterCredential,
         UseSavedUserNamePassword = EnterCredential,
         Prompt = PromptCredential

@@ -47,8 +47,6 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         Md5 = 6,
         Cisco_LEAP = 7,
         Kerberos = 8,
-        Wpa2Peap = 9,
-        Ttlsv2Mschapv2 = 10,
 
         // Names the serializers and MobiScan use for the members above.
         Fast = EapFast,
@@ -57,6 +55,8 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Intermec
         EAP_FAST = EapFast,
         LEAP = Leap,
         Open = None,
-        PEAP = Peap
+        PEAP = Peap,
+        Wpa2Peap = Tls,
+        Ttlsv2Mschapv2 = EapFast
     }
 }

@@ -58,7 +58,6 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Summit
         // Members the serializers and MobiScan name that stand for no member above (new numbers).
         Aka = 8,
         Eap_MD5 = 9,
-        Eap_Pwd = 10,
         Eapmd5 = 11,
         Sim = 12,
         TTLS_PAP = 13,
@@ -66,6 +65,7 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Summit
 
         // Names the serializers and MobiScan use for the members above.
         Eap_Leap = Leap,
+        Eap_Pwd = EapFast,
         Eap_PeapMsChapV2 = PeapMschap,
         Eap_Tls = EapTls,
         Eap_Ttls = EapTtls,

@@ -328,8 +328,8 @@ namespace Dratavo.MobiControlStage.Service.Internal
                                 break;
                         }
                         break;
-                    //LEAP
-                    case FunkSecurityMethod.Leap:
+                    //PEAP
+                    case FunkSecurityMethod.Peap:
                         intermecFunkExtractFromCommandElement.CredentialPrompt = (FunkCredentialPrompt)Utility.StringAsInt(command.GetText("Intermec_PromptCredential"));
                         // User name and password are read only when prompting is Enabled;
                         // otherwise they stay unset.
@@ -365,6 +365,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
                             intermecFunkExtractFromCommandElement.Password = command.GetText("Password");
                         }
                         intermecFunkExtractFromCommandElement.Innerttl = (FunkUIInnerttl)Utility.StringAsInt(command.GetText("Intermec_InnerTTLS"));
+                        intermecFunkExtractFromCommandElement.AnonymousName = command.GetText("AnonymousName");
 
                         // The inner EAP type is read only when the inner TTLS method is the EAP
                         // one.
@@ -379,7 +380,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
                         intermecFunkExtractFromCommandElement.Server2CommonName = command.GetText("Server2CommonName");
                         break;
 
-                    case FunkSecurityMethod.Md5:
+                    case FunkSecurityMethod.Leap:
                         intermecFunkExtractFromCommandElement.CredentialPrompt = (FunkCredentialPrompt)Utility.StringAsInt(command.GetText("Intermec_PromptCredential"));
                         if (intermecFunkExtractFromCommandElement.CredentialPrompt == FunkCredentialPrompt.Enabled)
                         {

@@ -73,7 +73,7 @@ namespace Dratavo.Tests.P013
 
         [Theory]
         [InlineData(" ", DeviceFamily.iOS, "App", 1)]
-        [InlineData("ref-1", DeviceFamily.None, "App", 2)]
+        [InlineData("ref-1", DeviceFamily.NotSpecified, "App", 2)]
         [InlineData("ref-1", DeviceFamily.iOS, "", 1)]
         public void Package_refuses_missing_reference_name_or_device_family(string referenceId, DeviceFamily family, string name, int errorCode)
         {

@@ -9,6 +9,7 @@ using Dratavo.MobiControlStage.Contracts.Data.Intermec;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
 using Dratavo.MobiControlStage.Contracts.Data.RadioControl;
+using Dratavo.MobiControlStage.Contracts.Data.Summit;
 using Dratavo.MobiControlStage.Service;
 using Xunit;
 
@@ -40,6 +41,37 @@ namespace Dratavo.Tests.P016
             yield return Case(new FtpClientSetting { SettingName = "Ftp", HostName = "localhost", Port = 21, UserName = "u", Password = "p", SourceFilePath = "a.txt", DestinationFolderPath = "\\dst" },
                 s => new object[] { s.HostName, s.Port, s.TransferFile.Single().FileName, s.TransferFile.Single().SourceFolderPath, s.TransferFile.Single().DestinationFolderPath },
                 new object[] { "localhost", 21, "a.txt", "", "\\dst" });
+            yield return Case(new SummitWiFiProfile { SettingName = "Summit", ConfigName = "Cfg", Ssid = "Net", ClientName = "", EapType = SummitEap.EapFast, UserName = "u", Password = "p", PacFileName = "pac", PacPassword = "pp", WepType = SummitWepType.Wpa2Psk, Psk = "key" },
+                s => new object[] { s.UserName, s.Password, s.PacPassword, s.Psk });
+            foreach (var method in new[] { FunkSecurityMethod.Peap, FunkSecurityMethod.Tls, FunkSecurityMethod.Leap, FunkSecurityMethod.EapFast })
+            {
+                yield return Case(Funk(method),
+                    s => new object[] { s.SecurityMethod, s.UserName, s.Password, s.AnonymousName, s.SubjectName, s.Server1CommonName, s.AutoPacProv, s.MixedCell },
+                    Expected(method));
+            }
+        }
+
+        private static IntermecFunkWiFiProfile Funk(FunkSecurityMethod method)
+        {
+            return new IntermecFunkWiFiProfile
+            {
+                SettingName = "Funk", WiFiProfileName = "Funk", ProfileLabel = "Label", Ssid = "Net", NetworkType = FunkNetworkMode.Infrastructure, SecurityMethod = method,
+                CredentialPrompt = FunkCredentialPrompt.UseSavedUserNamePassword, UserName = "u", Password = "p", AnonymousName = "anon", SubjectName = "subj",
+                Server1CommonName = "localhost", RootCAName = "", AutoPacProv = true, MixedCell = true, WepKey = new FunkWepKey()
+            };
+        }
+
+        // The fields each security method carries in the packed text (MobiScan's order: None,
+        // PEAP, TLS, TTLS, LEAP, EAP-FAST).
+        private static object[] Expected(FunkSecurityMethod method)
+        {
+            switch (method)
+            {
+                case FunkSecurityMethod.Peap: return new object[] { method, "u", "p", "anon", "", "localhost", false, true };
+                case FunkSecurityMethod.Tls: return new object[] { method, "u", "", "", "subj", "localhost", false, true };
+                case FunkSecurityMethod.Leap: return new object[] { method, "u", "p", "", "", "", false, true };
+                default: return new object[] { method, "u", "p", "anon", "", "", true, true };
+            }
         }
 
         public static IEnumerable<object[]> SavedSettings()
@@ -52,8 +84,12 @@ namespace Dratavo.Tests.P016
                 s => new object[] { s.HostName, s.Port, s.Password, s.SourceFilePath, s.DestinationFolderPath, ((FtpClientSettingUserDefines)s.SettingUserDefines).PortUserDefine });
             yield return Case(new RadioControlSetting { SettingName = "Radio On WFC", OtherSettingName = "Radio On WFC", TypeRadio = RadioType.EWIRELESS, RadioAction = 1 },
                 s => new object[] { s.TypeRadio, s.RadioAction });
-            yield return Case(new IntermecFunkWiFiProfile { SettingName = "Funk", WiFiProfileName = "Funk", ProfileLabel = "Label", Ssid = "Net", NetworkType = FunkNetworkMode.AdHoc, Channel = 6, WepKey = new FunkWepKey(), SettingUserDefines = new IntermecFunkUserDefines { ProfileLabelUserDefine = true } },
-                s => new object[] { s.Channel, s.ProfileLabel, ((IntermecFunkUserDefines)s.SettingUserDefines).ProfileLabelUserDefine });
+            var funk = Funk(FunkSecurityMethod.Leap);
+            funk.NetworkType = FunkNetworkMode.AdHoc;
+            funk.Channel = 6;
+            funk.SettingUserDefines = new IntermecFunkUserDefines { ProfileLabelUserDefine = true };
+            yield return Case(funk, s => new object[] { s.Channel, s.ProfileLabel, ((IntermecFunkUserDefines)s.SettingUserDefines).ProfileLabelUserDefine, s.UserName, s.Password });
+            yield return Case(Funk(FunkSecurityMethod.Ttls), s => new object[] { s.UserName, s.AnonymousName, s.Server1CommonName });
             yield return Case(new EWirelessProfile { SettingName = "Wfc", WiFiProfileName = "Wfc", NetworkName = "Net", Ssid = "Net", WepKey = new EWirelessWepKey(), SettingUserDefines = new EWirelessUserDefines { NetworkNameUserDefine = true } },
                 s => new object[] { s.Ssid, ((EWirelessUserDefines)s.SettingUserDefines).NetworkNameUserDefine });
         }

@@ -26,7 +26,6 @@ namespace Dratavo.Cryptography
         {
             Subject = new X509NameBuilder();
             EnhancedKeyUsages = new OidCollection();
-            KeySize = 2048;
         }
 
         public X509Certificate2 IssuerCertificate { get; set; }
@@ -44,13 +43,11 @@ namespace Dratavo.Cryptography
 
         public X509NameBuilder Subject { get; private set; }
 
-        public int KeySize { get; set; }
-
         public X509Certificate2 ToCertificate()
         {
             var random = new SecureRandom();
             var keyGenerator = new RsaKeyPairGenerator();
-            keyGenerator.Init(new KeyGenerationParameters(random, KeySize));
+            keyGenerator.Init(new KeyGenerationParameters(random, 2048));
             var keyPair = keyGenerator.GenerateKeyPair();
 
             var subject = Subject.ToX509Name();

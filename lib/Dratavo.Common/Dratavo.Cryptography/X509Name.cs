@@ -7,23 +7,13 @@ namespace Dratavo.Cryptography
     /// <summary>Parts of a distinguished name.</summary>
     public enum X509Name
     {
-        CommonName,
-        Organization,
-        OrganizationalUnit,
-        Locality,
-        State,
-        Country,
-        Email
+        CommonName
     }
 
     /// <summary>A distinguished name built part by part, in the order appended.</summary>
     public class X509NameBuilder
     {
-        private static readonly Dictionary<X509Name, string> Keys = new Dictionary<X509Name, string>
-        {
-            { X509Name.CommonName, "CN" }, { X509Name.Organization, "O" }, { X509Name.OrganizationalUnit, "OU" },
-            { X509Name.Locality, "L" }, { X509Name.State, "ST" }, { X509Name.Country, "C" }, { X509Name.Email, "E" }
-        };
+        private static readonly Dictionary<X509Name, string> Keys = new Dictionary<X509Name, string> { { X509Name.CommonName, "CN" } };
 
         private readonly List<KeyValuePair<X509Name, string>> _parts = new List<KeyValuePair<X509Name, string>>();
 

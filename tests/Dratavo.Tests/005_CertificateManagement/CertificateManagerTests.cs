@@ -164,7 +164,8 @@ namespace Dratavo.Tests.P005Cert
             var attributes = signerInfo.SignedAttributes.ToHashtable();
             attributes[Client.MessageTypeOid] = new Attribute(Client.MessageTypeOid, new DerSet(new DerPrintableString("3")));
             attributes[Client.PkiStatusOid] = new Attribute(Client.PkiStatusOid, new DerSet(new DerPrintableString("0")));
-            attributes[Client.RecipientNonceOid] = new Attribute(Client.RecipientNonceOid, signerInfo.SignedAttributes[Client.SenderNonceOid].AttrValues);
+            var recipientNonce = new DerObjectIdentifier("2.16.840.1.113733.1.9.6");
+            attributes[recipientNonce] = new Attribute(recipientNonce, signerInfo.SignedAttributes[Client.SenderNonceOid].AttrValues);
             attributes.Remove(CmsAttributes.MessageDigest);
             attributes.Remove(CmsAttributes.ContentType);
             var response = new CmsSignedDataGenerator();

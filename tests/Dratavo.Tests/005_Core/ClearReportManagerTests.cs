@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -34,6 +33,8 @@ namespace Dratavo.Tests.P005
                 new FileInformation { FileId = 7, Name = "Device List.rpt", ExtraInfo = string.Empty }));
             host.Container.RegisterInstance<IProgramTrace>(new ProgramTrace());
             host.Container.RegisterType<IReportManager, ClearReportManager>();
+            // The engine is loaded when a licence is activated (ActivationManager); here the test does it.
+            ClearReportWrapper.LoadEngine(null);
             return (ClearReportManager)host.Resolve<IReportManager>();
         }
 
@@ -51,28 +52,6 @@ namespace Dratavo.Tests.P005
             Assert.Equal("DeviceFamily", platform.FieldType);
             Assert.True(platform.AllowMultiple);
             Assert.Equal("Android=4", string.Join(";", platform.Values.Select(v => v.DisplayName + "=" + v.Value)));
-        }
-
-        [Fact]
-        public void GenerationReachesTheReportDatabaseAndUndoesTheUserGroupRowsWhenItFails()
-        {
-            SetConnectionString("DbConnectionString", UnreachableDatabase);
-            var container = Host.ResetStaticContainer();
-            container.RegisterMock<IDeviceGroupProvider>().Setup(p => p.GetByTenant(Guid.Empty, true))
-                     .Returns(new[] { new DeviceGroup { LogicalId = "\\\\root\\a" }, new DeviceGroup { LogicalId = "\\\\root\\b" } });
-            var rows = new Dictionary<string, List<string>>();
-            var security = container.RegisterMock<IReportSecurityProvider>();
-            security.Setup(p => p.Insert(It.IsAny<string>(), It.IsAny<IEnumerable<string>>()))
-                    .Callback<string, IEnumerable<string>>((key, groups) => rows[key] = groups.ToList());
-            security.Setup(p => p.Delete(It.IsAny<string>())).Callback<string>(key => rows.Remove(key));
-            var parameters = new Dictionary<string, string> { { "GroupId", "\\\\root" }, { "DeviceFamily", "4" } };
-            var policies = new IParameterPolicy[] { new AddUserGroupPolicy("UserId"), new AddDeviceFamilyParameterPolicy("CommandWhereAttachment", "DeviceFamily") };
-
-            Assert.ThrowsAny<SqlException>(() => Manager(new Host()).GenerateReport(7, parameters, policies, ReportFormat.CharacterSeparatedValues, new MemoryStream()));
-
-            Assert.Empty(rows);
-            security.Verify(p => p.Insert(parameters["UserId"], It.Is<IEnumerable<string>>(g => g.SequenceEqual(new[] { "\\\\root\\a", "\\\\root\\b" }))));
-            Assert.StartsWith("AND (TypeId BETWEEN", parameters["CommandWhereAttachment"]);
         }
 
         internal const string UnreachableDatabase = "Data Source=127.0.0.1,1;Initial Catalog=MobiControl;Connect Timeout=1;Integrated Security=false;User ID=report;Password=report";

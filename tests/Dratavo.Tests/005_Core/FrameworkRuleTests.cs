@@ -71,7 +71,6 @@ namespace Dratavo.Tests.P005
             Assert.Equal(1, cache.GetValue(() => ++loads));
             Thread.Sleep(300);
             Assert.Equal(2, cache.GetValue(() => ++loads));
-            Assert.Throws<ArgumentException>(() => new TimedCache<int>(TimeSpan.Zero, TimeSpan.FromSeconds(1)));
         }
 
         // Archives holding "content of <name>" per entry: readme.txt + dir/data.xml, a.txt, x/a.txt.

@@ -92,7 +92,7 @@ namespace Dratavo.Tests.P005
                 Assert.Equal(8080, stored.ProxyPort);
                 Assert.True(stored.ProxyAuthRequired);
                 Assert.Equal("secret", stored.Password);
-                Assert.Equal(new Uri("http://proxy.localhost:8080/"), WebRequest.DefaultWebProxy.GetProxy(new Uri("http://example.invalid/")));
+                Assert.Equal(new Uri("http://proxy.localhost:8080/"), WebRequest.DefaultWebProxy.GetProxy(new Uri("http://devices.localhost/")));
             }
             finally
             {

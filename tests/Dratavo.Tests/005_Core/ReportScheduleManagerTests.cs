@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Core.BusinessLogic;
+using Dratavo.MobiControl.Core.BusinessLogic.Reporting;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Managers;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
@@ -78,8 +80,9 @@ namespace Dratavo.Tests.P005
                 new MemoryStream(Encoding.UTF8.GetBytes("<Report><Parameter Name=\"RootID\" /><Query>SELECT 1</Query></Report>")), new FileInformation { Name = "Devices.rpt" }));
             container.RegisterMock<IDeviceGroupProvider>().Setup(p => p.GetByTenant(Guid.Empty, true)).Returns(new DeviceGroup[0]);
             var security = container.RegisterMock<IReportSecurityProvider>();
-            container.RegisterInstance<IProgramTrace>(new ProgramTrace());
+            var trace = container.RegisterMock<IProgramTrace>();
             ClearReportManagerTests.SetConnectionString("DbConnectionString", ClearReportManagerTests.UnreachableDatabase);
+            ClearReportWrapper.LoadEngine(null);
 
             container.Resolve<ReportScheduleManager>().ProcessGenerateReport();
 
@@ -89,6 +92,7 @@ namespace Dratavo.Tests.P005
             schedules.Verify(p => p.UpdateScheduleAfterProcessing(It.IsAny<int>(), It.IsAny<DateTime?>(), It.IsAny<DateTime?>(), It.IsAny<int>()), Times.Never());
             security.Verify(p => p.Insert(It.IsAny<string>(), It.IsAny<IEnumerable<string>>()));
             security.Verify(p => p.Delete(It.IsAny<string>()));
+            trace.Verify(t => t.WriteException(TraceLevel.Error, It.IsAny<string>(), It.IsAny<SqlException>()));
         }
     }
 }

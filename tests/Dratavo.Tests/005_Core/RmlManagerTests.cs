@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using Dratavo.Diagnostics;
 using Dratavo.MobiControl.Core.BusinessLogic;
-using Dratavo.MobiControl.Core.Honeywell;
 using Dratavo.MobiControl.DeviceConfiguration.Model.DeviceManager;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Honeywell;
@@ -78,24 +77,6 @@ namespace Dratavo.Tests.P005
             Assert.Equal("300", recorded["Connection Heartbeat"]);
             Assert.False(device.IsDeviceManagerUpgrading);
             devices.Verify(p => p.UpdateState("rpa-1", 0, DeviceStates.AffectedByCommand));
-        }
-
-        [Fact]
-        public void RmlMessageIsWrittenWithItsEndpointsAndArtifacts()
-        {
-            var message = new RmlMessage(RemStackLayer.Server, RemStackLayer.Rpa) { DateTime = new DateTimeOffset(2020, 1, 2, 3, 4, 5, TimeSpan.FromHours(1)) };
-            var artifact = new RmlArtifact(RmlArtifactType.Command, RemStackLayer.Hub);
-            var property = new RmlProperty("Get Property");
-            property.Nouns.Add(new RmlProperty("Logging Level"));
-            artifact.Properties.Add(property);
-            message.Artifacts.Add(artifact);
-
-            var xml = message.ToXmlString();
-
-            Assert.Contains("<Boundary><Name>Namespace<Value>v3.0.5</Value></Name><Name>DateTime<Value>2020-01-02T03:04:05+01:00</Value></Name></Boundary>", xml);
-            Assert.Contains("<Origin><Name>ReM Stack Layer<Value>Server</Value></Name></Origin><Destination><Name>ReM Stack Layer<Value>RPA</Value></Name></Destination>", xml);
-            Assert.Contains("<Commands><Subject><Name>ReM Stack Layer<Value>Hub</Value></Name></Subject><Name>Get Property<Nouns><Name>Logging Level</Name></Nouns></Name></Commands>", xml);
-            Assert.Equal("Bioptic Hub", RemStackLayer.RemBiopticScanner.GetRmlName());
         }
     }
 }

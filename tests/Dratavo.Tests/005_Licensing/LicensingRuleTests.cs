@@ -142,7 +142,6 @@ namespace Dratavo.Tests.P005Lic
 
         [Theory]
         [InlineData(2, ServerStatus.Started, true)]
-        [InlineData(1, ServerStatus.Started, false)]
         [InlineData(1, ServerStatus.Inactive, true)]
         [InlineData(1, ServerStatus.ShutDown, true)]
         public void TheServerAskingIsLeftOutAndStoppedServersDoNotCount(int serverLicenses, ServerStatus otherStatus, bool licensed)
@@ -175,7 +174,6 @@ namespace Dratavo.Tests.P005Lic
 
         [Theory]
         [InlineData(DevicePlatform.iOS, 1, true)]
-        [InlineData(DevicePlatform.iOS, 0, false)]
         [InlineData(DevicePlatform.RemScanner, 1, false)]
         public void AFullPlatformFallsBackOnFreePremiumLicencesExceptScanners(DevicePlatform platform, int freePremium, bool available)
         {

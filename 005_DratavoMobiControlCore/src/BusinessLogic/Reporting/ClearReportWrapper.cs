@@ -17,11 +17,6 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.Reporting
 
         public ClearReportWrapper(string reportFilePath)
         {
-            if (!ReportEngine.IsLoaded)
-            {
-                LoadEngine(null);
-            }
-
             try
             {
                 _report = new Report(reportFilePath);

@@ -86,7 +86,7 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
         }
 
         /// <summary>
-        /// Only a first activation (NoActivation) persists the code as the tenant setting; later
+        /// Only a first activation (Clean) persists the code as the tenant setting; later
         /// activations leave the stored code untouched even when a different code is tried.
         /// </summary>
         public LicenseActivationResult ActivateRegistrationCode(IRegistrationCode registrationCode, LicenseState currentState)

@@ -35,7 +35,6 @@ namespace Dratavo.Cryptography.Scep
         public static readonly DerObjectIdentifier PkiStatusOid = new DerObjectIdentifier("2.16.840.1.113733.1.9.3");
         public static readonly DerObjectIdentifier FailInfoOid = new DerObjectIdentifier("2.16.840.1.113733.1.9.4");
         public static readonly DerObjectIdentifier SenderNonceOid = new DerObjectIdentifier("2.16.840.1.113733.1.9.5");
-        public static readonly DerObjectIdentifier RecipientNonceOid = new DerObjectIdentifier("2.16.840.1.113733.1.9.6");
         public static readonly DerObjectIdentifier TransactionIdOid = new DerObjectIdentifier("2.16.840.1.113733.1.9.7");
 
         private const string PkcsReqMessageType = "19";

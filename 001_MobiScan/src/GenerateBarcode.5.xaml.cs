@@ -304,7 +304,7 @@ namespace MobiScan
                         }
                         break;
                     }
-                case FunkSecurityMethod.LEAP:
+                case FunkSecurityMethod.PEAP:
                     {
                         // The prompt text printed is the selected item's content. If the ComboBox
                         // exists but has no selection, this throws; the resource fallback applies
@@ -338,7 +338,7 @@ namespace MobiScan
                             displayValue += " (" + Properties.Resources.UserDefined + ")";
                         }
                         AddFullPrintOutTextBlock(Properties.Resources.Intermec_AnonymousName, displayValue, ref doc);
-                        // LEAP prints the inner PEAP choice, falling back to the MD5 label when
+                        // PEAP prints the inner PEAP choice, falling back to the MD5 label when
                         // the control is missing.
                         displayValue = (funkSecurityPanel.FindResource("cbInnerPEAP") is ComboBox)
                             ? ((funkSecurityPanel.FindResource("cbInnerPEAP") as ComboBox).SelectedItem as ComboBoxItem).Content.ToString()
@@ -366,9 +366,9 @@ namespace MobiScan
                         AddFullPrintOutTextBlock(Properties.Resources.Intermec_Server2CommonName, displayValue, ref doc);
                         break;
                     }
-                // EAP_FAST prints the username without the password or the credential prompt, and
+                // TLS prints the username without the password or the credential prompt, and
                 // adds the subject name.
-                case FunkSecurityMethod.EAP_FAST:
+                case FunkSecurityMethod.Tls:
                     {
                         displayValue = intermecFunkWiFiProfile.UserName;
                         if (intermecFunkUserDefine != null && intermecFunkUserDefine.UserNameUserDefine)
@@ -404,7 +404,7 @@ namespace MobiScan
                         AddFullPrintOutTextBlock(Properties.Resources.Intermec_Server2CommonName, displayValue, ref doc);
                         break;
                     }
-                case FunkSecurityMethod.PEAP:
+                case FunkSecurityMethod.Ttls:
                     {
                         displayValue = (funkSecurityPanel.FindResource("cbPromptCredential") is ComboBox)
                             ? ((funkSecurityPanel.FindResource("cbPromptCredential") as ComboBox).SelectedItem as ComboBoxItem).Content.ToString()
@@ -469,7 +469,7 @@ namespace MobiScan
                         AddFullPrintOutTextBlock(Properties.Resources.Intermec_Server2CommonName, displayValue, ref doc);
                         break;
                     }
-                case FunkSecurityMethod.Kerberos:
+                case FunkSecurityMethod.LEAP:
                     {
                         displayValue = (funkSecurityPanel.FindResource("cbPromptCredential") is ComboBox)
                             ? ((funkSecurityPanel.FindResource("cbPromptCredential") as ComboBox).SelectedItem as ComboBoxItem).Content.ToString()
@@ -492,9 +492,9 @@ namespace MobiScan
                         }
                         break;
                     }
-                // Cisco_LEAP adds the three PAC provisioning flags but leaves out certificate and
+                // EAP_FAST adds the three PAC provisioning flags but leaves out certificate and
                 // server name fields.
-                case FunkSecurityMethod.Cisco_LEAP:
+                case FunkSecurityMethod.EAP_FAST:
                     {
                         displayValue = (funkSecurityPanel.FindResource("cbPromptCredential") is ComboBox)
                             ? ((funkSecurityPanel.FindResource("cbPromptCredential") as ComboBox).SelectedItem as ComboBoxItem).Content.ToString()

@@ -222,7 +222,7 @@ namespace MobiScan
             ((TextBlock)this.FindResource("tblockTxPower")).Text = FusionWirelessAdvanced.Index2StringTxPower(((int)fusionWiFiProfile.PowerLevel).ToString(CultureInfo.InvariantCulture));
             ((TextBox)this.FindResource("tbPSK")).Text = fusionWiFiProfile.Psk;
             ((PasswordBox)this.FindResource("pbPSK")).Password = fusionWiFiProfile.Psk;
-            ((TextBlock)this.FindResource("tblockRadioWepKeySelected")).Text = fusionWiFiProfile.WepKey.KeyIndex.ToString();
+            ((TextBlock)this.FindResource("tblockRadioWepKeySelected")).Text = ((int)fusionWiFiProfile.WepKey.KeyIndex).ToString(CultureInfo.InvariantCulture);
             ((TextBox)this.FindResource("tbWepKey1")).Text = fusionWiFiProfile.WepKey.Key1;
             ((PasswordBox)this.FindResource("pbWepKey1")).Password = fusionWiFiProfile.WepKey.Key1;
             ((TextBox)this.FindResource("tbWepKey2")).Text = fusionWiFiProfile.WepKey.Key2;

@@ -33,7 +33,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model
         /// <summary>
         /// None unless a derived section ties itself to a family.
         /// </summary>
-        public virtual DeviceFamily DeviceFamily { get { return DeviceFamily.None; } }
+        public virtual DeviceFamily DeviceFamily { get { return DeviceFamily.NotSpecified; } }
 
         public virtual bool IsNativeMdmPayload { get { return false; } }
 

@@ -21,28 +21,11 @@ namespace Dratavo.MobiControl.Entities
         Printer,
         WindowsRuntime,
 
-        // Names the callers use for the members above; new members at the end.
+        // New members the callers use, at the end.
         AndroidWork = 12,
         Macintosh = 13,
         Linux = 14,
         Honeywell = 15,
         RuggedTechnicians = 16,
-        None = NotSpecified,
-        Universal = All,
-        Apple = iOS,
-        AppleiOS = iOS,
-        IOS = iOS,
-        IosPhone = iOS,
-        MacOSX = Macintosh,
-        Windows = WindowsCE,
-        WindowsRt = WindowsRuntime,
-        AndroidSamsung = AndroidPlus,
-        AndroidSamsungKnox = AndroidPlus,
-        AndroidOem = AndroidPlus,
-        DeviceManager = Scanner,
-        PrinterAdministration = Printer,
-        PrinterMac = Printer,
-        WindowsPhone81 = WindowsPhone,
-        WindowsPhoneMobile = WindowsPhone,
     }
 }

@@ -442,7 +442,7 @@ namespace Dratavo.MobiControl.Entities
         [LocalizedDescription("s_lbl_WindowsRuntime")]
         WindowsRuntimeMax = 1500,
 
-        // Names the callers use for the members above; new members at the end.
+        // New members the callers use, at the end.
         AndroidWorkProfile = 601,
         iPad = 701,
         AndroidWorkProfilePlus = 801,
@@ -454,16 +454,5 @@ namespace Dratavo.MobiControl.Entities
         WindowsPhonePlus = 1005,
         ZebraPrinterPlus = 1301,
         WindowsRuntimePlus = 1401,
-        iOs = iOS,
-        Apple = iOS,
-        AppleDeviceEnrollmentProgram = iOS,
-        AppleStore = iMac,
-        AndroidSamsung = AndroidPlus,
-        Desktops = Windows,
-        ServerDevice = WindowsCE,
-        PrinterScanner = RemScanner,
-        StaffHelpRing = RemBiopticScanner,
-        AndroidArmV7 = RemHub,
-        AndroidWork = RemBiopticScanner,
     }
 }

@@ -71,7 +71,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
             DeviceFamily deviceFamily = devicePlatform.GetDeviceFamily();
             switch (deviceFamily)
             {
-                case DeviceFamily.Apple:
+                case DeviceFamily.iOS:
                 {
                     break;
                 }
@@ -216,7 +216,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 target,
                 rule.RelocateOnReenrollment, 
                 enrollmentInfo.DeviceId, 
-                DevicePlatform.AppleDeviceEnrollmentProgram,
+                DevicePlatform.iOS,
                 enrollmentInfo.DeviceId, 
                 DeviceMode.Unknown, 
                 false, 

@@ -823,13 +823,13 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
             Type[] sectionTypes = null;
             switch (device.Platform.GetDeviceFamily())
             {
-                case DeviceFamily.Apple:
+                case DeviceFamily.iOS:
                     sectionTypes = new[] { typeof(IosModel.CertificateSection), typeof(IosModel.EmailSection), typeof(IosModel.VPNSection), typeof(IosModel.WirelessSection) };
                     break;
                 case DeviceFamily.Android:
                     sectionTypes = new[] { typeof(AndroidModel.CertificateSection) };
                     break;
-                case DeviceFamily.AndroidSamsung:
+                case DeviceFamily.AndroidPlus:
                     sectionTypes = new[] { typeof(AndroidSamsungModel.CertificateSection), typeof(AndroidSamsungModel.EmailSection), typeof(AndroidSamsungModel.VPNSection), typeof(AndroidSamsungModel.WirelessSection) };
                     break;
                 case DeviceFamily.WindowsCE:

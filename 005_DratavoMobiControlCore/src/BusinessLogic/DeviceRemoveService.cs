@@ -131,13 +131,13 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
 
             switch (device.Platform.GetDeviceFamily())
             {
-                case DeviceFamily.Apple:
+                case DeviceFamily.iOS:
 
                     _commandProvider.DeleteByDevice(deviceId);
 
                     break;
 
-                case DeviceFamily.MacOSX:
+                case DeviceFamily.Macintosh:
                     _commandProvider.DeleteByDevice(deviceId);
                     // Clearing pending commands and then queuing "Unenroll" leaves that command as
                     // the only one queued for a macOS device.

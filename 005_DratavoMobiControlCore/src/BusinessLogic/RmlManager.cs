@@ -552,7 +552,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
         {
             return platform == DevicePlatform.Windows
                 || platform == DevicePlatform.WindowsMobile
-                || platform == DevicePlatform.iOs
+                || platform == DevicePlatform.iOS
                 || platform == DevicePlatform.iPad
                 || platform == DevicePlatform.Android;
         }
@@ -979,7 +979,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
 
             // On these two platforms every "<Value>Device</Value>" in the template is changed to
             // Hub.
-            if (device.Platform.IsOneOf(DevicePlatform.AndroidArmV7, DevicePlatform.AndroidWork))
+            if (device.Platform.IsOneOf(DevicePlatform.RemHub, DevicePlatform.RemBiopticScanner))
             {
                 builder.Replace("<Value>Device</Value>", "<Value>Hub</Value>");
             }

@@ -27,7 +27,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
         /// <summary>
         /// Contains mapping ob device family to device specific rule implementation.
         /// </summary>
-        private static readonly Dictionary<DeviceFamily, Type> LdapAwareRuleTypes = new Dictionary<DeviceFamily, Type>{{DeviceFamily.WindowsPhone, typeof (AddDevicesRule)}, {DeviceFamily.WindowsRt, typeof (AddDevicesRuleWinRt)}};
+        private static readonly Dictionary<DeviceFamily, Type> LdapAwareRuleTypes = new Dictionary<DeviceFamily, Type>{{DeviceFamily.WindowsPhone, typeof (AddDevicesRule)}, {DeviceFamily.WindowsRuntime, typeof (AddDevicesRuleWinRt)}};
         private const string LogName = "RuleManager";
 
 

@@ -15,15 +15,15 @@ namespace Dratavo.MobiControl.Core.Extensions
             switch (family)
             {
                 // Universal contains every platform.
-                case DeviceFamily.Universal:
+                case DeviceFamily.All:
                     return true;
                 case DeviceFamily.Android:
                     return 600 <= platformType && platformType < 700;
                 case DeviceFamily.AndroidWork:
                     return 700 <= platformType && platformType < 800;
-                case DeviceFamily.Windows:
+                case DeviceFamily.WindowsCE:
                     return 100 <= platformType && platformType < 200;
-                case DeviceFamily.Apple:
+                case DeviceFamily.iOS:
                     return 200 <= platformType && platformType < 500;
                 case DeviceFamily.WindowsPhone:
                     return 800 <= platformType && platformType < 900;

@@ -15,12 +15,12 @@ namespace Dratavo.MobiControl.Core.Extensions
             int platformType = (int)platform;
             if (100 <= platformType && platformType < 200) 
             {
-                return DeviceFamily.Windows;
+                return DeviceFamily.WindowsCE;
             }
 
             if (200 <= platformType && platformType < 500)
             {
-                return DeviceFamily.Apple;
+                return DeviceFamily.iOS;
             }
 
             if (600 <= platformType && platformType < 700)
@@ -53,7 +53,7 @@ namespace Dratavo.MobiControl.Core.Extensions
                 return DeviceFamily.Linux;
             }
 
-            return DeviceFamily.Universal;
+            return DeviceFamily.All;
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.Android
     {
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.AndroidOem; }
+            get { return DeviceFamily.AndroidPlus; }
         }
     }
 }

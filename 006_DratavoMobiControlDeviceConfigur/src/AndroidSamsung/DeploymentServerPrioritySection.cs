@@ -11,7 +11,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung
         {
             get
             {
-                return DeviceFamily.AndroidSamsung;
+                return DeviceFamily.AndroidPlus;
             }
         }
     }

@@ -32,7 +32,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung
 
         public override Entities.DeviceFamily DeviceFamily
         {
-            get { return Entities.DeviceFamily.AndroidSamsung; }
+            get { return Entities.DeviceFamily.AndroidPlus; }
         }
 
         /// <summary>

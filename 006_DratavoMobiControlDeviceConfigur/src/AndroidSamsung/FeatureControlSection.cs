@@ -228,7 +228,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung
         // This section is only valid for the Samsung Android family.
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.AndroidSamsung; }
+            get { return DeviceFamily.AndroidPlus; }
         }
     }
 }

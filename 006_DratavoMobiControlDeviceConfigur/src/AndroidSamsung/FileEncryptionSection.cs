@@ -19,7 +19,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung
 
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.AndroidSamsung; }
+            get { return DeviceFamily.AndroidPlus; }
         }
     }
 }

@@ -51,7 +51,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung
         /// <value>The device family.</value>
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.AndroidSamsung; }
+            get { return DeviceFamily.AndroidPlus; }
         }
     }
 

@@ -46,7 +46,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung
         /// <inheritdoc />
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.AndroidSamsung; }
+            get { return DeviceFamily.AndroidPlus; }
         }
 
         public string UserSpecifiedName

@@ -44,7 +44,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.AndroidSamsung
 
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.AndroidSamsungKnox; }
+            get { return DeviceFamily.AndroidPlus; }
         }
 
         public DeviceConfigurationSection[] Split()

@@ -137,7 +137,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.DeviceManager
 
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.DeviceManager; }
+            get { return DeviceFamily.Scanner; }
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.Printer
         /// </summary>
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.PrinterAdministration; }
+            get { return DeviceFamily.Printer; }
         }
     }
 }

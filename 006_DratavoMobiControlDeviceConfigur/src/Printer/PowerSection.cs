@@ -13,6 +13,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.Printer
         public int CradleInactivityTimeout { get; set; }
 
 
-        public override DeviceFamily DeviceFamily { get { return DeviceFamily.PrinterAdministration; } }
+        public override DeviceFamily DeviceFamily { get { return DeviceFamily.Printer; } }
     }
 }

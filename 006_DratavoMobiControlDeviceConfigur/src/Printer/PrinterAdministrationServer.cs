@@ -17,6 +17,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.Printer
         public int ConnectionTimeoutInSeconds { get; set; }
 
 
-        public override DeviceFamily DeviceFamily { get { return DeviceFamily.PrinterAdministration; } }
+        public override DeviceFamily DeviceFamily { get { return DeviceFamily.Printer; } }
     }
 }

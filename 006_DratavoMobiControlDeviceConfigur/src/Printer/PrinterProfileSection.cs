@@ -16,7 +16,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.Printer
 
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.PrinterAdministration; }
+            get { return DeviceFamily.Printer; }
         }
     }
 }

@@ -19,6 +19,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.Printer
         public PrinterAction ActionAfterPowerOn { get; set; }
 
 
-        public override DeviceFamily DeviceFamily { get { return DeviceFamily.PrinterAdministration; } }
+        public override DeviceFamily DeviceFamily { get { return DeviceFamily.Printer; } }
     }
 }

@@ -20,7 +20,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.Printer
         /// <value>The device family.</value>
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.PrinterMac; }
+            get { return DeviceFamily.Printer; }
         }
 
         public override IEnumerable<BusinessLogicException> Validate()

@@ -13,7 +13,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsCE
         public override DeviceFamily DeviceFamily
         {
             // Windows CE sections report the Windows family rather than a separate CE value.
-            get { return DeviceFamily.Windows; }
+            get { return DeviceFamily.WindowsCE; }
         }
     }
 }

@@ -113,7 +113,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsCE
         /// </summary>
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.Windows; }
+            get { return DeviceFamily.WindowsCE; }
         }
 
         /// <inheritdoc />

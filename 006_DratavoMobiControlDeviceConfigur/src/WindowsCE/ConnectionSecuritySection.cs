@@ -13,7 +13,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsCE
         public override DeviceFamily DeviceFamily
         {
             // Windows CE reports the Windows family.
-            get { return DeviceFamily.Windows; }
+            get { return DeviceFamily.WindowsCE; }
         }
     }
 }

@@ -171,7 +171,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsCE
         {
             // Windows CE reports the Windows family; the Exchange settings carry no family of
             // their own.
-            get { return DeviceFamily.Windows; }
+            get { return DeviceFamily.WindowsCE; }
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsCE
         {
             // Windows CE reports the Windows family. IsDisabled is separate from the per-feature
             // flags, so the Disable properties are read together with it.
-            get { return DeviceFamily.Windows; }
+            get { return DeviceFamily.WindowsCE; }
         }
     }
 }

@@ -20,7 +20,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsCE
         {
             // Windows CE reports the Windows family. FileList may be null, since nothing here
             // initializes it.
-            get { return DeviceFamily.Windows; }
+            get { return DeviceFamily.WindowsCE; }
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone
         {
             get
             {
-                return DeviceFamily.WindowsPhone81;
+                return DeviceFamily.WindowsPhone;
             }
         }
     }

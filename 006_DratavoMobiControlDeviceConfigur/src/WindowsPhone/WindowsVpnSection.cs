@@ -35,7 +35,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone
 
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.WindowsPhoneMobile; }
+            get { return DeviceFamily.WindowsPhone; }
         }
 
         /// <summary>

@@ -21,6 +21,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
         /// </summary>
         public bool EnableActivationLock { get; set; }
 
-        public override DeviceFamily DeviceFamily => DeviceFamily.AppleiOS;
+        public override DeviceFamily DeviceFamily => DeviceFamily.iOS;
     }
 }

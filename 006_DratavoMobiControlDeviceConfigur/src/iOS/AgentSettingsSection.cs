@@ -7,6 +7,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
     /// </summary>
     public class AgentSettingsSection : Model.AgentSettingsSection
     {
-        public override DeviceFamily DeviceFamily => DeviceFamily.AppleiOS;
+        public override DeviceFamily DeviceFamily => DeviceFamily.iOS;
     }
 }

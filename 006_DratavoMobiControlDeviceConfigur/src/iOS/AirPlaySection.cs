@@ -65,7 +65,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
 
 		public override DeviceFamily DeviceFamily
 		{
-			get { return DeviceFamily.AppleiOS; }
+			get { return DeviceFamily.iOS; }
 		}
 
 		public override bool IsNativeMdmPayload => true;

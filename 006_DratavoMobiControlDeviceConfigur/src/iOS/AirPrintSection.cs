@@ -52,7 +52,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
 		/// <value>The device family.</value>
 		public override DeviceFamily DeviceFamily
 		{
-			get { return DeviceFamily.AppleiOS; }
+			get { return DeviceFamily.iOS; }
 		}
 
 		/// <summary>

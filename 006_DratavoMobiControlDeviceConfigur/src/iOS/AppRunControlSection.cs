@@ -13,7 +13,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
 
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.AppleiOS; }
+            get { return DeviceFamily.iOS; }
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
     /// </summary>
     public class ApplicationSettingsSection : Common.ApplicationSettingsSection, IAppleManagedAppConfiguration
     {
-        public override DeviceFamily DeviceFamily => DeviceFamily.AppleiOS;
+        public override DeviceFamily DeviceFamily => DeviceFamily.iOS;
 
         public string ApplicationIdentifier => "net.dratavo.sotihub";
 

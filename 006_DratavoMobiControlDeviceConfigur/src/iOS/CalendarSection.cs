@@ -42,7 +42,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
         /// <value>
         /// The device family.
         /// </value>
-        public override DeviceFamily DeviceFamily => DeviceFamily.IosPhone;
+        public override DeviceFamily DeviceFamily => DeviceFamily.iOS;
         public override bool IsNativeMdmPayload => true;
 
         public string UserSpecifiedName => Accounts != null && Accounts.ToArray().FirstOrDefault() != null

@@ -14,7 +14,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
         /// <value>
         /// The device family.
         /// </value>
-        public override DeviceFamily DeviceFamily => DeviceFamily.IosPhone;
+        public override DeviceFamily DeviceFamily => DeviceFamily.iOS;
         public override bool IsNativeMdmPayload => true;
     }
 }

@@ -15,7 +15,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
 
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.Apple; }
+            get { return DeviceFamily.iOS; }
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
         public override DeviceFamily DeviceFamily
         {
             // The base section sets no family, so the Apple value is fixed here.
-            get { return DeviceFamily.Apple; }
+            get { return DeviceFamily.iOS; }
         }
 
         /// <summary>

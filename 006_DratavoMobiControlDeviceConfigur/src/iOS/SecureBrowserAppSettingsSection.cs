@@ -14,7 +14,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
         {
             get
             {
-                return DeviceFamily.IOS;
+                return DeviceFamily.iOS;
             }
         }
 

@@ -25,7 +25,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
         public override DeviceFamily DeviceFamily
         {
             // The list of single sign-on settings is sent only to Apple devices.
-            get { return DeviceFamily.Apple;}
+            get { return DeviceFamily.iOS;}
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
         {
             // This only sets the device family; the schedule settings come from the shared update
             // schedule section.
-            get { return DeviceFamily.Apple; }
+            get { return DeviceFamily.iOS; }
         }
     }
 }

@@ -47,7 +47,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
         /// </value>
         public override Entities.DeviceFamily DeviceFamily
         {
-            get { return Entities.DeviceFamily.Apple; }
+            get { return Entities.DeviceFamily.iOS; }
         }
 
         public override bool IsNativeMdmPayload => true;

@@ -59,7 +59,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
         /// </value>
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.Apple; }
+            get { return DeviceFamily.iOS; }
         }
 
         /// <summary>

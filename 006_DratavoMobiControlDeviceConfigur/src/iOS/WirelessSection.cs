@@ -57,7 +57,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
 
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.IOS; }
+            get { return DeviceFamily.iOS; }
         }
 
         public override bool IsNativeMdmPayload { get { return true; } }

@@ -58,7 +58,7 @@ namespace Dratavo.Tests.P006
         [Fact]
         public void Targeting_WithoutActiveAssignment_Throws()
         {
-            var profile = Host.NewProfile(DeviceFamily.AndroidSamsung);
+            var profile = Host.NewProfile(DeviceFamily.AndroidPlus);
             Assert.Throws<InternalLogicException>(() => Device().TargetedByProfile(profile));
             Assert.Throws<InternalLogicException>(() => Device().ProfileWasInstalled(ProfileLifeCycleTests.ConfiguredAndAssigned(), 3));
         }

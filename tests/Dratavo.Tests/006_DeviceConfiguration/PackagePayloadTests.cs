@@ -11,7 +11,7 @@ namespace Dratavo.Tests.P006
     [Collection("ServiceLocator")]
     public class PackagePayloadTests
     {
-        private static Package Pkg(int id, string referenceId, DeviceFamily family = DeviceFamily.AndroidSamsung)
+        private static Package Pkg(int id, string referenceId, DeviceFamily family = DeviceFamily.AndroidPlus)
         {
             var package = new Package(referenceId, family, referenceId, "", 1);
             ((IIdentityAssignable)package).AssignId(id);
@@ -25,7 +25,7 @@ namespace Dratavo.Tests.P006
 
         private static int Code(List<PackagePayload> payloads)
         {
-            var profile = Host.NewProfile(DeviceFamily.AndroidSamsung);
+            var profile = Host.NewProfile(DeviceFamily.AndroidPlus);
             return Assert.Throws<ProfileManagementException>(() => PackagePayloadValidator.ValidatePackagePayloads(profile, payloads)).ErrorCode;
         }
 
@@ -52,9 +52,9 @@ namespace Dratavo.Tests.P006
         [Fact]
         public void Validator_Rules_OrderRepeatPlatformSelfDependency()
         {
-            Host.Register(false, Pkg(1, "app.a"), Pkg(2, "app.b"), Pkg(3, "lib.c"), Pkg(4, "ios.d", DeviceFamily.AppleiOS), Pkg(5, "any.e", DeviceFamily.All));
+            Host.Register(false, Pkg(1, "app.a"), Pkg(2, "app.b"), Pkg(3, "lib.c"), Pkg(4, "ios.d", DeviceFamily.iOS), Pkg(5, "any.e", DeviceFamily.All));
 
-            PackagePayloadValidator.ValidatePackagePayloads(Host.NewProfile(DeviceFamily.AndroidSamsung), new List<PackagePayload>
+            PackagePayloadValidator.ValidatePackagePayloads(Host.NewProfile(DeviceFamily.AndroidPlus), new List<PackagePayload>
             {
                 Payload(2, 2, new PackagePayloadDependency(3, 30), new PackagePayloadDependency(5, null)),
                 Payload(1, 1, new PackagePayloadDependency(3, 30), new PackagePayloadDependency(3, null)),

@@ -18,7 +18,7 @@ namespace Dratavo.Tests.P006
 
         internal static Profile ConfiguredAndAssigned()
         {
-            var profile = Host.NewProfile(DeviceFamily.AndroidSamsung);
+            var profile = Host.NewProfile(DeviceFamily.AndroidPlus);
             profile.Configure("Profile1", "desc", new List<DeviceConfigurationSection> { new SamsungCertificateSection(), new SamsungRemoteControlSection() }, null, 7);
             profile.Assign(Host.DeviceTarget("dev-1"), null, null, 7);
             return profile;
@@ -27,7 +27,7 @@ namespace Dratavo.Tests.P006
         [Fact]
         public void Configure_Assign_Revoke_GiveVersionPayloadAndAssignmentStates()
         {
-            var profile = Host.NewProfile(DeviceFamily.AndroidSamsung);
+            var profile = Host.NewProfile(DeviceFamily.AndroidPlus);
             profile.Configure("Profile1", "desc", new List<DeviceConfigurationSection> { new SamsungCertificateSection(), new SamsungRemoteControlSection() }, null, 7);
 
             var version = Assert.Single(profile.ProfileVersions);

@@ -22,7 +22,7 @@ namespace Dratavo.Tests.P006
 
         private static int ConfigureErrors(params DeviceConfigurationSection[] sections)
         {
-            var profile = Host.NewProfile(DeviceFamily.AndroidSamsung);
+            var profile = Host.NewProfile(DeviceFamily.AndroidPlus);
             var aggregate = Assert.Throws<AggregateException>(() => profile.Configure("P", "d", sections.ToList(), null, 1));
             return ((BusinessLogicException)aggregate.InnerExceptions.Single()).ErrorCode;
         }
@@ -52,7 +52,7 @@ namespace Dratavo.Tests.P006
         [Fact]
         public void LifeCycle_ErrorPaths_GiveTheirCodes()
         {
-            var profile = Host.NewProfile(DeviceFamily.AndroidSamsung);
+            var profile = Host.NewProfile(DeviceFamily.AndroidPlus);
             Assert.Equal(101, Assert.Throws<ProfileManagementException>(() => profile.Assign(Host.DeviceTarget("d"), null, null, 1)).ErrorCode);
             Assert.Equal(109, Assert.Throws<ProfileManagementException>(() => profile.Revoke(1)).ErrorCode);
             Assert.Equal(129, Assert.Throws<ProfileManagementException>(() => new Target(new List<TargetDevice>(), null, null)).ErrorCode);

@@ -18,14 +18,14 @@ namespace Dratavo.MobiControl.Core.Licensing.Internal
            DevicePlatformMap =
             new Dictionary<DevicePlatform, Expression<Func<PlatformsDevicesUsageStatistic, int>>>
             {
-                { DevicePlatform.ServerDevice, x => x.PremiumDevices },
-                { DevicePlatform.Desktops, x => x.DesktopDevices },
-                { DevicePlatform.Apple, x => x.AppleDevices },
-                { DevicePlatform.AppleStore, x => x.AppleDevices },
+                { DevicePlatform.WindowsCE, x => x.PremiumDevices },
+                { DevicePlatform.Windows, x => x.DesktopDevices },
+                { DevicePlatform.iOS, x => x.AppleDevices },
+                { DevicePlatform.iMac, x => x.AppleDevices },
                 { DevicePlatform.Android, x => x.AndroidDevices },
-                { DevicePlatform.AndroidSamsung, x => x.AndroidSamsungDevices },
-                { DevicePlatform.PrinterScanner, x => x.ScannerDevices },
-                { DevicePlatform.StaffHelpRing, x => x.HubScannerDevices },
+                { DevicePlatform.AndroidPlus, x => x.AndroidSamsungDevices },
+                { DevicePlatform.RemScanner, x => x.ScannerDevices },
+                { DevicePlatform.RemBiopticScanner, x => x.HubScannerDevices },
                 { DevicePlatform.WindowsPhone, x => x.WindowsPhoneDevices },
             };
 

@@ -34,7 +34,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.Vpn2
 
         public override DeviceFamily DeviceFamily
         {
-            get { return DeviceFamily.WindowsPhoneMobile; }
+            get { return DeviceFamily.WindowsPhone; }
         }
 
         public DeviceConfigurationSection[] Split()

@@ -74,7 +74,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model
             IsDeleted = isDeleted;
             Timestamp = timestamp;
             // Windows profiles are always transactional. No other family sets this flag here.
-            if (deviceFamily == DeviceFamily.Windows)
+            if (deviceFamily == DeviceFamily.WindowsCE)
             {
                 IsTransactional = true;    
             }

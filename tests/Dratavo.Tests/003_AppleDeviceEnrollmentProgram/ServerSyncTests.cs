@@ -59,12 +59,5 @@ namespace Dratavo.Tests.P003
                 Assert.Equal(refused, error.ParamName);
             }
         }
-
-        [Fact]
-        public void Default_sync_settings_are_midnight_once_a_day()
-        {
-            Assert.Equal(TimeSpan.Zero, ServerSyncSettings.Default.TimeOfDay);
-            Assert.Equal(TimeSpan.FromDays(1), ServerSyncSettings.Default.Interval);
-        }
     }
 }

@@ -27,16 +27,6 @@ namespace Dratavo.Tests.P005Lic
         }
 
         [Theory]
-        [InlineData(0, 23, LicenseStateId.Trial)]
-        [InlineData(1, 0, LicenseStateId.Expired)]
-        public void ExpiryCountsWholeDaysNotTheHourOfTheEndDate(int days, int hour, LicenseStateId expected)
-        {
-            var state = StateOn(End.Date.AddDays(days).AddHours(hour), LicensingHost.Installation(LicensingHost.License(End, trial: true), DateTime.MinValue));
-
-            Assert.Equal(expected, state.StateId);
-        }
-
-        [Theory]
         [InlineData(false, -31, LicenseStateId.Production, true)]
         [InlineData(false, -29, LicenseStateId.MaintenanceExpiring, true)]
         [InlineData(false, 0, LicenseStateId.MaintenanceExpiring, true)]

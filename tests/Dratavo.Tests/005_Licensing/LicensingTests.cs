@@ -19,12 +19,12 @@ namespace Dratavo.Tests.P005Lic
         private static readonly DateTime TrialEnd = new DateTime(2026, 4, 9, 9, 0, 0);
 
         [Theory]
-        [InlineData(-30, LicenseStateId.Trial, true)]
-        [InlineData(0, LicenseStateId.Trial, true)]
-        [InlineData(1, LicenseStateId.Expired, false)]
-        public void AFreshTrialIsAllowedUntilItsEndAndRefusedAfter(int daysAfterTrialEnd, LicenseStateId expected, bool allowed)
+        [InlineData(-30, 9, LicenseStateId.Trial, true)]
+        [InlineData(0, 23, LicenseStateId.Trial, true)]
+        [InlineData(1, 0, LicenseStateId.Expired, false)]
+        public void AFreshTrialIsAllowedUntilItsEndAndRefusedAfter(int daysAfterTrialEnd, int hour, LicenseStateId expected, bool allowed)
         {
-            new LicensingHost(TrialEnd.AddDays(daysAfterTrialEnd));
+            new LicensingHost(TrialEnd.Date.AddDays(daysAfterTrialEnd).AddHours(hour));
             var service = LicensingHost.Service(LicensingHost.Installation(LicensingHost.License(TrialEnd, trial: true), DateTime.MinValue));
 
             var state = service.GetLicenseState();

@@ -41,7 +41,7 @@ namespace MobiScan
             PrintStackPanelParent.Background = null;
 
             List<MobiScanSetting> MobiScanSettingList = new List<MobiScanSetting>();
-            MobiScanSetting MobiScanSetting = new MobiScanSetting();
+            MobiScanSetting MobiScanSetting = null;
 
             #region page header
 
@@ -53,8 +53,8 @@ namespace MobiScan
             App.ConfigurationProfile.EncryptionType = (MobiScanConfig.ProfileEncryptType)pMain.cbPassword.SelectedIndex;
             App.ConfigurationProfile.Platform = pMain.cbPlatformType.SelectedIndex;
             
-            // The typed password is stored only when the profile is unencrypted.
-            if (MobiScanConfig.ProfileEncryptType.Unencrypted == App.ConfigurationProfile.EncryptionType)
+            // The typed password is stored only for AES 256, the one type that asks for it.
+            if (MobiScanConfig.ProfileEncryptType.ENCRYPT_AES256 == App.ConfigurationProfile.EncryptionType)
             {
                 App.ConfigurationProfile.UnencryptedPassword = pMain.pbPassword.Password;
             }
@@ -352,10 +352,11 @@ namespace MobiScan
                 iCommandNum++;
                 
 
-                // The same MobiScanSetting instance is added once per loop pass, so the list holds
-                // repeated references to one object, and its count equals the number of settings
-                // processed, including skipped ones.
-                MobiScanSettingList.Add(MobiScanSetting);
+                // Only a setting built in this pass is added; a skipped entry leaves it null and
+                // adds nothing.
+                if (MobiScanSetting != null)
+                    MobiScanSettingList.Add(MobiScanSetting);
+                MobiScanSetting = null;
 
                 
             }

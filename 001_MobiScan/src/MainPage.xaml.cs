@@ -89,8 +89,9 @@ namespace MobiScan
 
             // Set password SIMPLE as default
             cbPassword.SelectedIndex = 1;
-            // Index 1 is the Android item, so new profiles default to Android.
-            cbPlatformType.SelectedIndex = 1;
+            // Index 1 is the Android item, so new profiles default to Android. The barcode display
+            // (-m -g) shows the imported MobiControl settings, a Windows command, so it takes index 0.
+            cbPlatformType.SelectedIndex = (App.APP_DISPLAY_MODE == MobiScanConfig.MobiScanApp.MOBISCAN_READER_GENBARCODE) ? 0 : 1;
 
         }
         private void DRATAVO_image_OnClick(object sender, RoutedEventArgs e)

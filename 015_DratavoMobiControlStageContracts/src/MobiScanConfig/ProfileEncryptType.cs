@@ -68,8 +68,6 @@ namespace Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig
         /// </summary>
         ByPassword,
 
-        Unencrypted = None,
-
         ENCRYPT_AES256 = Aes256
     }
 }

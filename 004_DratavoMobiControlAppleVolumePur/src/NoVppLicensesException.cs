@@ -47,9 +47,9 @@ namespace Dratavo.MobiControl.Apple.VolumePurchaseProgram
             // Has its own subtype, so callers can catch it separately from an empty license pool
             // (OutOfVppLicensesException) and retry the assignment.
             const int errorCode = 1301;
-            // Arguments are formatted in the order of the parameters.
+            // Arguments are formatted bundle, user, program: not in the order of the parameters.
             const string message = "Assignment of license for application '{0}' to VPP user '{1}' failed in the VPP program '{2}' because the license was snatched by another user.";
-            return new NoVppLicensesException(errorCode, message, vppUserIdentifier, bundleId, programName);
+            return new NoVppLicensesException(errorCode, message, bundleId, vppUserIdentifier, programName);
         }
     }
 }

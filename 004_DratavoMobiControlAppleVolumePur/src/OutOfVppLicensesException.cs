@@ -47,7 +47,7 @@ namespace Dratavo.MobiControl.Apple.VolumePurchaseProgram
             // can handle license exhaustion once.
             const int errorCode = 1314;
             const string message = "Assignment of license for application '{0}' to device '{1}' failed because no licenses are available in the VPP program '{2}'.";
-            return new OutOfVppLicensesException(errorCode, message, deviceIdentifier, bundleId, programName);
+            return new OutOfVppLicensesException(errorCode, message, bundleId, deviceIdentifier, programName);
         }
 
         /// <summary>
@@ -61,9 +61,9 @@ namespace Dratavo.MobiControl.Apple.VolumePurchaseProgram
         {
             // User variant of the exhausted-license case, with its own code.
             const int errorCode = 1315;
-            // Format arguments follow the parameter order: user, bundle, program.
+            // Format arguments are bundle, user, program: the bundle goes before the user.
             const string message = "Assignment of license for application '{0}' to VPP user '{1}' failed because no licenses are available in the VPP program '{2}'.";
-            return new OutOfVppLicensesException(errorCode, message, vppUserIdentifier, bundleId, programName);
+            return new OutOfVppLicensesException(errorCode, message, bundleId, vppUserIdentifier, programName);
         }
     }
 }

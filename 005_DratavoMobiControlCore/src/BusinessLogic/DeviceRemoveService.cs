@@ -129,7 +129,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
             _deviceCertificateProvider.DeleteByDevice(deviceId);
             _deviceProvider.ResetAfwStatuses(deviceId);
 
-            switch (device.Platform.GetDeviceFamily())
+            switch (device.Platform == DevicePlatform.iMac ? DeviceFamily.Macintosh : device.Platform.GetDeviceFamily())
             {
                 case DeviceFamily.iOS:
 

@@ -1,4 +1,5 @@
 using System;
+using Dratavo.MobiControl.Apple.VolumePurchaseProgram;
 using Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Exceptions;
@@ -62,6 +63,17 @@ namespace Dratavo.Tests.P004
             var license = new VppLicense(9001, 3, 1, null);
 
             Assert.Throws<InternalLogicException>(() => license.AssociateToDevice(new Device { HardwareSerialNumber = serialNumber }));
+        }
+
+        [Fact]
+        public void No_licenses_messages_name_the_bundle_as_application_and_the_device_or_user_as_target()
+        {
+            Assert.Equal("Assignment of license for application 'com.corp.notes' to device 'DMPX12345678' failed because no licenses are available in the VPP program 'Example'.",
+                         OutOfVppLicensesException.AssignLicenseToDeviceFailedNoLicensesAvailable("DMPX12345678", "com.corp.notes", "Example").Message);
+            Assert.Equal("Assignment of license for application 'com.corp.notes' to VPP user 'user5' failed because no licenses are available in the VPP program 'Example'.",
+                         OutOfVppLicensesException.AssignLicenseToUserFailedNoLicensesAvailable("user5", "com.corp.notes", "Example").Message);
+            Assert.Equal("Assignment of license for application 'com.corp.notes' to VPP user 'user5' failed in the VPP program 'Example' because the license was snatched by another user.",
+                         NoVppLicensesException.AssignLicenseToUserFailedTryAgainLater("user5", "com.corp.notes", "Example").Message);
         }
     }
 }

@@ -135,8 +135,8 @@ namespace Dratavo.MobiControlStage.Service
             
             // Fields are read by position in this exact order: name, connection type, user name,
             // password, address, wait flag and radio flag. Seven "~"-separated fields are
-            // required.
-            string[] sA = text.Split(new string[] { "~" }, StringSplitOptions.None);
+            // required; a "~" escaped with "^" stays inside its field.
+            string[] sA = System.Text.RegularExpressions.Regex.Split(text, @"(?<!((^|[^\^])(\^{2})*\^))\~");
             
             int pos = 0;
             ApnUserDefines apnUserDefines = apnProfileSetting.SettingUserDefines as ApnUserDefines;

@@ -93,9 +93,9 @@ namespace Dratavo.MobiControlStage.Service
                 KeyNameUserDefine = false,
                 DataUserDefine = false
             };
-            // Fields are separated by "~" in the fixed order file, section, key and data. A
-            // missing field throws an index error instead of falling back to a default.
-            string[] str = text.Split(new[] { "~" }, StringSplitOptions.None);
+            // Fields are separated by unescaped "~" in the fixed order file, section, key and data.
+            // A missing field throws an index error instead of falling back to a default.
+            string[] str = System.Text.RegularExpressions.Regex.Split(text, @"(?<!((^|[^\^])(\^{2})*\^))\~");
             int iCmdPos = 0;
             ProfileElement element = Utility.RetrieveTypeValueFromData(str[iCmdPos]);
             // A field counts as user-defined only when its type tag is exactly "user"; any other

@@ -106,8 +106,8 @@ namespace Dratavo.MobiControlStage.Service
 
             // Field order: rebranding, device name, site, server, stable storage, class, name
             // type, method, agent id, then the optional tail. A missing required field throws
-            // IndexOutOfRangeException.
-            string[] array = text.Split(new string[] { "~" }, StringSplitOptions.None);
+            // IndexOutOfRangeException. A "~" escaped with "^" stays inside its field.
+            string[] array = System.Text.RegularExpressions.Regex.Split(text, @"(?<!((^|[^\^])(\^{2})*\^))\~");
 
             ProfileElement element;
             element = Utility.RetrieveTypeValueFromData(array[i]);

@@ -411,9 +411,6 @@ namespace Dratavo.MobiControlStage.Service
         /// <returns>The deserialized MobiScan setting.</returns>
         public MobiScanSetting Deserialize(string text)
         {
-            // The last character of the text holds the encryption type. A value of 2 means the
-            // network key field is encrypted.
-            int encrypType = Utility.StringAsInt(text.Substring(text.Length - 1, 1));
             // Drops the two-digit command code.
             text = text.Substring(2);
             // A header of eight characters holding both "<#" and "#>" is skipped whole. Otherwise
@@ -496,14 +493,14 @@ namespace Dratavo.MobiControlStage.Service
                 {
                     wiFiProfile.KeyIndex = 0;
                 }
-                if (encrypType == 2)
-                {
-                    // The key index is read before decryption, and the key text is taken after it.
-                    element.Value = Utility.DecryptData(element.Value, ProfileEncryptType.ByPassword, "", 0);
-                }
                 // Takes the text after the first "/". With no "/", IndexOf returns -1 and the
-                // whole value is kept.
+                // whole value is kept. The "0x" the writer puts before a WEP key of 10 or 26
+                // characters is dropped.
                 wiFiProfile.NetworkKey = element.Value.Substring(element.Value.IndexOf('/') + 1);
+                if (WzcEncrypt.WEP == wiFiProfile.Encryption && wiFiProfile.NetworkKey.StartsWith("0x") && (12 == wiFiProfile.NetworkKey.Length || 28 == wiFiProfile.NetworkKey.Length))
+                {
+                    wiFiProfile.NetworkKey = wiFiProfile.NetworkKey.Substring(2);
+                }
             }
             else
             {

@@ -1,5 +1,5 @@
 using System;
-using System.Globalization;
+using System.Text.RegularExpressions;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
 using Dratavo.MobiControlStage.Service.Internal;
@@ -7,8 +7,8 @@ using Dratavo.MobiControlStage.Service.Internal;
 namespace Dratavo.MobiControlStage.Service
 {
     /// <summary>
-    /// Handles a registry value: hive with key path, data type with value name, data, and an
-    /// optional hex or decimal flag.
+    /// Handles a registry value: hive, key path, data type, value name, a hex or decimal flag for
+    /// data type 1, and data.
     /// </summary>
     public class RegistrySettingSerializer : IMsSettingSerializer
     {
@@ -72,36 +72,35 @@ namespace Dratavo.MobiControlStage.Service
                 RegistryDataUserDefine = false
             };
 
-            var dataList = text.Split(new[] { "~" }, StringSplitOptions.None);
+            // Splits on "~" unless it is escaped with an odd number of "^".
+            var dataList = Regex.Split(text, @"(?<!((^|[^\^])(\^{2})*\^))\~");
             var index = 0;
             var tempData = Utility.RetrieveTypeValueFromData(dataList[index]);
-            // The first character of the first field is the hive digit and the rest is the key
-            // path, e.g. "2Software" gives hive 2 and path "Software"; the hive digit must be a
-            // single character.
-            setting.RegistryHive = Utility.StringAsInt(tempData.Value[0].ToString(CultureInfo.InvariantCulture));
+            // Fields in the writer's order: hive, key path, data type, value name, the hex or
+            // decimal flag (data type 1 only) and the data.
+            setting.RegistryHive = Utility.StringAsInt(tempData.Value);
             index++;
-            setting.KeyPath = tempData.Value.Substring(1);
-            tempData = Utility.RetrieveTypeValueFromData(dataList[index]);
-            // The data type digit and the value name share the second field the same way.
-            setting.DataType = Utility.StringAsInt(tempData.Value[0].ToString(CultureInfo.InvariantCulture));
+            setting.KeyPath = Utility.RetrieveTypeValueFromData(dataList[index]).Value;
             index++;
-            setting.RegistryName = tempData.Value.Substring(1);
-            tempData = Utility.RetrieveTypeValueFromData(dataList[index]);
-            userDefines.RegistryDataUserDefine = "user" == tempData.Type;
-            setting.RegistryData = tempData.Value;
+            setting.DataType = Utility.StringAsInt(Utility.RetrieveTypeValueFromData(dataList[index]).Value);
             index++;
-            // The hex or decimal flag is read only for data type 1 and only when the record has a
-            // fourth field; negative flags become 0.
-            if (index < dataList.Length && setting.DataType == 1)
+            setting.RegistryName = Utility.RetrieveTypeValueFromData(dataList[index]).Value;
+            index++;
+            // Negative flags become 0.
+            if (setting.DataType == 1)
             {
                 tempData = Utility.RetrieveTypeValueFromData(dataList[index]);
                 setting.HexDecimal = Utility.StringAsInt(tempData.Value) < 0 ? 0 : Utility.StringAsInt(tempData.Value);
-                // Flag 0 converts the stored value with DecToHex, so the setting then holds it in
-                // hex form.
-                if (setting.HexDecimal == 0)
-                {
-                    setting.RegistryData = Utility.DecToHex(setting.RegistryData);
-                }
+                index++;
+            }
+            tempData = Utility.RetrieveTypeValueFromData(dataList[index]);
+            userDefines.RegistryDataUserDefine = "user" == tempData.Type;
+            setting.RegistryData = tempData.Value;
+            // Flag 0 converts the stored value with DecToHex, so the setting then holds it in hex
+            // form.
+            if (setting.DataType == 1 && setting.HexDecimal == 0)
+            {
+                setting.RegistryData = Utility.DecToHex(setting.RegistryData);
             }
 
             msSetting = setting;

@@ -70,8 +70,8 @@ namespace Dratavo.MobiControlStage.Service
                 };
 
             // Five fields in fixed order: adapter names, IPv4 addresses, subnet mask, gateway,
-            // DNS; fewer throws IndexOutOfRangeException.
-            var dataList = text.Split(new [] { "~" }, StringSplitOptions.None);
+            // DNS, split on unescaped "~"; fewer throws IndexOutOfRangeException.
+            var dataList = System.Text.RegularExpressions.Regex.Split(text, @"(?<!((^|[^\^])(\^{2})*\^))\~");
             var index = 0;
             StaticIpUserDefines staticIpUserDefines = msWiFiSetting.SettingUserDefines as StaticIpUserDefines;
             staticIpUserDefines = new StaticIpUserDefines()

@@ -60,10 +60,10 @@ namespace Dratavo.MobiControlStage.Service
             // The cast always fails on a plain MobiScanSetting, so a new UrlSetting with an empty
             // address is used.
             var settingOptions = options as UrlSetting ?? new UrlSetting{Address = ""};
-            var tmpData = text.Split(new[] { "~" }, StringSplitOptions.None);
+            var tmpData = System.Text.RegularExpressions.Regex.Split(text, @"(?<!((^|[^\^])(\^{2})*\^))\~");
 
 
-            // Only the first field is read. Anything after a "~" in the address data is ignored.
+            // Only the first field is read; a "~" escaped with "^" stays in the address.
             var tmpUD = Utility.RetrieveTypeValueFromData(tmpData[i]);
 
             settingOptions.Address = tmpUD.Value;

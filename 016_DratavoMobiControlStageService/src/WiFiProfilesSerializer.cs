@@ -159,14 +159,13 @@ namespace Dratavo.MobiControlStage.Service
         }
 
         /// <summary>
-        /// Reads the layout written by Serialize; with n profiles the split gives at least 5n+1
-        /// pieces, so n is (pieces - 1) / 5 in integer division. For example, 2 profiles with
-        /// Version entries give 13 pieces and (13-1)/5 = 2.
+        /// Reads the layout written by Serialize; n is the number of Command entries, as the text
+        /// has six groups (five in older text without the Version group).
         /// </summary>
         public IEnumerable<WiFiProfile> Deserialize(string text)
         {
             var lines = text.Split(new[] {"`;"}, System.StringSplitOptions.None);
-            var count = (lines.Length - 1)/5;
+            var count = lines.Count(line => line.StartsWith("Command", System.StringComparison.Ordinal));
             var profiles = new List<WiFiProfile>(count);
             var profileData = new List<string>(count);
             var certificateUser = new List<string>(count);

@@ -67,8 +67,13 @@ namespace Dratavo.MobiControlStage.Service.Internal
                     zeroConfigProfile.KeyIndex = 0;
                 }
                 // With no '/', IndexOf gives -1 and the +1 makes this Substring(0), so the whole
-                // text becomes the key. "3/abc" gives "abc".
+                // text becomes the key. "3/abc" gives "abc", and a WEP "1/0x0123456789" gives
+                // "0123456789": the writer puts "0x" before WEP keys of 10 or 26 characters.
                 zeroConfigProfile.NetworkKey = networkKey.Substring(networkKey.IndexOf('/') + 1);
+                if (WzcEncrypt.WEP == zeroConfigProfile.Encryption && zeroConfigProfile.NetworkKey.StartsWith("0x") && (12 == zeroConfigProfile.NetworkKey.Length || 28 == zeroConfigProfile.NetworkKey.Length))
+                {
+                    zeroConfigProfile.NetworkKey = zeroConfigProfile.NetworkKey.Substring(2);
+                }
             }
             else
             {

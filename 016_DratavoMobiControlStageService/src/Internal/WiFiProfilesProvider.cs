@@ -435,7 +435,11 @@ namespace Dratavo.MobiControlStage.Service.Internal {
                 for (int x = 1; x < parts.Length - 1; x++) {
                     if (string.Empty == parts[x]) continue;
 
-                    string[] IPs = parts[x].Split(new char[] { ';' }, StringSplitOptions.None);
+                    // A device prompt keeps "@Caption|" as text, as CompressData wrote it; only the
+                    // addresses after the '|' are hex.
+                    int start = parts[x].StartsWith("@") ? (parts[x].Contains('|') ? parts[x].IndexOf('|') + 1 : parts[x].Length) : 0;
+                    outData += parts[x].Substring(0, start);
+                    string[] IPs = parts[x].Substring(start).Split(new char[] { ';' }, StringSplitOptions.None);
 
                     for (int y = 0; y < IPs.Length; y++) {
                         if (string.Empty == IPs[y]) continue;

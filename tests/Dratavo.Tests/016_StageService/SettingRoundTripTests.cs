@@ -10,6 +10,7 @@ using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
 using Dratavo.MobiControlStage.Contracts.Data.RadioControl;
 using Dratavo.MobiControlStage.Contracts.Data.Summit;
+using Dratavo.MobiControlStage.Contracts.Data.ZeroConfig;
 using Dratavo.MobiControlStage.Service;
 using Xunit;
 
@@ -43,6 +44,14 @@ namespace Dratavo.Tests.P016
                 new object[] { "localhost", 21, "a.txt", "", "\\dst" });
             yield return Case(new SummitWiFiProfile { SettingName = "Summit", ConfigName = "Cfg", Ssid = "Net", ClientName = "", EapType = SummitEap.EapFast, UserName = "u", Password = "p", PacFileName = "pac", PacPassword = "pp", WepType = SummitWepType.Wpa2Psk, Psk = "key" },
                 s => new object[] { s.UserName, s.Password, s.PacPassword, s.Psk });
+            yield return Case(new RegistrySetting { SettingName = "Reg", OtherSettingName = "Reg", RegistryHive = 2, KeyPath = "Software\\Dratavo\\Scan", DataType = 1, RegistryName = "Scan", HexDecimal = 1, RegistryData = "1" },
+                s => new object[] { s.RegistryHive, s.KeyPath, s.DataType, s.RegistryName, s.HexDecimal, s.RegistryData });
+            yield return Case(new ZeroConfigProfile { SettingName = "Wzc", WiFiProfileName = "Wzc", NetworkName = "Net", Encryption = WzcEncrypt.WEP, KeyIndex = 1, NetworkKey = "0123456789" },
+                s => new object[] { s.KeyIndex, s.NetworkKey });
+            yield return Case(new ApnProfile { SettingName = "Apn", WiFiProfileName = "Apn", ApnName = "internet", UserName = "u", Password = "p~w1", ApnAddress = "localhost" },
+                s => new object[] { s.Password, s.ApnAddress });
+            yield return Case(new StaticIpSetting { SettingName = "Ip", WiFiProfileName = "Ip", AdapterNames = "WLAN1", Ipv4Addresses = "10.0.0.5", SubnetMask = "255.255.255.0", Gateway = "10.0.0.1", Dns = "10.0.0.2", SettingUserDefines = new StaticIpUserDefines { GatewayUserDefine = true, DnsUserDefine = true } },
+                s => new object[] { s.Gateway, s.Dns, ((StaticIpUserDefines)s.SettingUserDefines).DnsUserDefine });
             foreach (var method in new[] { FunkSecurityMethod.Peap, FunkSecurityMethod.Tls, FunkSecurityMethod.Leap, FunkSecurityMethod.EapFast })
             {
                 yield return Case(Funk(method),
@@ -104,6 +113,21 @@ namespace Dratavo.Tests.P016
 
             Assert.IsType(setting.GetType(), back);
             Assert.Equal(expected, fields(back));
+        }
+
+        // The web serializer writes six groups per profile, a Version group among them.
+        [Theory]
+        [InlineData(1)]
+        [InlineData(5)]
+        public void WiFiProfiles_ReadBackWithTheirKeys(int count)
+        {
+            var serializer = new WiFiProfilesSerializer();
+            var profiles = Enumerable.Range(1, count).Select(i => new ZeroConfigProfile { SettingName = "Wzc" + i, WiFiProfileName = "Wzc" + i, NetworkName = "Net", Encryption = WzcEncrypt.TKIP, NetworkKey = "secret12" });
+
+            var back = serializer.Deserialize(serializer.Serialize(profiles.ToList())).Cast<ZeroConfigProfile>().ToList();
+
+            Assert.Equal(count, back.Count);
+            Assert.All(back, p => Assert.Equal("secret12", p.NetworkKey));
         }
 
         [Theory]

@@ -69,7 +69,7 @@ namespace MobiScan.Android
             // the previous country.
             this.cbApnGeneralMobileNetworkCode.Items.Clear();
 
-            for (int i = 0; i < mnc.GetUpperBound(0); ++i)
+            for (int i = 0; i <= mnc.GetUpperBound(0); ++i)
             {
                 // Column 0 of each row holds the country code key and column 1 holds the display
                 // text that is added to the list.

@@ -84,9 +84,9 @@ namespace MobiScan.Android
             try
             {
                 string sError = "";
-                // The name must contain ".xml" anywhere, so "a.xml.bak" passes and "A.XML" fails
-                // because the test is case-sensitive.
-                if (tbXmlImportData.Text == "" || !tbXmlImportData.Text.Contains(".xml"))
+                // The name must contain ".xml" anywhere, in any case, so "a.xml.bak" and "A.XML"
+                // both pass.
+                if (tbXmlImportData.Text == "" || tbXmlImportData.Text.IndexOf(".xml", StringComparison.OrdinalIgnoreCase) < 0)
                 {
                     sError += "\n" + Properties.Resources.Android_Wifi802d_ImportXml;
                 }

@@ -458,9 +458,10 @@ namespace MobiScan
                 catch
                 {
                     System.Windows.MessageBox.Show(MobiScan.Properties.Resources.ErrorMessage_Write_Protected +"\n" + Filename_I, MobiScan.Properties.Resources.ErrorMessage_Invalid_Input, MessageBoxButton.OK, MessageBoxImage.Error);
-                    // Shutdown only asks the application to end. The rest of this method still
-                    // runs after it, and so do the later Shutdown calls.
+                    // Shutdown only asks the application to end, so the method returns here.
                     Shutdown();
+                    base.OnStartup(e);
+                    return;
                 }
             }
             //
@@ -495,6 +496,8 @@ namespace MobiScan
                                 // profile and ends the application.
                                 System.Windows.MessageBox.Show(MobiScan.Properties.Resources.ErrorMessage_The_File_1 +" "+Filename_L+" "+ MobiScan.Properties.Resources.ErrorMessage_Invalid_CP_2, MobiScan.Properties.Resources.ErrorMessage_Invalid_Input, MessageBoxButton.OK, MessageBoxImage.Error);
                                 Shutdown();
+                                base.OnStartup(e);
+                                return;
                             }
 
                         }
@@ -503,6 +506,8 @@ namespace MobiScan
                             // A missing -l file is reported with the path that was given.
                             System.Windows.MessageBox.Show(MobiScan.Properties.Resources.ErrorMessage_NoFile_CP+"\n" + Filename_L, MobiScan.Properties.Resources.ErrorMessage_Invalid_Input, MessageBoxButton.OK, MessageBoxImage.Error);
                             Shutdown();
+                            base.OnStartup(e);
+                            return;
                         }
                     }
                     else
@@ -524,6 +529,8 @@ namespace MobiScan
                     // An exception while checking the -l path is reported as an invalid path.
                     System.Windows.MessageBox.Show(Utility.ResourceToString(MobiScan.Properties.Resources.ErrorMessage_Invalid_Path)+"\n" + Filename_L, MobiScan.Properties.Resources.ErrorMessage_Invalid_Input, MessageBoxButton.OK, MessageBoxImage.Error);
                     Shutdown();
+                    base.OnStartup(e);
+                    return;
                 }
             }
             //
@@ -561,6 +568,8 @@ namespace MobiScan
                         {
                             System.Windows.MessageBox.Show(MobiScan.Properties.Resources.ErrorMessage_The_File_1 +" "+Filename_M+" "+ MobiScan.Properties.Resources.ErrorMessage_Invalid_MC_2, MobiScan.Properties.Resources.ErrorMessage_Invalid_Input, MessageBoxButton.OK, MessageBoxImage.Error);
                             Shutdown();
+                            base.OnStartup(e);
+                            return;
                         }
                     }
                     else
@@ -568,12 +577,16 @@ namespace MobiScan
                         // A missing -m file is reported with the path that was given.
                         System.Windows.MessageBox.Show(MobiScan.Properties.Resources.ErrorMessage_NoFile_MC+"\n" + Filename_M, MobiScan.Properties.Resources.ErrorMessage_Invalid_Input, MessageBoxButton.OK, MessageBoxImage.Error);
                         Shutdown();
+                        base.OnStartup(e);
+                        return;
                     }
                 }
                 catch
                 {
                     System.Windows.MessageBox.Show(Utility.ResourceToString(MobiScan.Properties.Resources.ErrorMessage_Invalid_Path)+"\n"+Filename_M, MobiScan.Properties.Resources.ErrorMessage_Invalid_Input, MessageBoxButton.OK, MessageBoxImage.Error);
                     Shutdown();
+                    base.OnStartup(e);
+                    return;
                 }
             }
             if (APP_DISPLAY_MODE == MobiScanApp.MOBICONTROL_FILE_MODE)
@@ -675,7 +688,7 @@ namespace MobiScan
                             // renamed profile is the one that gets serialized.
                             if (mPanel.UpdateBarcodeInformation() < 0)
                                 Shutdown();
-                            else
+                            else if (App.APP_SAVE_DESTINATION != "")
                             {
                                 IMobiScanConfigProfilesSerializer configSerializer = new MobiScanConfigProfilesSerializer();
                                 // APP_SAVE_DESTINATION is the -c path, or the -g path in file

@@ -962,6 +962,12 @@ namespace MobiScan
                     }
                 }
 
+                if (m_SettingsList[m_iListIndex].Type != App.ANROID_ENROLMENT &&
+                    (App.APP_DISPLAY_MODE != MobiScanApp.MC || IsMobiControlSettingExist() || IsMobiAssistExist()))
+                {
+                    cbCommandType.Items.Remove(CBI_ANDROID_MOBICONTROL);
+                }
+
                 // The handlers are attached last, so that all the programmatic selections above do
                 // not reset the restored panel.
                 cbCommandType.SelectionChanged += OnComboSelectionChanged;

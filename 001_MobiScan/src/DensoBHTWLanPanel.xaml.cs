@@ -865,15 +865,17 @@ namespace MobiScan {
                                 stack8021x.Children.Add(gridEAP);
                                 // Going to index 0 and checking its name tells whether "Disabled"
                                 // was replaced by the WPA placeholder. If so, a new "Disabled"
-                                // item is inserted at 0, so WEP can be used without EAP.
+                                // item replaces it at 0, so WEP can be used without EAP.
                                 cbEAP.SelectedIndex = 0;
                                 ComboBoxItem cbiEAP = new ComboBoxItem()
                                 {
                                     Content = MobiScan.Properties.Resources.ZeroConfig_Disabled,
                                     Name = "CBI_EAP_NONE"
                                 };
-                                if ("CBI_EAP_NONE" != (cbEAP.SelectedItem as ComboBoxItem).Name)
+                                if ("CBI_EAP_NONE" != (cbEAP.SelectedItem as ComboBoxItem).Name) {
+                                    cbEAP.Items.RemoveAt(0);
                                     cbEAP.Items.Insert(0, cbiEAP);
+                                }
 
                                 // The local placeholder here is newly made and so never already in
                                 // the list.

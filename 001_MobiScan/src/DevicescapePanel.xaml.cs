@@ -573,6 +573,11 @@ namespace MobiScan
                                 tbWepKeyStr = tbWepKey4.Text;
                             }
 
+                            if (tbWepKeyStr == "" && (bool)(this.FindResource("chWepKey") as CheckBox).IsChecked)
+                            {
+                                break;
+                            }
+
                             // An empty string matches this pattern. Emptiness is caught by the
                             // length checks, not by the regex.
                             Regex HexRegex = new Regex("^[A-Fa-f0-9]*$");
@@ -648,7 +653,7 @@ namespace MobiScan
                                 }
                             }
                             // The length checks above return before this line for any key of the
-                            // wrong length, including an empty one.
+                            // wrong length, including an empty one that is not user defined.
                             if (tbWepKeyStr == "" && (bool)(this.FindResource("chWepKey") as CheckBox).IsChecked == false)
                             {
                                 msg += "\n" + MobiScan.Properties.Resources.Devicescape_WEPKey;
@@ -752,15 +757,14 @@ namespace MobiScan
                         }
                         case "CBI_AUTHMODE_WPA_PERSONAL"://WPA personal
                         {
-                            // The user-defined flag only suppresses the missing-value message. If
-                            // text is present, or if the box is empty with the flag set, the text
-                            // still goes through the 4 to 64 length check.
+                            // The user-defined flag suppresses the missing-value message. If
+                            // text is present, it goes through the 4 to 64 length check.
                             if ((this.FindResource("tbPSK") as TextBox).Text == "" &&
                                 (bool)(this.FindResource("chPSK") as CheckBox).IsChecked == false)
                             {
                                 msg += "\n" + MobiScan.Properties.Resources.Summit_PSK;
                             }
-                            else
+                            else if ((this.FindResource("tbPSK") as TextBox).Text != "")
                             {
                                 // PSK has to be between 4 ~ 64 characters
                                 if ((this.FindResource("tbPSK") as TextBox).Text.Length < 4 ||
@@ -798,7 +802,7 @@ namespace MobiScan
                             {
                                 msg += "\n" + MobiScan.Properties.Resources.Summit_PSK;
                             }
-                            else
+                            else if ((this.FindResource("tbPSK") as TextBox).Text != "")
                             {
                                 // PSK has to be between 4 ~ 64 characters
                                 if ((this.FindResource("tbPSK") as TextBox).Text.Length < 4 ||

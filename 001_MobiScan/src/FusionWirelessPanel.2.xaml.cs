@@ -204,7 +204,7 @@ namespace MobiScan
                 pbPassword.Password = "";
                 cbCertFilename.IsChecked = false;
                 chUserCert.IsChecked = !(FindResource("chUserCert") as CheckBox).IsChecked;
-                chUserCert.IsChecked = (FindResource("chUserCert") as CheckBox).IsChecked;
+                chUserCert.IsChecked = !(FindResource("chUserCert") as CheckBox).IsChecked;
                 tbClientCertFilename.Text = "";
                 tbCertFilename.Text = "";
 

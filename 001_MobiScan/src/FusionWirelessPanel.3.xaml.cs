@@ -283,7 +283,7 @@ namespace MobiScan
                         if (cbEncryptionType.Items.Count == 5)
                         {
                             cbEncryptionType.Items.RemoveAt(3);
-                            cbEncryptionType.Items.RemoveAt(4);
+                            cbEncryptionType.Items.RemoveAt(3);
                         }
                         break;
                 }
@@ -515,10 +515,12 @@ namespace MobiScan
                     switch (text)
                     {
                         // None, EAP-TLS and LEAP have no inner method, so any tunnel choice is
-                        // accepted. The finish button is left in whatever state it was already in.
+                        // accepted. The finish button is enabled.
                         case "CBI_AUTHTYPE_NONE":
                         case "CBI_AUTHTYPE_EAP_TLS":
                         case "CBI_AUTHTYPE_LEAP":
+                            if (m_btnDone != null)
+                                m_btnDone.IsEnabled = true;
                             break;
                         case "CBI_AUTHTYPE_EAP_FAST":
                         case "CBI_AUTHTYPE_PEAP":

@@ -340,7 +340,8 @@ namespace MobiScan
             if ((this.FindResource("tbServerCertImportData") as TextBox).Text.Contains(".pfx"))
             {
                 // The server certificate password grid is appended at the end of the stack.
-                this.stackCertificate.Children.Add(ServerCertPrivateKeyPassword);
+                if (!(this.stackCertificate.Children.Contains(ServerCertPrivateKeyPassword)))
+                    this.stackCertificate.Children.Add(ServerCertPrivateKeyPassword);
                 // The shared show-password grid is added only once.
                 if (!(this.stackCertificate.Children.Contains(Checkbox)))
                     this.stackCertificate.Children.Add(Checkbox);
@@ -409,9 +410,9 @@ namespace MobiScan
 
 			//Additions
 			radioData.IsChecked = (String.IsNullOrEmpty((source.FindResource("tblockRadioDataVoiceSelected") as TextBlock).Text) || ("0" == (source.FindResource("tblockRadioDataVoiceSelected") as TextBlock).Text) ? true : false);
-            // This repeats the voice selection with an added empty-string test. Being the last
+            // This repeats the voice selection. Being the last
             // assignment, it decides the final state.
-            radioVoice.IsChecked = (String.IsNullOrEmpty((source.FindResource("tblockRadioDataVoiceSelected") as TextBlock).Text) || ("1" == (source.FindResource("tblockRadioDataVoiceSelected") as TextBlock).Text) ? true : false);
+            radioVoice.IsChecked = (("1" == (source.FindResource("tblockRadioDataVoiceSelected") as TextBlock).Text) ? true : false);
         }
     }
 }

@@ -56,6 +56,10 @@ namespace MobiScan
             if (NetworkAddressingMode.FAPI_NETADDRMODE_STATIC == fusionWiFiProfile.AddressingMode)
             {
                 ((CheckBox)this.FindResource("chIP1")).IsChecked = true;//IP Address Settings ->Obtain an IP address via Static
+                ((TextBlock)this.FindResource("tblockIPv4Address")).Text = fusionWiFiProfile.IpSettings.Ipv4Address;
+                ((TextBlock)this.FindResource("tblockSubnetMask")).Text = fusionWiFiProfile.IpSettings.Ipv4SubnetMask;
+                ((TextBlock)this.FindResource("tblockPrefGateway")).Text = fusionWiFiProfile.IpSettings.Ipv4Gateway1;
+                ((TextBlock)this.FindResource("tblockAlterGateway")).Text = fusionWiFiProfile.IpSettings.Ipv4Gateway2;
                 // In the static branch, DNS and WINS addresses are copied only when their auto
                 // flag is 0. The DNS and WINS sections further down can write the same text blocks
                 // again when Ipv4SetDns or Ipv4SetWins is 1, so the last matching write wins.

@@ -31,8 +31,8 @@ namespace MobiScan
         /// <summary>
         /// Splits sData over numbered barcodes and appends one grid per barcode to doc. The first
         /// barcode carries a 9-character header and each later one a 4-character header. Any
-        /// exception stops the loop silently, so doc keeps only the barcodes added before the
-        /// failure.
+        /// exception stops the loop and is shown in a message box, and doc keeps only the barcodes
+        /// added before the failure.
         /// </summary>
         internal void CreateBarcode(string sData, ref StackPanel doc)
         {
@@ -309,6 +309,7 @@ namespace MobiScan
             }
             catch (Exception exc)
             {
+                MessageBox.Show(exc.Message, Properties.Resources.ErrorMessage_Error, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
 

@@ -387,6 +387,13 @@ namespace MobiScan
                             ComboBoxItem temp_encryption_aes = new ComboBoxItem();
                             temp_encryption_aes.Visibility = Visibility.Hidden;
 
+                            // Put cbAuthentication back in place of the TKIP/AES combo box if WPA-None swapped it out.
+                            if (!gridEncryption.Children.Contains(cbAuthentication))
+                            {
+                                gridEncryption.Children.Remove(FindResource("cbEncryptionPSK") as UIElement);
+                                gridEncryption.Children.Insert(1, cbAuthentication);
+                            }
+
                             cbAuthentication.Items.Clear();
 
                             cbAuthentication.Items.Add(CBI_ENCRYPTION_DISABLED);

@@ -293,16 +293,24 @@ namespace MobiScan
                             return;
                         }
 
-                        IMobiScanConfigProfilesSerializer serializer = new MobiScanConfigProfilesSerializer();
-                        serializer.Serialize(App.ConfigurationProfile, App.APP_SAVE_DESTINATION);
+                        try
+                        {
+                            IMobiScanConfigProfilesSerializer serializer = new MobiScanConfigProfilesSerializer();
+                            serializer.Serialize(App.ConfigurationProfile, App.APP_SAVE_DESTINATION);
 
-                        // The .tmp sidecar file shares the save path without its extension, e.g.
-                        // "C:\p\a.xml" becomes "C:\p\a.tmp". The save path must contain a '.', or
-                        // Substring throws and the outer catch hides it.
-                        string sFileLocation = App.APP_SAVE_DESTINATION.Substring(0, App.APP_SAVE_DESTINATION.LastIndexOf('.'));
-                        sFileLocation += ".tmp";
+                            // The .tmp sidecar file shares the save path without its extension, e.g.
+                            // "C:\p\a.xml" becomes "C:\p\a.tmp". The save path must contain a '.', or
+                            // Substring throws and the save is reported as failed.
+                            string sFileLocation = App.APP_SAVE_DESTINATION.Substring(0, App.APP_SAVE_DESTINATION.LastIndexOf('.'));
+                            sFileLocation += ".tmp";
 
-                        SetDataToMobiControl(sFileLocation);
+                            SetDataToMobiControl(sFileLocation);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, Properties.Resources.ErrorMessage_SaveProfile, MessageBoxButton.OK, MessageBoxImage.Error);
+                            return;
+                        }
 
                         this.Close();
                     }
@@ -349,8 +357,8 @@ namespace MobiScan
         }
 
         /// <summary>
-        /// Returns -1 when the user declines to save an empty profile or barcode data fails, and 1
-        /// otherwise. It does nothing outside editor-genbarcode mode.
+        /// Returns -1 when the user declines to save an empty profile, barcode data fails or saving
+        /// fails, and 1 otherwise. It does nothing outside editor-genbarcode mode.
         /// </summary>
         private int SaveProfile()
         {
@@ -389,14 +397,22 @@ namespace MobiScan
                     return -1;
                 }
 
-                IMobiScanConfigProfilesSerializer serializer = new MobiScanConfigProfilesSerializer();
+                try
+                {
+                    IMobiScanConfigProfilesSerializer serializer = new MobiScanConfigProfilesSerializer();
 
-                serializer.Serialize(App.ConfigurationProfile, App.APP_SAVE_DESTINATION);
+                    serializer.Serialize(App.ConfigurationProfile, App.APP_SAVE_DESTINATION);
 
-                string sFileLocation = App.APP_SAVE_DESTINATION.Substring(0, App.APP_SAVE_DESTINATION.LastIndexOf('.'));
-                sFileLocation += ".tmp";
+                    string sFileLocation = App.APP_SAVE_DESTINATION.Substring(0, App.APP_SAVE_DESTINATION.LastIndexOf('.'));
+                    sFileLocation += ".tmp";
 
-                SetDataToMobiControl(sFileLocation);
+                    SetDataToMobiControl(sFileLocation);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Properties.Resources.ErrorMessage_SaveProfile, MessageBoxButton.OK, MessageBoxImage.Error);
+                    return -1;
+                }
             }
 
             return 1;

@@ -121,7 +121,7 @@ namespace MobiScan
 					return false;
 				}
 				// The encryption checks run only when an SSID is present. Several branches return
-				// true directly, which skips the auth-type checks and the missing-field report.
+				// directly after reporting missing fields, which skips the auth-type checks.
 				if (!ssidMissing)
 				{
 					bool timeCacheOptionsSet = false;
@@ -214,8 +214,12 @@ namespace MobiScan
 									}
 								}
 							}
-							// Accepting here skips the missing-field report, so a missing profile
-							// name is not shown on this path.
+							// Missing fields collected so far are reported before accepting here.
+							if (!strMissingInfo.Equals(""))
+							{
+								MessageBox.Show(Properties.Resources.ErrorMessage_FollowingNoEmpty + "\n" + strMissingInfo, Properties.Resources.ErrorMessage_InformationRequired, MessageBoxButton.OK, MessageBoxImage.Hand);
+								return false;
+							}
 							return true;
 						}
 					}
@@ -282,8 +286,12 @@ namespace MobiScan
 										}
 									}
 								}
-								// As with WEP, accepting here returns before the missing-field
-								// report.
+								// As with WEP, missing fields are reported before accepting.
+								if (!strMissingInfo.Equals(""))
+								{
+									MessageBox.Show(Properties.Resources.ErrorMessage_FollowingNoEmpty + "\n" + strMissingInfo, Properties.Resources.ErrorMessage_InformationRequired, MessageBoxButton.OK, MessageBoxImage.Hand);
+									return false;
+								}
 								return true;
 							}
 
@@ -355,8 +363,8 @@ namespace MobiScan
 										lstBoxMain2 = (ListBox)this.FindResource("lbTime");
 										// The times are joined with commas and no trailing comma,
 										// for example "08:00" and "12:00" give "08:00,12:00". The
-										// text is appended to whatever tblockAtTimeList already
-										// holds.
+										// text replaces whatever tblockAtTimeList held before.
+										Node_time.Text = "";
 										for (int i = 0; i < lstBoxMain2.Items.Count - 1; i++)
 										{
 											Node_time.Text = Node_time.Text + ((lstBoxMain2.Items[i]).ToString()) + ",";
@@ -444,6 +452,7 @@ namespace MobiScan
 									else
 									{
 										TextBlock Node_time = (TextBlock)this.FindResource("tblockAtTimeList");
+										Node_time.Text = "";
 										lstBoxMain2 = (ListBox)this.FindResource("lbTime");
 										for (int i = 0; i < lstBoxMain2.Items.Count - 1; i++)
 										{
@@ -510,6 +519,7 @@ namespace MobiScan
 									else
 									{
 										TextBlock Node_time = (TextBlock)this.FindResource("tblockAtTimeList");
+										Node_time.Text = "";
 										lstBoxMain2 = (ListBox)this.FindResource("lbTime");
 										for (int i = 0; i < lstBoxMain2.Items.Count - 1; i++)
 										{

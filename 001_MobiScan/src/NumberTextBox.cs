@@ -14,10 +14,9 @@ namespace MobiScan
 
         internal NumberTextBox()
         {
-            // The class handler is registered inside the instance constructor, so every new
-            // instance adds another handler. When a paste is rejected, it is replaced with empty
-            // text rather than cancelled.
-            EventManager.RegisterClassHandler(typeof(NumberTextBox), DataObject.PastingEvent,
+            // Each instance registers its own pasting handler on itself. When a paste is
+            // rejected, it is replaced with empty text rather than cancelled.
+            DataObject.AddPastingHandler(this,
                 new DataObjectPastingEventHandler((sender, e) =>
                 {
                     if (!this.IsDataValid(e.DataObject))

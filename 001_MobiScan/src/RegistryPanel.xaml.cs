@@ -459,6 +459,10 @@ namespace MobiScan
             if (regSetting.HexDecimal == 1)
             {
                 this.bIsHexChecked = false;
+                // The loaded text is already decimal, so the Dec handler must not convert it.
+                bRevertRadioButton = true;
+                (this.FindResource("radioDWORDDec") as RadioButton).IsChecked = true;
+                bRevertRadioButton = false;
             }
             else
             {
@@ -482,10 +486,9 @@ namespace MobiScan
         private static RegistryTextBox instance = new RegistryTextBox();
         internal RegistryTextBox()
         {
-            // A class handler fires for every RegistryTextBox, and each construction registers
-            // another one. Each closure validates through its own instance, but the mode is
-            // static, so all of them agree.
-            EventManager.RegisterClassHandler(typeof(RegistryTextBox), DataObject.PastingEvent, new DataObjectPastingEventHandler((object sender, DataObjectPastingEventArgs e) =>
+            // Each instance registers its own pasting handler on itself. The mode is static, so
+            // all instances agree.
+            DataObject.AddPastingHandler(this, new DataObjectPastingEventHandler((object sender, DataObjectPastingEventArgs e) =>
                 {
                     if (!this.IsDataValid(e.DataObject))
                     {

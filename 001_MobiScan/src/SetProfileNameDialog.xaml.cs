@@ -14,7 +14,7 @@ namespace MobiScan
         /// Callers read this after the dialog closes. It is true after Cancel and after a rejected
         /// name, and false only after a name is accepted.
         /// </summary>
-        internal bool m_bCancel = false;
+        internal bool m_bCancel = true;
         internal SetProfileNameDialog()
         {
             InitializeComponent();

@@ -28,8 +28,8 @@ namespace MobiScan
             InitializeComponent();
 
             // Registered for the UserControl class, so a Delete key pressed in any UserControl
-            // reaches Window_KeyDown. It deletes this panel's selected setting once the panel is
-            // inside a window.
+            // reaches Window_KeyDown. It deletes this panel's selected setting only when the key
+            // was pressed within this panel and the panel is inside a window.
             EventManager.RegisterClassHandler(typeof(UserControl),
                                               UIElement.KeyDownEvent,
                                               new KeyEventHandler(Window_KeyDown));
@@ -700,7 +700,7 @@ namespace MobiScan
             try
             {
                 Window window = Window.GetWindow(this);
-                if (window != null)
+                if (window != null && sender == this)
                 {
                     if (e.Key == Key.Delete)
                     {

@@ -31,10 +31,17 @@ namespace MobiScan
             get { return instance; }
         }
 
+        private static bool pastingHandlerRegistered;
+
         internal SpacingComboBox()
         {
-            // A class handler applies to every SpacingComboBox, not only to this one. Each
-            // construction registers it again.
+            // A class handler applies to every SpacingComboBox, not only to this one. Only the
+            // first construction registers it.
+            if (pastingHandlerRegistered)
+            {
+                return;
+            }
+            pastingHandlerRegistered = true;
             EventManager.RegisterClassHandler(typeof(SpacingComboBox),
                 DataObject.PastingEvent,
                 (DataObjectPastingEventHandler)((object sender, DataObjectPastingEventArgs e) =>

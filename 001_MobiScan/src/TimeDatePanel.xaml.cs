@@ -113,6 +113,8 @@ namespace MobiScan
             chTimeZoneSelection.IsChecked = myobj.TimeZoneEnable;
 			cbTimeZone.SelectedValue = System.TimeZoneInfo.FindSystemTimeZoneById(myobj.TimeZoneSelectedId).DisplayName; 
 
+            tblockTimeZoneSelected.Text = myobj.TimeZoneSelectedId;
+
             chClockSelection.IsChecked = myobj.ClockEnable;
         }
 

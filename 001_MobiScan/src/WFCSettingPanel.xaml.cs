@@ -1475,7 +1475,7 @@ namespace MobiScan
                                     (this.FindResource("cbAutomaticProvidedKey") as CheckBox).IsChecked = new Nullable<bool>(WFCProfile.AutomaticProvidedKey);
                                     if (!WFCProfile.AutomaticProvidedKey)
                                     {
-                                        (this.FindResource("cbKeyIndex") as ComboBox).SelectedIndex = WFCProfile.WepKey.KeyIndex;
+                                        (this.FindResource("cbKeyIndex") as ComboBox).SelectedIndex = WFCProfile.WepKey.KeyIndex - 1;
 
                                         switch ((this.FindResource("cbKeyIndex") as ComboBox).SelectedIndex)
                                         {

@@ -150,7 +150,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement
                     var requestDisposition = (int) certificateRequest.Submit(
                         RequestEncodingBase64,
                         requestData.RequestMessage,
-                        certificateTemplate.CertificationAuthorityTemplateName,
+                        string.Format(CultureInfo.InvariantCulture, "CertificateTemplate:{0}", certificateTemplate.CertificationAuthorityTemplateName),
                         address);
 
                     string requestInformation = "CA [" + address + "] Template [" + certificateTemplate.CertificationAuthorityTemplateName + "]";

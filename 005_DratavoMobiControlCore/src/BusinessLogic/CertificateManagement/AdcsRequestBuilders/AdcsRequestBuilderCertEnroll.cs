@@ -58,10 +58,10 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement.AdcsReque
             // CertEnroll initializes from the encoded certificate rather than from this object.
             var x509Certificate2Base64 = Convert.ToBase64String(certificate.RawData);
 
-            // The certificate is placed in the current user's My store only for the duration of
+            // The certificate is placed in the My store of the request's context only for the duration of
             // InitializeFromCertificate, so CertEnroll can locate it and its private key; the
             // finally block takes it out again even if initialization throws.
-            var store = new X509Store(StoreName.My);
+            var store = new X509Store(StoreName.My, machineContext ? StoreLocation.LocalMachine : StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadWrite);
             store.Add(certificate);
 

@@ -238,6 +238,12 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement
                         // Guards against a valid signature over a status for a different
                         // certificate.
                         ValidateCertificateId(issuerCert, certificateToCheck, singleOcspResponse.GetCertID());
+                        // A status whose validity window has already closed is not current.
+                        var nextUpdate = singleOcspResponse.NextUpdate;
+                        if (nextUpdate != null && nextUpdate.Value.ToUniversalTime() < DateTime.UtcNow)
+                        {
+                            throw new InvalidOperationException("OCSP response is no longer current");
+                        }
                         //Cert status?
                         var certStatus = singleOcspResponse.GetCertStatus();
                         // Good is represented by a null status, so this comparison matches null.

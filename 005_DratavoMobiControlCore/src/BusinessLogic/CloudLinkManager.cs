@@ -18,11 +18,10 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
     public class CloudLinkManager : ICloudLinkManager
     {
         /// <summary>
-        /// Both thumbprints are cached on first lookup and then stamped onto every CloudLink this
-        /// instance touches, so all links share the same values.
+        /// The internal thumbprint is cached on first lookup and stamped onto every CloudLink this
+        /// instance touches; the client thumbprint is looked up per link.
         /// </summary>
         private string _internalCertificateThumbprint;
-        private string _clientCertificateThumbprint;
 
         /// <summary>
         /// Gets or sets the CloudLink provider.
@@ -293,15 +292,11 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
 
             cloudLink.InternalClientCertificateThumbprint = this._internalCertificateThumbprint;
 
-            // The client thumbprint is fetched from the first link that has a
-            // ClientCertificateFileId and then reused for every other link, even ones with a
-            // different or no file id.
-            if (String.IsNullOrEmpty(this._clientCertificateThumbprint) && cloudLink.ClientCertificateFileId != null)
-            {
-                this._clientCertificateThumbprint = this.X509CertificateManager.GetFromDatabase(cloudLink.ClientCertificateFileId.Value).Thumbprint;
-            }
-
-            cloudLink.ClientCertificateThumbprint = this._clientCertificateThumbprint;
+            // The client thumbprint is fetched for each link from its own ClientCertificateFileId,
+            // and is null for a link without one.
+            cloudLink.ClientCertificateThumbprint = cloudLink.ClientCertificateFileId != null
+                ? this.X509CertificateManager.GetFromDatabase(cloudLink.ClientCertificateFileId.Value).Thumbprint
+                : null;
             return cloudLink;
         }
 

@@ -215,8 +215,12 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
             }
 
             AddDevicesRuleBase addDevicesRuleBase = rule as AddDevicesRuleBase;
-            // The logical id is worked out before the null check below, so this line assumes the
-            // rule is an AddDevicesRuleBase.
+            if (addDevicesRuleBase == null)
+            {
+                return false;
+            }
+
+            // The logical id is worked out only once the rule is known to be an AddDevicesRuleBase.
             string parentLogicalId = addDevicesRuleBase.GetLogicalId(addDeviceInfo.RuleMappingId, GetLogicalIdByNodeId);
 
             if (addDevicesRuleBase != null && addDevicesRuleBase.CachePassword)

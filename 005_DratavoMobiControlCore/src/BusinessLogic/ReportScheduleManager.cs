@@ -541,7 +541,14 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 dt = dt.AddDays(1);
             }
 
-            dt = dt.AddDays(ordinalNumOfWorkDay - 1);
+            for (int n = 1; n < ordinalNumOfWorkDay; n++)
+            {
+                dt = dt.AddDays(1);
+                while (dt.DayOfWeek.Equals(DayOfWeek.Sunday) || dt.DayOfWeek.Equals(DayOfWeek.Saturday))
+                {
+                    dt = dt.AddDays(1);
+                }
+            }
 
             return dt;
         }
@@ -1196,6 +1203,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
 
                         if (updated > 0)
                         {
+                            DateTime? dueSendOn = schedule.NextReportSendOn;
                             //Generate Report
                             try
                             {
@@ -1242,8 +1250,9 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                             {
                                 // On failure the next send time is still moved forward, so one
                                 // failing report does not stay due and get retried on every pass.
-                                // LastReportSendOn is only changed on success, so the new time is
-                                // counted from the previous value.
+                                // The new time is counted from the send time that was due, if
+                                // any; the last send time itself is not stored here.
+                                schedule.LastReportSendOn = dueSendOn ?? schedule.LastReportSendOn;
                                 ReportScheduleProvider.UpdateScheduleOnFailure(schedule.ScheduleId,
                                    CalculateNextReportSendTime(schedule), DateTime.UtcNow, schedule.OccurrenceCount);
                                 _trace.WriteException(TraceLevel.Error, " ProcessGenerateReport (" + schedule.ScheduleName + ")",
@@ -1443,7 +1452,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 string deviceGroupName;
                 if (!string.IsNullOrEmpty(schedule.LogicalId))
                 {
-                    deviceGroupName = FetchGroupNameBasedGroupID(schedule.LogicalId);
+                    deviceGroupName = FetchGroupNameBasedGroupID(schedule.LogicalId) ?? string.Empty;
                     // Placeholder names match in any letter case.
                     sourceValue = Regex.Replace(sourceValue, "%DeviceGroup%", deviceGroupName, RegexOptions.IgnoreCase);
                 }

@@ -58,6 +58,15 @@ namespace Dratavo.Tests.P005
         }
 
         [Fact]
+        public void SecondWorkDayOfAMonthStartingOnAFridayIsTheMonday()
+        {
+            var monthly = Weekly(1, "2024-02-02 09:30");
+            monthly.OccurrenceType = OccurrenceType.Monthly;
+            monthly.ScheduleType = new MonthlySchedule { PeriodType = SchedulePeriod.DayOfWeekOfDay, MonthValue = 1, Day = Days.WorkDay, DayType = DayType.Second };
+            Assert.Equal(new DateTime(2024, 3, 4, 9, 30, 0), ReportScheduleManager.CalculateNextReportSendTime(monthly));
+        }
+
+        [Fact]
         public void FinishedDisabledOrExpiredSchedulesHaveNoNextRun()
         {
             var finished = Weekly(1, "2024-01-04 09:30");
@@ -71,11 +80,14 @@ namespace Dratavo.Tests.P005
             Assert.All(new[] { finished, disabled, expired }, s => Assert.Null(ReportScheduleManager.CalculateNextReportSendTime(s)));
         }
 
-        [Fact]
-        public void DueScheduleIsGeneratedUpToTheReportDatabaseAndRescheduledOnFailureWhileABusyOneIsSkipped()
+        [Theory]
+        [InlineData(null, "2024-01-08 09:30")]
+        [InlineData("2024-01-08 09:30", "2024-01-11 09:30")]
+        public void DueScheduleIsGeneratedUpToTheReportDatabaseAndRescheduledOnFailureWhileABusyOneIsSkipped(string dueOn, string next)
         {
             var container = Host.ResetStaticContainer();
             var due = Weekly(1, "2024-01-04 09:30");
+            due.NextReportSendOn = dueOn == null ? (DateTime?)null : DateTime.Parse(dueOn);
             due.Status = Status.Generated;
             var busy = Weekly(2, "2024-01-04 09:30");
             busy.Status = Status.Processing;
@@ -94,7 +106,7 @@ namespace Dratavo.Tests.P005
             container.Resolve<ReportScheduleManager>().ProcessGenerateReport();
 
             schedules.Verify(p => p.UpdateScheduleBeforeProcessing(1, Status.Generated, null));
-            schedules.Verify(p => p.UpdateScheduleOnFailure(1, new DateTime(2024, 1, 8, 9, 30, 0), It.IsAny<DateTime?>(), 0));
+            schedules.Verify(p => p.UpdateScheduleOnFailure(1, DateTime.Parse(next), It.IsAny<DateTime?>(), 0));
             schedules.Verify(p => p.UpdateScheduleBeforeProcessing(2, It.IsAny<Status>(), It.IsAny<DateTime?>()), Times.Never());
             schedules.Verify(p => p.UpdateScheduleAfterProcessing(It.IsAny<int>(), It.IsAny<DateTime?>(), It.IsAny<DateTime?>(), It.IsAny<int>()), Times.Never());
             security.Verify(p => p.Insert(It.IsAny<string>(), It.IsAny<IEnumerable<string>>()));

@@ -189,9 +189,8 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 var deviceId = this.RmlProvider.GetDeviceId(data.DeviceData.Model, data.DeviceData.SerialNumber);
                 var parentId = this.RmlProvider.GetDeviceId(data.ParentDeviceModel, data.ParentDeviceSerialNumber);
                 var logicalId = this.LogicalTreeProvider.GetLogicalIdByDevice(parentId);
-                // The transaction is committed only when an existing device was updated. For a
-                // newly added device nothing is committed here, so the outcome depends on how the
-                // provider treats an uncommitted transaction.
+                // The transaction is committed when a device was added or an existing device was
+                // updated.
                 var commit = false;
 
                 var action = this.AddOrUpdateDevice(data.DeviceData);
@@ -205,6 +204,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 {
                     case AddRmlDeviceResult.Added:
                         this.AddDeviceToUsualTables(data, deviceId, logicalId);
+                        commit = true;
                         break;
                     case AddRmlDeviceResult.Updated:
                         // A device that is still on record but marked deleted is added to the
@@ -441,9 +441,9 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 throw new ArgumentNullException("receivedData");
             }
 
-            // The boundary value runs up to the next ';' or the end of the string, so a trailing
-            // newline or quote in a header line stays part of it.
-            var boundaryRegex = new Regex("boundary=([^;]*)");
+            // The boundary value runs up to the next ';', line end or the end of the string, so a
+            // trailing quote in a header line stays part of it.
+            var boundaryRegex = new Regex("boundary=([^;\r\n]*)");
             bool result = !string.IsNullOrEmpty(receivedData);
 
             Match mtc = boundaryRegex.Match(receivedData);
@@ -613,8 +613,8 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 var exmConfig = new RpaPropertyInfoEntity { Name = new RmlName { Name = rmlName.Name, DataType = rmlName.DataType } };
 
                 // Only values whose names are in the known list are kept; any other reported
-                // property is ignored. Where a name has several values, only the first one is
-                // used.
+                // property is ignored. Where a name has several values, they are joined with the
+                // delimiter.
                 if (propertyValueDictionary.ContainsKey(rmlName.Name))
                 {
                     exmConfig.Value = propertyValueDictionary[rmlName.Name].FirstOrDefault();
@@ -622,7 +622,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                     if (!string.IsNullOrEmpty(exmConfig.Value))
                     {
                         // NOTE: value delimiting is required to support multi-value parameters. That's why the leading and trailing spaces are trimmed.
-                        exmConfig.Value = string.Join(RmlPropertyValueDelimiter, new[] { exmConfig.Value });
+                        exmConfig.Value = string.Join(RmlPropertyValueDelimiter, propertyValueDictionary[rmlName.Name]);
                     }
                 }
                 else

@@ -10,6 +10,7 @@ using Dratavo.MobiControl.Entities.Honeywell;
 using Dratavo.MobiControl.Entities.Managers;
 using Dratavo.MobiControl.Entities.Providers;
 using Dratavo.MobiControl.Entities.Providers.Legacy;
+using Dratavo.MobiControl.Entities.RmlSpecific;
 using Moq;
 using Unity;
 using Xunit;
@@ -77,6 +78,33 @@ namespace Dratavo.Tests.P005
             Assert.Equal("300", recorded["Connection Heartbeat"]);
             Assert.False(device.IsDeviceManagerUpgrading);
             devices.Verify(p => p.UpdateState("rpa-1", 0, DeviceStates.AffectedByCommand));
+        }
+
+        [Fact]
+        public void NewRmlDeviceIsCommitted()
+        {
+            var transaction = new Mock<ITransaction>();
+            var devices = new Mock<IDeviceProvider>();
+            devices.Setup(p => p.BeginTransaction()).Returns(transaction.Object);
+            var rmlManager = new RmlManager(new ProgramTrace())
+            {
+                DeviceProvider = devices.Object, RmlProvider = new Mock<IRmlProvider>().Object, LogicalTreeProvider = new Mock<ILogicalTreeProvider>().Object,
+                DeviceManager = new Mock<IDeviceManager>().Object, SequenceProvider = new Mock<ISequenceProvider>().Object
+            };
+
+            var result = rmlManager.SetRmlDevice(new RmlDeviceData { DeviceData = new AddDeviceData { Model = "CK3", SerialNumber = "SN-7" } });
+
+            Assert.Equal(AddRmlDeviceResult.Added, result.Action);
+            transaction.Verify(t => t.Commit());
+        }
+
+        [Fact]
+        public void BoundaryEndingItsHeaderLineSplitsTheMessage()
+        {
+            string rml = null, data = null;
+            Assert.True(new RmlManager(new ProgramTrace()).GetRmlAndXopParts("Content-Type: multipart/related; boundary=b\n\n--b\nR\n--b\nD\n--b--", ref rml, ref data));
+            Assert.Equal("R\n", rml);
+            Assert.Equal("D\n", data);
         }
     }
 }

@@ -162,12 +162,9 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.SecurityTokens
 
         private static SecurityKey SecurityKeyFromCertificate(X509Certificate2 certificate)
         {
-            // The token is disposed once the key has been taken; the key returned must still be
-            // usable without it.
-            using (var securityToken = new X509SecurityToken(certificate))
-            {
-                return securityToken.SecurityKeys.FirstOrDefault();
-            }
+            // The token is not disposed, because the key returned still uses the token's copy of
+            // the certificate.
+            return new X509SecurityToken(certificate).SecurityKeys.FirstOrDefault();
         }
 
         private static SecurityToken SecurityTokenFromCertificate(X509Certificate2 certificate)

@@ -217,7 +217,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
             serverHosts = serverHosts.Distinct().ToList();
 
             string commonName = certificate.GetCommonName();
-            if (!string.IsNullOrEmpty(commonName) && serverHosts.Any(serverHost => IsNameMatch(serverHost,commonName)))
+            if (!string.IsNullOrEmpty(commonName) && serverHosts.Any(serverHost => IsNameMatch(commonName,serverHost)))
             {
                 return true;
             }
@@ -425,9 +425,12 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 return null;
 
             var cache = exportKey ? PrivateKeyCach : NoPrivateKeyCach;
-            if (cache.ContainsKey(systemCertificate.Thumbprint))
+            lock (cache)
             {
-                return cache[systemCertificate.Thumbprint];
+                if (cache.ContainsKey(systemCertificate.Thumbprint))
+                {
+                    return cache[systemCertificate.Thumbprint];
+                }
             }
 
             try
@@ -435,7 +438,10 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 var keyData = exportKey && !string.IsNullOrEmpty(systemCertificate.KeyData) ? HexString.GetBytes(systemCertificate.KeyData) : (byte[])null;
                 var certificate = LegacyDatabase.DecodeCertificate(HexString.GetBytes(systemCertificate.CertificateData),
                     keyData);
-                cache[systemCertificate.Thumbprint] = certificate;
+                lock (cache)
+                {
+                    cache[systemCertificate.Thumbprint] = certificate;
+                }
                 return certificate;
             }
             catch (Exception)

@@ -44,5 +44,13 @@ namespace Dratavo.Tests.P005Cert
             Assert.Equal(made.Thumbprint, found.Thumbprint);
             Assert.Equal("CN=Dratavo Exchange Root", found.Subject);
         }
+
+        [Fact]
+        public void WildcardCommonNameCoversTheServerHost()
+        {
+            var builder = new X509CertificateBuilder { NotBefore = DateTime.UtcNow.AddDays(-1), NotAfter = DateTime.UtcNow.AddYears(1) };
+            builder.Subject.Append(X509Name.CommonName, "*.corp.example");
+            Assert.True(SystemCertificateHelper.HostNameCheck(new Server { DeploymentServerManagementAddresses = new[] { "mc.corp.example" } }, builder.ToCertificate()));
+        }
     }
 }

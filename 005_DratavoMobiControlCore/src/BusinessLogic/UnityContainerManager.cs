@@ -55,6 +55,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                     if (_unityContainer != value)
                     {
                         _unityContainer = value;
+                        _serviceLocator = value == null ? null : new UnityServiceLocator(value);
                     }
                 }
             }

@@ -169,9 +169,9 @@ namespace Dratavo.MobiControl.Core
             switch (RetrievalMethod)
             {
                 case CertificateRetrievalMethod.File:
-                    // A null from MakeFileRequest is still inserted into the cached list, so
-                    // callers may see null items.
-                    return AddToCache(MakeFileRequest(certificateManager), CacheKey);
+                    // A null from MakeFileRequest gives an empty list and is not cached.
+                    var fileCertData = MakeFileRequest(certificateManager);
+                    return fileCertData == null ? new List<CertData>() : AddToCache(fileCertData, CacheKey);
 
                 case CertificateRetrievalMethod.PkiProfile:
                     return AddToCache(MakePkiRequest(certificateManager), CacheKey);

@@ -34,11 +34,35 @@ namespace Dratavo.MobiControl.Core
                 chain.ChainPolicy.ExtraStore.Add(cert);            
             }
 
-            if (!chain.Build(certificate))
+            if (!chain.Build(certificate) && !this.EndsAtCustomTrustedRoot(chain))
             {
                 // An empty or null ExceptionMessage falls back to the default text.
                 throw new FaultException(!string.IsNullOrEmpty(this.ExceptionMessage) ? this.ExceptionMessage : DefaultExceptionMessage);
             }
+        }
+
+        private bool EndsAtCustomTrustedRoot(X509Chain chain)
+        {
+            if (chain.ChainElements.Count == 0)
+            {
+                return false;
+            }
+            foreach (var status in chain.ChainStatus)
+            {
+                if ((status.Status & ~X509ChainStatusFlags.UntrustedRoot) != X509ChainStatusFlags.NoError)
+                {
+                    return false;
+                }
+            }
+            var root = chain.ChainElements[chain.ChainElements.Count - 1].Certificate;
+            foreach (var cert in this.CustomTrusted)
+            {
+                if (string.Equals(cert.Thumbprint, root.Thumbprint, StringComparison.OrdinalIgnoreCase))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         #endregion

@@ -61,11 +61,12 @@ namespace Dratavo.MobiControl.Core.Configuration
             {
                 // The short-circuit stops at the first of UPN, user name or email that matches.
                 // The cached password is paired only with a name taken from one of these three,
-                // and in that case the domain and prompt macros are left unexpanded.
+                // and in that case the prompt macro is left unexpanded.
                 if (ReplaceUpnMacroWithString(ref configurationUserName, deviceUser) ||
                     ReplaceUserNameMacroWithString(ref configurationUserName, deviceUser) ||
                     ReplaceEmailMacroWithString(ref configurationUserName, deviceUser))
                 {
+                    ReplaceDomainMacroWithString(ref configurationUserName, deviceUser);
                     var userCredential = ServiceLocator.Current.GetInstance<IDeviceUserCredentialCache>().Find(deviceId);
                     return convertToTuple(configurationUserName, userCredential?.Password);
                 }

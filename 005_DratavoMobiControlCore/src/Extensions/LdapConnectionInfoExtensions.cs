@@ -30,10 +30,10 @@ namespace Dratavo.MobiControl.Core.Extensions
                     System.StringSplitOptions.RemoveEmptyEntries).ToList();
                 credentialParts.Reverse();
             }
-            else if (ldapConnection.UserCredential.Name.Contains("\\\\"))
+            else if (ldapConnection.UserCredential.Name.Contains("\\"))
             {
-                // This matches two backslash characters in the name, not one.
-                credentialParts = ldapConnection.UserCredential.Name.Split(new[] { "\\\\" },
+                // This matches a single backslash character in the name.
+                credentialParts = ldapConnection.UserCredential.Name.Split(new[] { "\\" },
                     System.StringSplitOptions.RemoveEmptyEntries).ToList();
             }
 

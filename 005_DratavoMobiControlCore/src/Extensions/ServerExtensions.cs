@@ -76,7 +76,7 @@ namespace Dratavo.MobiControl.Core.Extensions
             var serverAddresses = ParseServerAddresses(server.DeploymentServerManagementAddresses, DefaultPort);
             return
                 serverAddresses.Where(a => !string.IsNullOrEmpty(a.Host))
-                    .Select(a => CreateEndpoint(server, contractType, a.Host, serviceRelativePath, trace))
+                    .Select(a => CreateEndpoint(server, contractType, string.Format(CultureInfo.InvariantCulture, "{0}:{1}", a.Host, a.Port > 0 ? a.Port : DefaultPort), serviceRelativePath, trace))
                     .ToArray();
         }
 
@@ -121,7 +121,7 @@ namespace Dratavo.MobiControl.Core.Extensions
             }
 
             var endpoint = new EndpointAddress(
-                new Uri(string.Format(CultureInfo.InvariantCulture, "net.tcp://{0}:5495/mc{1}", hostName, serviceRelativePath)),
+                new Uri(string.Format(CultureInfo.InvariantCulture, "net.tcp://{0}/mc{1}", hostName, serviceRelativePath)),
                 EndpointIdentity.CreateX509CertificateIdentity(SystemCertificateHelper.ToX509Certificate2(serverCertificate, false)));
 
             return new ServiceEndpoint(System.ServiceModel.Description.ContractDescription.GetContract(contractType), binding, endpoint)

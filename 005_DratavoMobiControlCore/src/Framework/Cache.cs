@@ -58,13 +58,19 @@ namespace Dratavo.MobiControl.Core.Framework
 
             try
             {
-                _readerWriterLock.TryEnterUpgradeableReadLock(_lockTimeout);
+                if (!_readerWriterLock.TryEnterUpgradeableReadLock(_lockTimeout))
+                {
+                    throw new TimeoutException();
+                }
                 if (_behavior.ReloadIsNotRequired())
                 {
                     return _value;
                 }
 
-                _readerWriterLock.TryEnterWriteLock(_lockTimeout);
+                if (!_readerWriterLock.TryEnterWriteLock(_lockTimeout))
+                {
+                    throw new TimeoutException();
+                }
 
                 if (_behavior.ReloadIsNotRequired())
                 {
@@ -98,7 +104,10 @@ namespace Dratavo.MobiControl.Core.Framework
         {
             try
             {
-                _readerWriterLock.TryEnterWriteLock(_lockTimeout);
+                if (!_readerWriterLock.TryEnterWriteLock(_lockTimeout))
+                {
+                    throw new TimeoutException();
+                }
                 _behavior.Clear();
                 // Resetting both the flag and the value makes the next GetValue call provider
                 // again.

@@ -45,8 +45,7 @@ namespace Dratavo.MobiControl.Core.Framework
             public TimedCacheBehaviour(TimeSpan lifetime)
             {
                 _lifetime = lifetime;
-                // Setting the layup time to now makes the first read reload once that instant has
-                // passed.
+                // Setting the layup time to the earliest instant makes the first read reload.
                 Clear();
             }
 
@@ -67,7 +66,7 @@ namespace Dratavo.MobiControl.Core.Framework
             // Clears the cache
             public void Clear()
             {
-                _layupTime = DateTime.Now;
+                _layupTime = DateTime.MinValue;
             }
         }
     }

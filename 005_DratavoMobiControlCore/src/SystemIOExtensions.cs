@@ -64,9 +64,10 @@ namespace Dratavo.MobiControl.Core
                 // The target path is the file's path relative to the source root, appended to the
                 // target root. For example, with source C:\a, target D:\b and file C:\a\x\y.txt,
                 // the target path is D:\b\x\y.txt.
-                string targetPath = target.FullName + file.FullName.Substring(source.FullName.Length);
+                string relativePath = file.FullName.Substring(source.FullName.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+                string targetPath = Path.Combine(target.FullName, relativePath);
                 // The target root is created only when a file is found, so an empty source leaves
-                // the target absent. Subfolders are not created here.
+                // the target absent. Subfolders are created as files are copied into them.
                 if (!target.Exists)
                 {
                     target.Create();
@@ -85,6 +86,7 @@ namespace Dratavo.MobiControl.Core
                 }
 
                 //override destination if it exists
+                new FileInfo(targetPath).Directory.Create();
                 file.CopyTo(targetPath, true);
             }
         }

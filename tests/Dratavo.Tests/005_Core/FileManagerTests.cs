@@ -69,5 +69,27 @@ namespace Dratavo.Tests.P005
                 }
             }
         }
+
+        [Fact]
+        public void FolderCopyKeepsTheTreeUnderTheTargetWhenTheSourceEndsWithASeparator()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "p005-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(folder, "src", "sub"));
+                File.WriteAllText(Path.Combine(folder, "src", "a.txt"), "a");
+                File.WriteAllText(Path.Combine(folder, "src", "sub", "b.txt"), "b");
+
+                new UncFileContentProvider().Copy(new FileInformation { Category = FileCategory.Folder, Path = Path.Combine(folder, "src") + Path.DirectorySeparatorChar },
+                    new FileInformation { Category = FileCategory.Folder, Path = Path.Combine(folder, "dst") });
+
+                Assert.Equal("a", File.ReadAllText(Path.Combine(folder, "dst", "a.txt")));
+                Assert.Equal("b", File.ReadAllText(Path.Combine(folder, "dst", "sub", "b.txt")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

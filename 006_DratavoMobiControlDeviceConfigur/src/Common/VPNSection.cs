@@ -99,17 +99,22 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.Common
             // Stored sections may include other VPN sections; their connections are pooled and
             // matched by server address.
             var anotherVpnSections = configurationSections.OfType<VPNSection>();
-            // ToDictionary throws if two stored connections share a server address, and a null
-            // Connections on any stored section throws here too.
+            // Stored connections without a server address are skipped and the first of any that
+            // share one is used; a null Connections on any stored section throws here.
             var totalAvailableConnections = anotherVpnSections
                 .SelectMany(s => s.Connections)
-                .ToDictionary(c => c.ServerAddress, c => c);
+                .Where(c => c.ServerAddress != null)
+                .GroupBy(c => c.ServerAddress)
+                .ToDictionary(g => g.Key, g => g.First());
             foreach (var connection in Connections)
             {
-                VPNConnection existingConnection;
+                VPNConnection existingConnection = null;
                 // When no stored connection matches, existingConnection stays null and is passed
                 // on as such.
-                totalAvailableConnections.TryGetValue(connection.ServerAddress, out existingConnection);
+                if (connection.ServerAddress != null)
+                {
+                    totalAvailableConnections.TryGetValue(connection.ServerAddress, out existingConnection);
+                }
                 foreach (var error in connection.RecoverSensitiveData(existingConnection))
                 {
                     yield return error;

@@ -1,6 +1,9 @@
 using System.Linq;
 using Dratavo.MobiControl.DeviceConfiguration.Converter;
 using Dratavo.MobiControl.DeviceConfiguration.Model;
+using Dratavo.MobiControl.DeviceConfiguration.Model.Common;
+using AirPlaySection = Dratavo.MobiControl.DeviceConfiguration.Model.iOS.AirPlaySection;
+using AirPlayDevices = Dratavo.MobiControl.DeviceConfiguration.Model.iOS.AirPlayDevices;
 using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsCE;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Xunit;
@@ -22,6 +25,21 @@ namespace Dratavo.Tests.P006
 
             Assert.Empty(incoming.RecoverSensitiveData(new DeviceConfigurationSection[] { stored }).ToList());
             Assert.Equal("s3cret", incoming.Connections.Cast<FusionWiFiProfile>().Single().Psk);
+        }
+
+        [Fact]
+        public void RecoverSensitiveData_TakesTheFirstOfStoredNamesakes_AndSkipsNamelessOnes()
+        {
+            const string Existing = SecureMacroHelper.UseExistingMacro;
+            var storedVpn = new VPNSection { Connections = new VPNConnection[] { new PPTPConnection { ServerAddress = "vpn", Password = "p1" }, new PPTPConnection { ServerAddress = "vpn", Password = "p2" }, new PPTPConnection() } };
+            var vpn = new VPNSection { Connections = new VPNConnection[] { new PPTPConnection { ServerAddress = "vpn", Password = Existing }, new PPTPConnection { Password = "own" } } };
+            var storedAirPlay = new AirPlaySection { Devices = new[] { new AirPlayDevices { DeviceName = "TV", Password = "p1" }, new AirPlayDevices { DeviceName = "tv", Password = "p2" }, new AirPlayDevices() } };
+            var airPlay = new AirPlaySection { Devices = new[] { new AirPlayDevices { DeviceName = "tv", Password = Existing }, new AirPlayDevices { Password = "own" } } };
+
+            Assert.Empty(vpn.RecoverSensitiveData(new DeviceConfigurationSection[] { storedVpn }).ToList());
+            Assert.Empty(airPlay.RecoverSensitiveData(new DeviceConfigurationSection[] { storedAirPlay }).ToList());
+            Assert.Equal(new[] { "p1", "own" }, vpn.Connections.Select(c => c.Password));
+            Assert.Equal(new[] { "p1", "own" }, airPlay.Devices.Select(d => d.Password));
         }
 
         [Fact]

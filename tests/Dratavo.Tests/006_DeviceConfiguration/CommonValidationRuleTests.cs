@@ -13,6 +13,8 @@ namespace Dratavo.Tests.P006
         [InlineData("256.0.0.1", C.Ipv4, C.Ipv4)]
         [InlineData("127.0.1", C.Ipv4, C.Ipv4)]
         [InlineData("::1", C.Ipv6, C.None)]
+        [InlineData("FE80::1", C.Ipv6, C.None)]
+        [InlineData("fg80::1", C.Ipv6, C.Ipv6)]
         [InlineData("1:2:3:4:5:6:7:8:9", C.Ipv6, C.Ipv6)]
         [InlineData("localhost,127.0.0.1", C.FqdnOrIpAddressList, C.None)]
         [InlineData("host.example.com", C.FullyQualifiedDomainName, C.None)]

@@ -301,8 +301,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Validation
             }
 
             value = value.Trim();
-            // Only the lowercase letters a to h count as hex here, so uppercase hextets fail.
-            if (Regex.IsMatch(value, "[^0-9a-h\\:]"))
+            // Only hex digits, in either case, and colons are allowed here.
+            if (Regex.IsMatch(value, "[^0-9a-fA-F\\:]"))
             {
                 // No escaped characters are allowed
                 return false;

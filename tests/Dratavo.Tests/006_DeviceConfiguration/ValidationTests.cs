@@ -82,5 +82,12 @@ namespace Dratavo.Tests.P006
             var error = Assert.Single(rules.Validate().ToList());
             Assert.Equal(423, error.ErrorCode);
         }
+
+        [Fact]
+        public void AppLockerParts_MissingVersionOrOverlongHash_GiveAnError()
+        {
+            Assert.Single(new FileVersionRange { LowSection = null, HighSection = "*" }.Validate());
+            Assert.Single(new FileHashCondition { HashType = HashType.Sha1, Data = "0x" + new string('A', 64) }.Validate());
+        }
     }
 }

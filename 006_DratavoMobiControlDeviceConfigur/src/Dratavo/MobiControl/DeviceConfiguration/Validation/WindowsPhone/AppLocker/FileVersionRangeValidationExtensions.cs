@@ -25,7 +25,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Validation.WindowsPhone.AppLoc
         {
             if (CommonValidation.Validate(version, CommonValidationConstraint.Mandatory, CommonValidationConstraint.WindowsVersion) != CommonValidationConstraint.None)
             {
-                return version.Equals("*", System.StringComparison.OrdinalIgnoreCase);
+                return string.Equals(version, "*", System.StringComparison.OrdinalIgnoreCase);
             }
 
             return true;

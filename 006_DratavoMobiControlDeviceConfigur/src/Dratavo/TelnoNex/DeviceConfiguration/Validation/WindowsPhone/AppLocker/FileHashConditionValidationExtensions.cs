@@ -18,13 +18,13 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Validation.WindowsPhone.AppLoc
             switch (condition.HashType)
             {
                 case HashType.Sha1:
-                    valid = Regex.IsMatch(condition.Data, @"0x([0-9A-Fa-f]{40})");
+                    valid = Regex.IsMatch(condition.Data, @"^0x([0-9A-Fa-f]{40})\z");
                     break;
 
                 // Both SHA-256 variants need the same 64 hex digits after "0x". SHA-1 needs 40.
                 case HashType.Sha256Flat:
                 case HashType.Sha256:
-                    valid = Regex.IsMatch(condition.Data, @"0x([0-9A-Fa-f]{64})");
+                    valid = Regex.IsMatch(condition.Data, @"^0x([0-9A-Fa-f]{64})\z");
                     break;
                 // Any other hash type always fails validation.
                 default:

@@ -24,9 +24,9 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model
 
             ConnectionTemplate = copy.ConnectionTemplate;
             SkinSelectionMode = copy.SkinSelectionMode;
-            // Select gives a deferred view over the source skins rather than a snapshot. A null
+            // ToList takes a snapshot of the source skins rather than a deferred view. A null
             // Skins list on the source throws here.
-            Skins = copy.Skins.Select(s => s);
+            Skins = copy.Skins.ToList();
         }
 
         public string ConnectionTemplate { get; set; }

@@ -118,19 +118,36 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model
         }
 
         /// <summary>
-        /// Hashes the collection references, not their contents, so two targets that Equals reports
-        /// equal can still give different hash codes.
+        /// Hashes the distinct items of each collection regardless of order, so two targets that
+        /// Equals reports equal give the same hash code.
         /// </summary>
         public override int GetHashCode()
         {
             unchecked
             {
-                var hashCode = (TargetDevices != null ? TargetDevices.GetHashCode() : 0);
+                var hashCode = CollectionHashCode(TargetDevices);
                 // 397 is the multiplier for mixing the fields; unchecked lets the product wrap on
                 // overflow instead of throwing.
-                hashCode = (hashCode * 397) ^ (LdapTargets != null ? LdapTargets.GetHashCode() : 0);
-                hashCode = (hashCode * 397) ^ (TargetDeviceGroups != null ? TargetDeviceGroups.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ CollectionHashCode(LdapTargets);
+                hashCode = (hashCode * 397) ^ CollectionHashCode(TargetDeviceGroups);
                 return hashCode;
+            }
+        }
+
+        private static int CollectionHashCode<T>(ICollection<T> items)
+        {
+            if (items == null)
+            {
+                return 0;
+            }
+            unchecked
+            {
+                var hash = 0;
+                foreach (var item in items.Distinct())
+                {
+                    hash += EqualityComparer<T>.Default.GetHashCode(item);
+                }
+                return hash;
             }
         }
 

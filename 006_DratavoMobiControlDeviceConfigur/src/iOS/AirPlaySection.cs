@@ -82,15 +82,19 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
 					?.OfType<AirPlaySection>()
 					.Where(s => s.Devices != null)
 					.SelectMany(s => s.Devices)
-					.GroupBy(a => a.DeviceName)
+					.Where(a => a.DeviceName != null)
+					.GroupBy(a => a.DeviceName, StringComparer.OrdinalIgnoreCase)
 					.ToDictionary(g => g.Key, g => g.First(), StringComparer.OrdinalIgnoreCase) ?? new Dictionary<string, AirPlayDevices>());
 
 				foreach (var airPlayDevice in Devices)
 				{
-					AirPlayDevices printerFromDatabase;
+					AirPlayDevices printerFromDatabase = null;
 					// When there is no match, printerFromDatabase stays null, and the device then
 					// reports the missing-password error.
-					printersGroupedByName.Value.TryGetValue(airPlayDevice.DeviceName, out printerFromDatabase);
+					if (airPlayDevice.DeviceName != null)
+					{
+						printersGroupedByName.Value.TryGetValue(airPlayDevice.DeviceName, out printerFromDatabase);
+					}
 					// Errors from every device are collected, so one failure does not stop the
 					// others.
 					foreach (var error in airPlayDevice.RecoverSensitiveData(printerFromDatabase))

@@ -124,7 +124,7 @@ namespace Dratavo.MobiControl.Entities.Extensions
                                         keys.Add(keyname, Convert.ChangeType(val, Enum.GetUnderlyingType(p.PropertyType)).ToString());
                                     }
                                 }
-                                else if (p.PropertyType.IsGenericType)
+                                else if (p.PropertyType.IsGenericType && (Nullable.GetUnderlyingType(p.PropertyType) == null || p.GetValue(entity, null) == null))
                                 {
                                     var val = p.GetValue(entity, null);
                                     var col = (IEnumerable)val;
@@ -143,8 +143,8 @@ namespace Dratavo.MobiControl.Entities.Extensions
                                         {
                                             if (isSecure)
                                             { // secure collection of secure strings
-                                                var val1 = ToKeyString(o);
-                                                if (string.IsNullOrEmpty(val1))
+                                                var val1 = o as string ?? ToKeyString(o);
+                                                if (!string.IsNullOrEmpty(val1))
                                                 {
                                                     val1 = SimpleEncoder.Encrypt(val1);
                                                 }
@@ -217,7 +217,7 @@ namespace Dratavo.MobiControl.Entities.Extensions
                     var epv = ep.GetValue(attr, null);
                     if (epv != null)
                     {
-                        keys.Add(epv.ToString(), Guid.NewGuid().ToString());
+                        keys[epv.ToString()] = Guid.NewGuid().ToString();
                     }
                 }
             }
@@ -330,9 +330,21 @@ namespace Dratavo.MobiControl.Entities.Extensions
                                             key = SimpleEncoder.Decrypt(key);
                                         }
 
-                                        // Convert.ChangeType uses the current culture, matching
-                                        // the ToString used when writing.
-                                        p.SetValue(entity, Convert.ChangeType(key, p.PropertyType), null);
+                                        if (p.PropertyType.IsClass && p.PropertyType != typeof(string))
+                                        {
+                                            var nested = Activator.CreateInstance(p.PropertyType);
+                                            if (!key.IsNullOrEmpty())
+                                            {
+                                                PopulateInstance(nested, KeyString.Parse(key, '`'), null);
+                                            }
+                                            p.SetValue(entity, nested, null);
+                                        }
+                                        else
+                                        {
+                                            // Convert.ChangeType uses the current culture, matching
+                                            // the ToString used when writing.
+                                            p.SetValue(entity, Convert.ChangeType(key, p.PropertyType), null);
+                                        }
                                     }
                                 }
                             }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Dratavo.MobiControl.Entities.Extensions;
 using Dratavo.MobiControl.Entities.Utility;
 using Dratavo.Utilities;
@@ -18,6 +20,34 @@ namespace Dratavo.Tests.P008
             [KeyStringConst] public Mode Mode { get; set; }
             [KeyStringConst("pwd"), Secure] public string Password { get; set; }
             public string NotStored { get; set; }
+        }
+
+        [EmbeddedKeyString(AutoIdKey = "PID")]
+        public class Item
+        {
+            [KeyStringConst] public string Name { get; set; }
+        }
+
+        [EmbeddedKeyString]
+        public class Outer
+        {
+            [KeyStringConst] public int? Retries { get; set; }
+            [KeyStringConst] public Settings Inner { get; set; }
+            [KeyStringConst] public IEnumerable<Item> Items { get; set; }
+        }
+
+        [Fact]
+        public void NullableNestedAndAutoIdItemsAreWrittenAndNestedReadBack()
+        {
+            var outer = new Outer { Retries = 3, Inner = new Settings { Host = "localhost", Port = 21 }, Items = new[] { new Item { Name = "a" }, new Item { Name = "b" } } };
+
+            var text = outer.ToKeyString();
+            var back = text.FromKeyString<Outer>();
+
+            Assert.Equal("3", KeyString.Parse(text, '`')["Retries"]);
+            Assert.Equal("localhost", back.Inner.Host);
+            Assert.Equal(21, back.Inner.Port);
+            Assert.Equal(new[] { "a", "b" }, back.Items.Select(i => i.Name));
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace Dratavo.MobiControl.Entities.Extensions
             var type = typeof(T);
             // Only properties with both a getter and a setter are visited, since a password can
             // only be read from the source and written to the target.
-            var properties = type.GetProperties().Where(prop => prop.CanRead && prop.CanWrite);
+            var properties = type.GetProperties().Where(prop => prop.CanRead && prop.CanWrite && prop.GetIndexParameters().Length == 0);
 
             foreach (var property in properties)
             {
@@ -49,7 +49,7 @@ namespace Dratavo.MobiControl.Entities.Extensions
                         property.SetValue(target, password, null);
                     }
                 }
-                else
+                else if (targetValue != null)
                 {
                     MergePassword(targetValue, sourceValue);
                 }

@@ -60,7 +60,7 @@ namespace Dratavo.MobiControl.Entities.Honeywell
 
             IsReadOnly = isReadOnly;
             ArtifactType = artifactType;
-            // As in RmlMessage, the subject is cloned only when freezing a writable one.
+            // As in RmlMessage, the subject is cloned when its read-only state differs.
             Subject = subject.CloneIfNeeded(isReadOnly);
             // A null owner marks this as a top-level collection, not the nouns of a property.
             Properties = new RmlPropertyCollection(null, isReadOnly, properties);

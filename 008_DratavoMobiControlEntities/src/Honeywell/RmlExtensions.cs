@@ -35,9 +35,9 @@ namespace Dratavo.MobiControl.Entities.Honeywell
                 throw new ArgumentNullException("value");
             }
 
-            // A writable owner reuses the instance; a read-only owner needs a frozen copy unless
-            // it already is one.
-            return (ownerReadOnly && !value.IsReadOnly) ? value.Clone(ownerReadOnly) : value;
+            // A writable owner reuses the instance unless it is frozen; a read-only owner needs a
+            // frozen copy unless it already is one.
+            return (ownerReadOnly != value.IsReadOnly) ? value.Clone(ownerReadOnly) : value;
         }
 
         #endregion
@@ -51,7 +51,7 @@ namespace Dratavo.MobiControl.Entities.Honeywell
                 throw new ArgumentNullException("value");
             }
 
-            return (ownerReadOnly && !value.IsReadOnly) ? value.Clone(ownerReadOnly) : value;
+            return (ownerReadOnly != value.IsReadOnly) ? value.Clone(ownerReadOnly) : value;
         }
 
         #endregion

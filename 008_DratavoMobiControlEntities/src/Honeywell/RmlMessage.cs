@@ -72,9 +72,9 @@ namespace Dratavo.MobiControl.Entities.Honeywell
             _namespace = @namespace;
             _dateTime = dateTime;
 
-            // Endpoints are cloned only when this message is read-only and they are not, so a
-            // frozen message never shares a mutable endpoint; a writable message keeps the
-            // caller's instances.
+            // Endpoints are cloned whenever their read-only state differs from this message's, so
+            // a frozen message never shares a mutable endpoint and a writable one never keeps a
+            // frozen endpoint.
             Origin = origin.CloneIfNeeded(isReadOnly);
             Destination = destination.CloneIfNeeded(isReadOnly);
 
@@ -219,8 +219,8 @@ namespace Dratavo.MobiControl.Entities.Honeywell
         #region Operations
 
         /// <summary>
-        /// Passes the current endpoints and artifacts; the constructor clones them only when
-        /// freezing, so a writable clone shares them with this message.
+        /// Passes the current endpoints and artifacts; the constructor clones those whose
+        /// read-only state differs from the clone's.
         /// </summary>
         public RmlMessage Clone(bool? readOnly)
         {

@@ -502,10 +502,10 @@ namespace Dratavo.MobiControl.Entities
 
         public bool IsChildOf(LogicalId potentialParent, bool immediate)
         {
-            //everything is a child of root
+            //everything below the root is a descendant of root
             if (potentialParent == _root)
             {
-                return true;
+                return Level > 0 && (!immediate || Level == 1);
             }
 
             var potentialParentLevel = potentialParent.Level;

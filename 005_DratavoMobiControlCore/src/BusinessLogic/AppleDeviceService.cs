@@ -120,8 +120,8 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 }
 
                 // Relocation happens only for a re-enrolled device whose rule asks for it and
-                // whose current node is not under the target group. A device already anywhere
-                // under the target group stays where it is.
+                // whose current node is not an immediate child of the target group. A device
+                // whose node already is one stays where it is.
                 bool relocateGroup = !string.IsNullOrEmpty(lastLogicalID) && relocateOnReenrollment &&
                                      !LogicalId.Parse(lastLogicalID).IsChildOf(groupId, true);
                 if (!string.IsNullOrEmpty(lastLogicalID))

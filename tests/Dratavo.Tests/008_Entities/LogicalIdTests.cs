@@ -57,6 +57,8 @@ namespace Dratavo.Tests.P008
             Assert.Equal(LogicalId.Root, LogicalId.Parse("0000000000.0000000000"));
             Assert.Equal("0", LogicalId.Root.ToShortString());
             Assert.True(LogicalId.Parse("0000000004").IsChildOf(LogicalId.Root, true));
+            Assert.False(LogicalId.Parse("0000000003.0000000012.0000000007").IsChildOf(LogicalId.Root, true));
+            Assert.False(LogicalId.Root.IsChildOf(LogicalId.Root, false));
             Assert.Equal("0000000003.2147483647", LogicalId.CreateFilter("0000000003.0000000000"));
 
             var deepest = Enumerable.Range(1, LogicalId.MaxLevel).Aggregate(LogicalId.Root, (p, i) => new LogicalId(p, i));

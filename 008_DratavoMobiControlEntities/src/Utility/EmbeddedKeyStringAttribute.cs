@@ -31,7 +31,7 @@ namespace Dratavo.MobiControl.Entities.Utility
                 constants.ToList().DoForEach(pair =>
                 {
                     var keyValue = pair.Split(',');
-                    if (keyValue.Length > 0 && !ConstantStrings.ContainsKey(keyValue[0]) && !string.IsNullOrEmpty(keyValue[0]))
+                    if (keyValue.Length > 0 && !ConstantStrings.ContainsKey(keyValue[0].Trim()) && !string.IsNullOrEmpty(keyValue[0]))
                     {
                         if (keyValue.Length == 2 && !string.IsNullOrEmpty(keyValue[1]))
                         {

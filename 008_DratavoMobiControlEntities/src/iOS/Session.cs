@@ -232,7 +232,7 @@ namespace Dratavo.MobiControl.Entities.iOS
             // timestamp.
             var propertyList = PListUnstructuredSerializer.Deserialize(command.CommandText);
             var requestsByType = propertyList.GetValues("RequestType");
-            return requestsByType.Contains("ManagedApplicationConfiguration");
+            return requestsByType.Contains("Settings");
         }
     }
 }

@@ -130,6 +130,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             /// </summary>
             public void Refresh()
             {
+                if (_getter != null)
+                    _oldValue = _getter();
+
                 PackageFullNameTracker.Refresh();
                 PackageIdentityNameTracker.Refresh();
                 PackageIdTracker.Refresh();

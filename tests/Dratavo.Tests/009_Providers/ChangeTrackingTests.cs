@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Providers.ChangeTracking;
 using Dratavo.MobiControl.Exceptions;
 using Dratavo.MobiControl.Microsoft.Azure.Model;
+using Dratavo.MobiControl.Microsoft.BusinessStore.Model;
 using Dratavo.MobiControl.Security.OAuth2.Model;
 using Xunit;
 
@@ -99,6 +101,22 @@ namespace Dratavo.Tests.P009
         public sealed class UnmappedEntity : IIdentifiable
         {
             public int Id { get; set; }
+        }
+
+        [Fact]
+        public void IdentityMapSeesPackagesAddedAfterAnEarlierLook()
+        {
+            var map = IdentityMapFactory.CreateMap<InventoryItem>();
+            var item = new InventoryItem("family", new List<AppProductPackage>());
+            ((IIdentityAssignable)item).AssignId(1);
+            map.Add(item);
+            Assert.Empty(map.GetChanges());
+
+            var package = new AppProductPackage("app", "app_1.0", null, null, PackageFormatType.Appx, 0, 0, "1.0", 0, null, null, null, 0, PlatformTypes.None, ProcessorArchitectures.None, null, null);
+            item.Packages.Add(package);
+
+            var change = Assert.IsType<InventoryItemChange>(Assert.Single(map.GetChanges()));
+            Assert.Same(package, Assert.Single(change.PackagesChanges).NewValue);
         }
     }
 }

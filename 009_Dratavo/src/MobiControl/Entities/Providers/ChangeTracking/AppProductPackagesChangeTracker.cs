@@ -116,7 +116,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private AppProductPackageChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
                 return _changes.ToArray();
 
             _changes = new List<AppProductPackageChange>();

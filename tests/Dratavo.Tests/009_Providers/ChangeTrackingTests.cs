@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratavo.MobiControl.AndroidWork.Model;
+using Dratavo.MobiControl.AndroidWork.Model.ProductRestrictions;
 using Dratavo.MobiControl.Entities;
 using Dratavo.MobiControl.Entities.Providers.ChangeTracking;
 using Dratavo.MobiControl.Exceptions;
@@ -117,6 +119,44 @@ namespace Dratavo.Tests.P009
 
             var change = Assert.IsType<InventoryItemChange>(Assert.Single(map.GetChanges()));
             Assert.Same(package, Assert.Single(change.PackagesChanges).NewValue);
+        }
+
+        [Theory]
+        [InlineData("Boolean")]
+        [InlineData("Integer")]
+        [InlineData("Choice")]
+        public void RestrictionTrackerReportsARetitleUntilRefreshed(string kind)
+        {
+            var restriction = Restriction(kind, "Old title");
+            var product = AndroidProduct(restriction);
+            var tracker = kind == "Boolean" ? new BooleanProductRestrictionChangeTracker((BooleanProductRestriction)restriction)
+                : kind == "Integer" ? (ProductRestrictionChangeTracker)new IntegerProductRestrictionChangeTracker((IntegerProductRestriction)restriction)
+                : new ChoiceProductRestrictionChangeTracker((ChoiceProductRestriction)restriction);
+
+            product.Update(AndroidProduct(Restriction(kind, "New title")));
+
+            Assert.Equal("New title", tracker.GetChange().TitleChange.NewValue);
+            tracker.Refresh();
+            Assert.False(tracker.HasChanges);
+        }
+
+        private static ProductRestriction Restriction(string kind, string title)
+        {
+            switch (kind)
+            {
+                case "Boolean":
+                    return new BooleanProductRestriction("key", title, null, true);
+                case "Integer":
+                    return new IntegerProductRestriction("key", title, null, 1);
+                default:
+                    return new ChoiceProductRestriction("key", title, null, "a", new List<string> { "A" }, new List<string> { "a" });
+            }
+        }
+
+        private static Product AndroidProduct(ProductRestriction restriction)
+        {
+            var uri = new Uri("https://localhost/app");
+            return new Product("app", "App", null, uri, uri, new List<ProductRestriction> { restriction });
         }
     }
 }

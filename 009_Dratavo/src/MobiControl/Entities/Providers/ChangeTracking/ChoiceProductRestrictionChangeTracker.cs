@@ -32,8 +32,8 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 			_oldValue = getter();
 
 			DefaultValueTracker = new PrimitivePropertyTracker<string>(() => _oldValue == null ? null : _oldValue.DefaultValue);
-			EntriesTracker = new PrimitiveCollectionPropertyTracker<string>(() => _oldValue.Entries);
-			EntryValuesTracker = new PrimitiveCollectionPropertyTracker<string>(() => _oldValue.EntryValues);
+			EntriesTracker = new PrimitiveCollectionPropertyTracker<string>(() => _oldValue == null ? null : _oldValue.Entries);
+			EntryValuesTracker = new PrimitiveCollectionPropertyTracker<string>(() => _oldValue == null ? null : _oldValue.EntryValues);
 		}
 
 		private ChoiceProductRestriction _oldValue;
@@ -57,11 +57,17 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		{
 			get
 			{
-				return _getter != null && !object.ReferenceEquals(_oldValue, _getter()) || DefaultValueTracker.HasChanges || EntriesTracker.HasChanges || EntryValuesTracker.HasChanges;
+				return _getter != null && !object.ReferenceEquals(_oldValue, _getter()) || DefaultValueTracker.HasChanges || EntriesTracker.HasChanges || EntryValuesTracker.HasChanges || TitleTracker.HasChanges || DescriptionTracker.HasChanges;
 			}
 		}
 		public override void Refresh()
 		{
+			if (_getter != null)
+			{
+				_oldValue = _getter();
+			}
+
+			base.Refresh();
 			DefaultValueTracker.Refresh();
 			EntriesTracker.Refresh();
 			EntryValuesTracker.Refresh();

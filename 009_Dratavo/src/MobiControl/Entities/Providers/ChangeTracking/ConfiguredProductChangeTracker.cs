@@ -49,7 +49,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             this.IsMandatoryTracker = new PrimitivePropertyTracker<Boolean>(() => this._oldValue != null ? this._oldValue.IsMandatory : false);
             this.ConfigurationUriTemplateTracker = new PrimitivePropertyTracker<String>(() => this._oldValue == null ? (String)null : this._oldValue.ConfigurationUriTemplate);
-            this.ProductRestrictionValuesTracker = new ProductRestrictionValuesChangeTracker(() => this._oldValue.ProductRestrictionValues);
+            this.ProductRestrictionValuesTracker = new ProductRestrictionValuesChangeTracker(() => this._oldValue == null ? null : this._oldValue.ProductRestrictionValues);
         }
 
         /// <summary>
@@ -92,6 +92,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (this._getter != null)
+            {
+                this._oldValue = this._getter();
+            }
+
             this.IsMandatoryTracker.Refresh();
             this.ConfigurationUriTemplateTracker.Refresh();
             this.ProductRestrictionValuesTracker.Refresh();

@@ -43,7 +43,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 			_oldValue = getter();
 			
 			
-           InstalledProductsTracker = new InstalledProductsChangeTracker(()=>_oldValue.InstalledProducts);
+           InstalledProductsTracker = new InstalledProductsChangeTracker(()=>_oldValue == null ? null : _oldValue.InstalledProducts);
 
            DeviceIdTracker = new PrimitivePropertyTracker<Nullable<Int32>>(()=>_oldValue == null ? default(Nullable<Int32>) :_oldValue.DeviceId);
         }
@@ -96,6 +96,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             InstalledProductsTracker.Refresh();
             DeviceIdTracker.Refresh();
         }

@@ -71,6 +71,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             ActionTracker.Refresh();
             UserIdTracker.Refresh();
             NoteTracker.Refresh();

@@ -84,6 +84,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter.Invoke();
+            }
             AssignmentIdTracker.Refresh();
             HasVersionNumberTracker.Refresh();
             ShouldHaveVersionNumberTracker.Refresh();

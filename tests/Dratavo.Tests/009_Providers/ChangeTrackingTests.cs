@@ -4,6 +4,7 @@ using System.Linq;
 using Dratavo.MobiControl.AndroidWork.Model;
 using Dratavo.MobiControl.AndroidWork.Model.ProductRestrictions;
 using Dratavo.MobiControl.Entities;
+using Dratavo.MobiControl.Entities.iOS;
 using Dratavo.MobiControl.Entities.Providers.ChangeTracking;
 using Dratavo.MobiControl.Exceptions;
 using Dratavo.MobiControl.Microsoft.Azure.Model;
@@ -136,6 +137,18 @@ namespace Dratavo.Tests.P009
             product.Update(AndroidProduct(Restriction(kind, "New title")));
 
             Assert.Equal("New title", tracker.GetChange().TitleChange.NewValue);
+            tracker.Refresh();
+            Assert.False(tracker.HasChanges);
+        }
+
+        [Fact]
+        public void SessionTrackerAcceptsAReplacedDeviceUserOnRefresh()
+        {
+            var session = new EnrollmentSessionState(Guid.NewGuid(), "device", new DeviceUser(), null);
+            var tracker = new AppleEnrollmentSessionStateChangeTracker(session);
+            session.AssociateWithDeviceUser(new DeviceUser());
+            Assert.True(tracker.HasChanges);
+
             tracker.Refresh();
             Assert.False(tracker.HasChanges);
         }

@@ -156,6 +156,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter.Invoke();
+            }
+
             UserNameTracker.Refresh();
             FirstNameTracker.Refresh();
             MiddleNameTracker.Refresh();

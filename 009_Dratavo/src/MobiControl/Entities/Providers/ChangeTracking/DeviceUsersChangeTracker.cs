@@ -108,7 +108,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private DeviceUserChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

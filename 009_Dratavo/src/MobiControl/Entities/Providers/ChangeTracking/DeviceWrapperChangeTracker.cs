@@ -116,6 +116,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		/// </summary>
 		public void Refresh()
 		{
+			if (_getter != null)
+			{
+				_oldValue = _getter();
+			}
+
 			ProfileStatusesTracker.Refresh();
 			PayloadStatusesTracker.Refresh();
 			ConfigSectionStatusesTracker.Refresh();

@@ -125,6 +125,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		public void Refresh()
 		{
+			if (_getter != null)
+			{
+				_oldValue = _getter();
+			}
 			DeviceIdTracker.Refresh();
 			SerialNumberTracker.Refresh();
 			AssignedProfileIdTracker.Refresh();

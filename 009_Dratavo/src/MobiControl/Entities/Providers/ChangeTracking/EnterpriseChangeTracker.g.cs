@@ -122,6 +122,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             ApprovedProductsTracker.Refresh();
             CollectionsTracker.Refresh();
             SecondaryDomainsTracker.Refresh();

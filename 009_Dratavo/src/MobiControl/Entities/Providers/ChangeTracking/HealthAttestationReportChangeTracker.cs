@@ -39,7 +39,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 			
 			IssuedTracker = new PrimitivePropertyTracker<DateTime>(() => _oldValue != null ? _oldValue.Issued : default(System.DateTime));
 			
-			ReportPropertiesTracker = new HealthReportPropertysChangeTracker(() => _oldValue.ReportProperties);
+			ReportPropertiesTracker = new HealthReportPropertysChangeTracker(() => _oldValue != null ? _oldValue.ReportProperties : null);
         }
 
 		public PrimitivePropertyTracker<int> DeviceIdTracker { get; private set; }
@@ -67,6 +67,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
             DeviceIdTracker.Refresh();
 			
 			IssuedTracker.Refresh();

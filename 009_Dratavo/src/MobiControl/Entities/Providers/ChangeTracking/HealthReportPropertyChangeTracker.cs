@@ -61,6 +61,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
             PropertyIdTracker.Refresh();
 			
 			ValueTracker.Refresh();

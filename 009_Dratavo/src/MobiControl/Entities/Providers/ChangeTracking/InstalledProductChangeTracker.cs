@@ -84,6 +84,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (this._getter != null)
+            {
+                this._oldValue = this._getter();
+            }
+
             this.ShouldBeInstalledTracker.Refresh();
             this.IsInstalledTracker.Refresh();
         }

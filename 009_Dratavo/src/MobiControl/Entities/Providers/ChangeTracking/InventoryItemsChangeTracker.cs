@@ -102,7 +102,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private InventoryItemChange[] CalculateChanges()
         {
-            if(_changesCalculated || !_isCollectionLoaded)
+            if(!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

@@ -85,6 +85,8 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+                _oldValue = _getter();
             LdapUsersTracker.Refresh();
         }
         #endregion

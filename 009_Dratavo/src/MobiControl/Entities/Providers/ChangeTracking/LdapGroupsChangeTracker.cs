@@ -111,7 +111,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         private LdapGroupChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
                 return _changes.ToArray();
             _changes = new List<LdapGroupChange>();
             

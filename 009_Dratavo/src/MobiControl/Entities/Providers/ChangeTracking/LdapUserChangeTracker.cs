@@ -8,8 +8,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
     [global::System.CodeDom.Compiler.GeneratedCode("T4 Template Generator", "1.0")]
     public class LdapUserChangeTracker {
         /// <summary>
-        /// Fixed at construction; Refresh does not update it, so a swapped user stays reported as
-        /// changed.
+        /// Set at construction and updated by Refresh when built from a getter.
         /// </summary>
         private global::Dratavo.MobiControl.Entities.LdapUser _oldValue;
         /// <summary>
@@ -55,10 +54,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
 
             _getter = getter;
 
-            // May be null; the group tracker below still dereferences it.
+            // May be null; both readers below guard against it.
             _oldValue = getter.Invoke();
             LastLdapUpdateTracker = new global::Dratavo.MobiControl.Entities.Providers.ChangeTracking.PrimitivePropertyTracker<global::System.Nullable<global::System.DateTime>>(() => _oldValue == null ? null : _oldValue.LastLdapUpdate);
-            LdapGroupsTracker = new global::Dratavo.MobiControl.Entities.Providers.ChangeTracking.LdapGroupsChangeTracker(() => _oldValue.LdapGroups);
+            LdapGroupsTracker = new global::Dratavo.MobiControl.Entities.Providers.ChangeTracking.LdapGroupsChangeTracker(() => _oldValue == null ? null : _oldValue.LdapGroups);
         }
 
         /// <summary>
@@ -109,6 +108,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// Acknowledges changes and resets this object to track new changes.
         /// </summary>
         public void Refresh() {
+            if (_getter != null) {
+                _oldValue = _getter.Invoke();
+            }
             LastLdapUpdateTracker.Refresh();
             // Both inner trackers must be refreshed, or the group changes would keep being
             // reported.

@@ -56,6 +56,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		}
 		public void Refresh()
 		{
+			if (_getter != null)
+			{
+				_oldValue = _getter();
+			}
+
 			AvailableSeatsTracker.Refresh();
 			SeatCapacityTracker.Refresh();
 		}

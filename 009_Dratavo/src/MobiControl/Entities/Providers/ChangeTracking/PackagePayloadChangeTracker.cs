@@ -76,7 +76,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _oldValue = getter();
 
             PackageVersionIdTracker = new PrimitivePropertyTracker<int>(() => _oldValue != null ? _oldValue.PackageVersionId : default(int));
-            PackagePayloadDependenciesTracker = new PackagePayloadDependencysChangeTracker(() => _oldValue.PackagePayloadDependencies);
+            PackagePayloadDependenciesTracker = new PackagePayloadDependencysChangeTracker(() => _oldValue != null ? _oldValue.PackagePayloadDependencies : null);
                     }
         /// <summary>
         /// Change tracker for this packagePayload object.
@@ -122,6 +122,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            _oldValue = _getter == null ? _oldValue : _getter();
             PackageVersionIdTracker.Refresh();
             PackagePayloadDependenciesTracker.Refresh();
         }

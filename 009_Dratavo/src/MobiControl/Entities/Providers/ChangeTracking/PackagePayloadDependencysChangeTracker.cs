@@ -91,7 +91,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		private PackagePayloadDependencyChange[] CalculateChanges()
 		{
-			if (_changesCalculated || !_isCollectionLoaded)
+			if (!_isCollectionLoaded)
 				return _changes.ToArray();
 
 			_changes = new List<PackagePayloadDependencyChange>();

@@ -83,6 +83,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null) _oldValue = _getter();
             IdTracker.Refresh();
             FileIdTracker.Refresh();
         }

@@ -96,7 +96,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             VersionTracker = new PrimitivePropertyTracker<System.String>(() => _oldValue == null ? null : _oldValue.Version);
             DescriptionTracker = new PrimitivePropertyTracker<System.String>(() => _oldValue == null ? null : _oldValue.Description);
             IsPrivateTracker = new PrimitivePropertyTracker<System.Boolean>(() => _oldValue == null ? false : _oldValue.IsPrivate);
-            ProductRestrictionsTracker = new ProductRestrictionsChangeTracker(() => _oldValue.ProductRestrictions);
+            ProductRestrictionsTracker = new ProductRestrictionsChangeTracker(() => _oldValue == null ? null : _oldValue.ProductRestrictions);
 
         }
 
@@ -147,6 +147,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            _oldValue = _getter == null ? _oldValue : _getter();
             TitleTracker.Refresh();
             IconUrlTracker.Refresh();
             DetailsUrlTracker.Refresh();

@@ -32,7 +32,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		
 			ProfileAssignmentStatusTracker = new PrimitivePropertyTracker<ProfileAssignmentStatus>(() => _oldValue != null ? _oldValue.ProfileAssignmentStatus : default(ProfileAssignmentStatus));
 			FilterExpressionTracker = new PrimitivePropertyTracker<string>(() => _oldValue == null ? null : _oldValue.FilterExpression);
-			TargetTracker = new TargetChangeTracker(() => _oldValue.Target);
+			TargetTracker = new TargetChangeTracker(() => _oldValue == null ? null : _oldValue.Target);
 		}
 
 		public PrimitivePropertyTracker<ProfileAssignmentStatus> ProfileAssignmentStatusTracker { get; private set; }
@@ -60,6 +60,8 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		public void Refresh()
 		{
+			if (_getter != null)
+				_oldValue = _getter();
 			ProfileAssignmentStatusTracker.Refresh();
 			FilterExpressionTracker.Refresh();
 			TargetTracker.Refresh();

@@ -41,7 +41,7 @@ using Entities;
 
             NameTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.Name);
             DescriptionTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.Description);
-            ProfileVersionsTracker = new ProfileVersionsChangeTracker(() => _oldValue.ProfileVersions);
+            ProfileVersionsTracker = new ProfileVersionsChangeTracker(() => _oldValue == null ? null : _oldValue.ProfileVersions);
             LastModifiedByTracker = new PrimitivePropertyTracker<Int32?>(() => _oldValue == null ? null : _oldValue.LastModifiedBy);
             LastModifiedTracker = new PrimitivePropertyTracker<DateTime?>(() => _oldValue == null ? null : _oldValue.LastModified);
             IsDeletedTracker = new PrimitivePropertyTracker<Boolean>(() => _oldValue == null ? false : _oldValue.IsDeleted);
@@ -78,6 +78,11 @@ using Entities;
         
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             NameTracker.Refresh();
             DescriptionTracker.Refresh();
             ProfileVersionsTracker.Refresh();

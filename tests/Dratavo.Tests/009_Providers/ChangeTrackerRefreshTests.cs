@@ -19,5 +19,18 @@ namespace Dratavo.Tests.P009
 
             Assert.Same(payload, Assert.Single(tracker.GetChange().PayloadsChanges).NewValue);
         }
+
+        [Fact]
+        public void GetterTrackerStartsOnNullAndRefreshAcceptsTheNewVersion()
+        {
+            ProfileVersion current = null;
+            var tracker = new ProfileVersionChangeTracker(() => current);
+            Assert.False(tracker.HasChanges);
+
+            current = new ProfileVersion(1, "v1", "desc");
+            Assert.True(tracker.HasChanges);
+            tracker.Refresh();
+            Assert.False(tracker.HasChanges);
+        }
     }
 }

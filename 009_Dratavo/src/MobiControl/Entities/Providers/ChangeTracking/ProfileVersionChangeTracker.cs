@@ -79,9 +79,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _oldValue = getter();
 
             ProfileVersionStatusTracker = new PrimitivePropertyTracker<ProfileVersionStatus>(() => _oldValue != null ? _oldValue.ProfileVersionStatus : default(ProfileVersionStatus));
-            PayloadsTracker = new PayloadsChangeTracker(() => _oldValue.Payloads);
-            PackagePayloadsTracker = new PackagePayloadsChangeTracker(() => _oldValue.PackagePayloads);
-            ProfileAssignmentsTracker = new ProfileAssignmentsChangeTracker(() => _oldValue.ProfileAssignments);
+            PayloadsTracker = new PayloadsChangeTracker(() => _oldValue == null ? null : _oldValue.Payloads);
+            PackagePayloadsTracker = new PackagePayloadsChangeTracker(() => _oldValue == null ? null : _oldValue.PackagePayloads);
+            ProfileAssignmentsTracker = new ProfileAssignmentsChangeTracker(() => _oldValue == null ? null : _oldValue.ProfileAssignments);
                     }
         /// <summary>
         /// Change tracker for either the directly or indirectly related <code>ProfileVersionStatus</code> object, or this profileVersion object (when <code>ProfileVersion</code> is <code>ProfileVersion</code> or <code>BluetoothPiccPayload</code>).
@@ -135,6 +135,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
             ProfileVersionStatusTracker.Refresh();
             PayloadsTracker.Refresh();
             PackagePayloadsTracker.Refresh();

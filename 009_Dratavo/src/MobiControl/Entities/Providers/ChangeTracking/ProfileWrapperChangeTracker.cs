@@ -39,9 +39,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _getter = getter;
             _oldValue = getter();
 
-            ProfileStatusesTracker = new DeviceProfileStatussChangeTracker(() => _oldValue.ProfileStatuses);
-            ProfileDecisionsTracker = new DeviceProfileDecisionsChangeTracker(() => _oldValue.ProfileDecisions);
-            DeviceReportActionsTracker = new DeviceReportActionsChangeTracker(() => _oldValue.DeviceReportActions);
+            ProfileStatusesTracker = new DeviceProfileStatussChangeTracker(() => _oldValue == null ? null : _oldValue.ProfileStatuses);
+            ProfileDecisionsTracker = new DeviceProfileDecisionsChangeTracker(() => _oldValue == null ? null : _oldValue.ProfileDecisions);
+            DeviceReportActionsTracker = new DeviceReportActionsChangeTracker(() => _oldValue == null ? null : _oldValue.DeviceReportActions);
         }
 
         [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "2", Justification = "T4 code")]
@@ -70,6 +70,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             ProfileStatusesTracker.Refresh();
             ProfileDecisionsTracker.Refresh();
             DeviceReportActionsTracker.Refresh();

@@ -96,6 +96,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            _oldValue = _getter == null ? _oldValue : _getter.Invoke();
             ReminderTimeTracker.Refresh();
             NotHandledTracker.Refresh();
         }

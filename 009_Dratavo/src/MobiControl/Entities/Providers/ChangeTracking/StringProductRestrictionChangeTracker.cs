@@ -51,12 +51,18 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		{
 			get
 			{
-				return _getter != null && !object.ReferenceEquals(_oldValue, _getter()) || DefaultValueTracker.HasChanges;
+				return _getter != null && !object.ReferenceEquals(_oldValue, _getter()) || DefaultValueTracker.HasChanges || TitleTracker.HasChanges || DescriptionTracker.HasChanges;
 			}
 		}
 		public override void Refresh()
 		{
+			if (_getter != null)
+			{
+				_oldValue = _getter();
+			}
+
 			DefaultValueTracker.Refresh();
+			base.Refresh();
 		}
 
 	}

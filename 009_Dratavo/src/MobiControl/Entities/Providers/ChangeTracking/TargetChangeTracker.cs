@@ -8,8 +8,8 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
     [global::System.CodeDom.Compiler.GeneratedCode("T4 Template Generator", "1.0")]
     public class TargetChangeTracker {
         /// <summary>
-        /// Holds the instance seen at construction; Refresh never replaces it, so a swapped
-        /// instance stays reported until a new tracker is made.
+        /// Holds the instance seen at construction or at the last Refresh; a swapped
+        /// instance stays reported until Refresh is called.
         /// </summary>
         private global::Dratavo.MobiControl.DeviceConfiguration.Model.Target _oldValue;
         /// <summary>
@@ -101,7 +101,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// Acknowledges changes and resets this object to track new changes.
         /// </summary>
         public void Refresh() {
-            // Only the property tracker is reset; a replaced instance keeps showing as changed.
+            // A replaced instance is adopted before the property tracker is reset.
+            if (_getter != null) {
+                _oldValue = _getter.Invoke();
+            }
             IsLockedTracker.Refresh();
         }
     }

@@ -14,14 +14,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
     [global::System.CodeDom.Compiler.GeneratedCode("T4 Template Generator", "1.0")]
     public class TargetsChangeTracker {
         /// <summary>
-        /// Cleared only by Refresh; CalculateChanges rebuilds it once per tracking period and then
-        /// serves the cached list.
+        /// Cleared by Refresh; CalculateChanges rebuilds it on every query.
         /// </summary>
         private global::System.Collections.Generic.List<global::Dratavo.MobiControl.Entities.Providers.ChangeTracking.TargetChange> _changes;
-        /// <summary>
-        /// Once set, later queries reuse _changes, so changes made afterwards stay unseen until
-        /// Refresh.
-        /// </summary>
         private bool _changesCalculated;
         private global::System.Collections.ObjectModel.Collection<global::Dratavo.MobiControl.DeviceConfiguration.Model.Target> _oldValues;
         /// <summary>
@@ -63,7 +58,6 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// A collection of <see cref="TargetChange"/>.
         /// </returns>
         public TargetChange[] GetChanges() {
-            // HasChanges fills the cache, so CalculateChanges below returns the stored list.
             if (!HasChanges) {
                 return new TargetChange[0];
             }
@@ -94,6 +88,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
 
             // A null collection leaves an empty snapshot, so later elements all show up as added.
             if (_collection == null) {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -126,7 +121,6 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// <c>true</c> if this object has tracked made changes, <c>false</c> otherwise.
         /// </returns>
         public bool HasChanges {
-            // Has the side effect of computing and caching the changes.
             get { return CalculateChanges().Any(); }
         }
 
@@ -145,7 +139,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         private global::Dratavo.MobiControl.Entities.Providers.ChangeTracking.TargetChange[] CalculateChanges() {
             // Not marking as calculated while unloaded keeps the real comparison available after
             // loading.
-            if (_changesCalculated || !_isCollectionLoaded) {
+            if (!_isCollectionLoaded) {
                 return _changes.ToArray();
             }
             // Objects might have been added and new change trackers for these objects.

@@ -33,8 +33,8 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 			
             _getter = getter;
             _oldValue = getter();
-            CanEditTracker = new PrimitivePropertyTracker<bool>(()=> _oldValue.CanEdit);
-            CanViewTracker = new PrimitivePropertyTracker<bool>(()=> _oldValue.CanView);
+            CanEditTracker = new PrimitivePropertyTracker<bool>(()=> _oldValue != null ? _oldValue.CanEdit : default(bool));
+            CanViewTracker = new PrimitivePropertyTracker<bool>(()=> _oldValue != null ? _oldValue.CanView : default(bool));
 
         }
         #endregion
@@ -85,6 +85,8 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+                _oldValue = _getter();
             CanEditTracker.Refresh();
             CanViewTracker.Refresh();
         }

@@ -50,9 +50,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
            AndroidUserIdTracker = new PrimitivePropertyTracker<String>(()=>_oldValue == null ? null :_oldValue.AndroidUserId);
 
-           UserProductCollectionsTracker = new UserProductCollectionsChangeTracker(()=>_oldValue.UserProductCollections);
+           UserProductCollectionsTracker = new UserProductCollectionsChangeTracker(()=>_oldValue == null ? null : _oldValue.UserProductCollections);
 
-           DevicesTracker = new DevicesChangeTracker(()=>_oldValue.Devices);
+           DevicesTracker = new DevicesChangeTracker(()=>_oldValue == null ? null : _oldValue.Devices);
         }
 		
         #endregion Constructors
@@ -111,6 +111,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             LdapUserIdTracker.Refresh();
             AndroidUserIdTracker.Refresh();
             UserProductCollectionsTracker.Refresh();

@@ -78,6 +78,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         }
 
         public void Refresh() {
+            if (_getter != null) {
+                _oldValue = _getter();
+            }
             RawDataTracker.Refresh();
             TokenTracker.Refresh();
             ExpiryTracker.Refresh();

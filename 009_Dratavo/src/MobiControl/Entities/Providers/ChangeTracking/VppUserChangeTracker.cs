@@ -103,7 +103,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             DeviceIdsTracker = new PrimitiveCollectionPropertyTracker<global::System.Int32>(() => 
             {
-                return _oldValue.DeviceIds;
+                return _oldValue == null ? null : _oldValue.DeviceIds;
             });
         }
         
@@ -143,6 +143,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter.Invoke();
+            }
+
             UserIdentifierTracker.Refresh();
             IsManagedTracker.Refresh();
             StatusTracker.Refresh();

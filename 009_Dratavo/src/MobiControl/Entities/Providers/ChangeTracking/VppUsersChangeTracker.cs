@@ -53,6 +53,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             _collection = _getter();
 
             if (_collection == null) {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -92,10 +93,6 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         }
 
         private VppUserChange[] CalculateChanges() {
-            if (_changesCalculated) {
-                return _changes.ToArray();
-            }
-
             if (!_isCollectionLoaded) {
                 return _changes.ToArray();
             }

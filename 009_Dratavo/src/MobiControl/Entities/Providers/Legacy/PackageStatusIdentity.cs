@@ -44,8 +44,8 @@ namespace Dratavo.MobiControl.Entities.Providers.Legacy
         /// </summary>
         public override int GetHashCode()
         {
-            // A null DevId is passed to StringComparer.GetHashCode here.
-            return HashCodeHelper.CombineHashCodeValues(HashCodeHelper.CombineHashCodes(PackageId, ContainerId), DevIdComparer.GetHashCode(DevId));
+            // A null DevId hashes to 0 here.
+            return HashCodeHelper.CombineHashCodeValues(HashCodeHelper.CombineHashCodes(PackageId, ContainerId), DevId == null ? 0 : DevIdComparer.GetHashCode(DevId));
         }
 
         #region IEquatable<PackageStatusIdentity> Members

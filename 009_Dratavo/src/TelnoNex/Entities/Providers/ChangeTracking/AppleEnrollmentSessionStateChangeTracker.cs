@@ -56,7 +56,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _getter = getter;
             _oldValue = _getter();
             DeviceIdTracker = new PrimitivePropertyTracker<string>(() => _oldValue == null ? null : _oldValue.DeviceId);
-            DeviceUserTracker = new DeviceUserChangeTracker(() => _oldValue.DeviceUser);
+            DeviceUserTracker = new DeviceUserChangeTracker(() => _oldValue == null ? null : _oldValue.DeviceUser);
             SucceededTracker = new PrimitivePropertyTracker<bool?>(() => _oldValue == null ? null : _oldValue.Succeeded);
         }
 
@@ -132,6 +132,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             DeviceIdTracker.Refresh();
             DeviceUserTracker.Refresh();
             SucceededTracker.Refresh();

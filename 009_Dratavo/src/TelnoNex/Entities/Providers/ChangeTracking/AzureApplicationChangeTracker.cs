@@ -126,6 +126,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             NameTracker.Refresh();
             TenantIdTracker.Refresh();
             ClientIdTracker.Refresh();

@@ -104,6 +104,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public virtual void Refresh()
         {
+		    if (_getter != null)
+		    {
+		        _oldValue = _getter();
+		    }
 		    TitleTracker.Refresh();
 		    DescriptionTracker.Refresh();
 		}

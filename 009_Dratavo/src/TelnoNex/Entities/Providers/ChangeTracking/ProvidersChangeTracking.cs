@@ -41,7 +41,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _getter = getter;
             _oldValue = getter();
             NameTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.Name);
-            VppTokenTracker = new VppTokenChangeTracker(() => _oldValue.VppToken);
+            VppTokenTracker = new VppTokenChangeTracker(() => _oldValue == null ? null : _oldValue.VppToken);
             CountryCodeTracker = new PrimitivePropertyTracker<String>(() => _oldValue == null ? null : _oldValue.CountryCode);
             StatusTracker = new PrimitivePropertyTracker<Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccountStatus>(() => _oldValue == null ? default(Dratavo.MobiControl.Apple.VolumePurchaseProgram.Model.VppAccountStatus) : _oldValue.Status);
         }
@@ -74,6 +74,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             NameTracker.Refresh();
             VppTokenTracker.Refresh();
             CountryCodeTracker.Refresh();
@@ -133,6 +138,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -178,7 +184,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private VppAccountChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
 			    return _changes.ToArray();
             }
@@ -364,6 +370,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             ProductTypeTracker.Refresh();
             BundleIdTracker.Refresh();
             ProductIdTracker.Refresh();

@@ -96,6 +96,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+		    if (_getter != null)
+		    {
+		        _oldValue = _getter();
+		    }
 		    ShouldBeViewedTracker.Refresh();
 		    IsViewedTracker.Refresh();
 	    }

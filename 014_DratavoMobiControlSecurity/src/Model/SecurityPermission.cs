@@ -47,9 +47,9 @@ namespace Dratavo.MobiControl.Security.Model
 
         public override int GetHashCode()
         {
-            // The base hash uses Id, which equality ignores; subclasses extend it rather than
-            // replace it.
-            return Id.GetHashCode();
+            // The base hash uses the runtime type, which equality requires to match; subclasses
+            // extend it rather than replace it.
+            return GetType().GetHashCode();
         }
     }
 }

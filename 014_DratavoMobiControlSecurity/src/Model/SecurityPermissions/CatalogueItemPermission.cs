@@ -45,7 +45,7 @@ namespace Dratavo.MobiControl.Security.Model.SecurityPermissions
         {
             unchecked
             {
-                // Mixes Id, type and enum value with 397; unchecked lets the products wrap instead
+                // Mixes the base hash, type and enum value with 397; unchecked lets the products wrap instead
                 // of throwing.
                 var result = base.GetHashCode();
                 result = (result * 397) ^ GetType().GetHashCode();

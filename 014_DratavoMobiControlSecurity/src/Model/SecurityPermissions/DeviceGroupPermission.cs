@@ -43,8 +43,6 @@ namespace Dratavo.MobiControl.Security.Model.SecurityPermissions
         {
             unchecked
             {
-                // Because Id is included, two permissions that are equal but have different Ids
-                // can hash differently.
                 var result = base.GetHashCode();
                 result = (result * 397) ^ GetType().GetHashCode();
                 result = (result * 397) ^ Permission.GetHashCode();

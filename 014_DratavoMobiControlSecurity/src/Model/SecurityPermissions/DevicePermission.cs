@@ -44,7 +44,7 @@ namespace Dratavo.MobiControl.Security.Model.SecurityPermissions
         {
             unchecked
             {
-                // Hash combines Id, runtime type and enum value, in that order.
+                // Hash combines the base hash, runtime type and enum value, in that order.
                 var result = base.GetHashCode();
                 result = (result * 397) ^ GetType().GetHashCode();
                 result = (result * 397) ^ Permission.GetHashCode();

@@ -40,7 +40,7 @@ namespace Dratavo.MobiControl.Security.Model.SecurityPermissions
         {
             unchecked
             {
-                // Hash combines Id, runtime type and enum value, with unchecked wraparound.
+                // Hash combines the base hash, runtime type and enum value, with unchecked wraparound.
                 var result = base.GetHashCode();
                 result = (result * 397) ^ GetType().GetHashCode();
                 result = (result * 397) ^ Permission.GetHashCode();

@@ -30,13 +30,13 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Denso
     /// Radio mode for 802.11A
     /// </summary>
     [EnumMember]
-    AOnly = 0,
+    AOnly = 3,
 
     /// <summary>
     /// Radio mode for 802.11AN
     /// </summary>
     [EnumMember]
-    An = 0,
+    An = 4,
 
     // Members the serializers and MobiScan name that stand for no member above (new numbers).
     [EnumMember] Default = 3,

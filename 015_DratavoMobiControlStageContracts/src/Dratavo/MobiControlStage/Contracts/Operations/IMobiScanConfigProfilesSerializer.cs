@@ -20,7 +20,7 @@ namespace Dratavo.MobiControlStage.Contracts.Operations
         /// <param name="profiles">The profiles.</param>
         /// <param name="fileLocation">The file location.</param>
         /// <returns></returns>
-        [OperationContract]
+        [OperationContract(Name = "SerializeToFile")]
         int Serialize(MobiScanConfigProfile profiles, string fileLocation);
 
         /// <summary>Deserializes the profiles.</summary>
@@ -33,7 +33,7 @@ namespace Dratavo.MobiControlStage.Contracts.Operations
         /// <param name="text">The text.</param>
         /// <param name="fileLocation">The file location.</param>
         /// <returns></returns>
-        [OperationContract]
+        [OperationContract(Name = "DeserializeFromFile")]
         MobiScanConfigProfile Deserialize(string text, string fileLocation);
     }
 }

@@ -46,6 +46,7 @@ namespace Dratavo.MobiControlStage.Service
                     Password = string.IsNullOrEmpty(apnProfileSetting.Password) ? "" : apnProfileSetting.Password,
                     ApnAddress = string.IsNullOrEmpty(apnProfileSetting.ApnAddress) ? "" : apnProfileSetting.ApnAddress,
                     EnableRadio = apnProfileSetting.EnableRadio,
+                    WaitForConnection = apnProfileSetting.WaitForConnection,
                     WiFiProfileName = string.IsNullOrEmpty(apnProfileSetting.WiFiProfileName) ? "" : apnProfileSetting.WiFiProfileName,
                   
                 };
@@ -171,7 +172,7 @@ namespace Dratavo.MobiControlStage.Service
             pos++;
 
             profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-            // WaitForConnection is read here, though Serialize does not copy it into the packed
+            // WaitForConnection is read here, and Serialize copies it into the packed
             // profile.
             apnprofileSetting.WaitForConnection = Utility.StringAsInt(profileElement.Value);
             pos++;

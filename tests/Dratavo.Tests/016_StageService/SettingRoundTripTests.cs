@@ -48,8 +48,8 @@ namespace Dratavo.Tests.P016
                 s => new object[] { s.RegistryHive, s.KeyPath, s.DataType, s.RegistryName, s.HexDecimal, s.RegistryData });
             yield return Case(new ZeroConfigProfile { SettingName = "Wzc", WiFiProfileName = "Wzc", NetworkName = "Net", Encryption = WzcEncrypt.WEP, KeyIndex = 1, NetworkKey = "0123456789" },
                 s => new object[] { s.KeyIndex, s.NetworkKey });
-            yield return Case(new ApnProfile { SettingName = "Apn", WiFiProfileName = "Apn", ApnName = "internet", UserName = "u", Password = "p~w1", ApnAddress = "localhost" },
-                s => new object[] { s.Password, s.ApnAddress });
+            yield return Case(new ApnProfile { SettingName = "Apn", WiFiProfileName = "Apn", ApnName = "internet", UserName = "u", Password = "p~w1", ApnAddress = "localhost", WaitForConnection = 1 },
+                s => new object[] { s.Password, s.ApnAddress, s.WaitForConnection });
             yield return Case(new StaticIpSetting { SettingName = "Ip", WiFiProfileName = "Ip", AdapterNames = "WLAN1", Ipv4Addresses = "10.0.0.5", SubnetMask = "255.255.255.0", Gateway = "10.0.0.1", Dns = "10.0.0.2", SettingUserDefines = new StaticIpUserDefines { GatewayUserDefine = true, DnsUserDefine = true } },
                 s => new object[] { s.Gateway, s.Dns, ((StaticIpUserDefines)s.SettingUserDefines).DnsUserDefine });
             foreach (var method in new[] { FunkSecurityMethod.Peap, FunkSecurityMethod.Tls, FunkSecurityMethod.Leap, FunkSecurityMethod.EapFast })

@@ -117,6 +117,7 @@ namespace Dratavo.MobiControlStage.Service
 
             // SSID 
             retObj = Utility.RetrieveTypeValueFromData(arrSplitLength[arrNum]);
+            retEWirelessProfile.Ssid = retObj.Value;
             arrNum++;
 
             // Encryption WEP KeyType 

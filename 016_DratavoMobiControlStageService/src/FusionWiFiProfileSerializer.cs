@@ -895,6 +895,11 @@ namespace Dratavo.MobiControlStage.Service
 
                     entityDetail = Utility.RetrieveTypeValueFromData(retData[index]);
                     wifiUserDefines.WepUserDefine = "user" == entityDetail.Type;
+                    if (fileType == 2)
+                    {
+                      entityDetail.Value = Utility.DecryptData(entityDetail.Value, ProfileEncryptType.Type2, string.Empty, 0);
+                    }
+
                     switch (profile.WepKey.KeyIndex)
                     {
                     case FapiWlanWepKeyIndex.Key1:

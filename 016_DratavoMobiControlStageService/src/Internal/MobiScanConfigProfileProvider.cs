@@ -479,10 +479,10 @@ namespace Dratavo.MobiControlStage.Service.Internal
                 #endregion Header loading
                 #region Commands loading
 
-                // The loop assumes that the reader is on a Command element when it starts. Each
+                // The loop runs only while the reader is on a Command element. Each
                 // pass leaves the reader on the next Command, or on the CP end tag, or at end of
                 // file.
-                do
+                while (r.LocalName == "Command")
                 {
                     string cmdName = r.GetAttribute(Name);
                     string cmdValue = r.GetAttribute(Value);
@@ -528,7 +528,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
                         r.LocalName != "CP" &&
                         r.LocalName != "")
                         r.Read();
-                } while (r.LocalName == "Command");
+                }
 
                 // The reader is closed here on success. The command values below are interpreted
                 // only after the whole file has been read.

@@ -130,6 +130,23 @@ namespace Dratavo.Tests.P016
             Assert.All(back, p => Assert.Equal("secret12", p.NetworkKey));
         }
 
+        [Fact]
+        public void EmptySettingList_LoadsBackEmpty()
+        {
+            var path = Path.GetTempFileName();
+            try
+            {
+                var serializer = new MobiScanConfigProfilesSerializer();
+                serializer.Serialize(new MobiScanConfigProfile { ConfigName = "Depot", Version = "3", UnencryptedPassword = "", Comments = "", EscapeCharacter = "^", SettingList = new List<MobiScanSetting>() }, path);
+
+                Assert.Empty(serializer.Deserialize("", path).SettingList);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         [Theory]
         [MemberData(nameof(SavedSettings))]
         public void SavedSetting_LoadsBackWithItsFields(MobiScanSetting setting, Func<MobiScanSetting, object[]> fields, object[] expected)

@@ -1007,9 +1007,8 @@ namespace Dratavo.MobiControlStage.Service.Internal
 
         public FtpClientSetting FtpClientSettingExtractFromCommandElement(ProfileCommandElement command)
         {
-            // Splits the source at the last backslash. When there is no backslash, the
-            // Substring(0, -1) call for the folder throws, unlike the guarded version in the loop
-            // below.
+            // Splits the source at the last backslash. When there is no backslash, the folder is
+            // empty, as in the loop below.
             var fileNameString = command.GetText("FTPClient_SourceFile");
             var filePos = string.IsNullOrEmpty(fileNameString)
                 ? 0
@@ -1019,7 +1018,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
                 FileName = string.IsNullOrEmpty(fileNameString)
                     ? string.Empty
                     : fileNameString.Substring(filePos + 1),
-                SourceFolderPath = string.IsNullOrEmpty(fileNameString)
+                SourceFolderPath = string.IsNullOrEmpty(fileNameString) || filePos < 0
                     ? string.Empty
                     : fileNameString.Substring(0, filePos),
                 DestinationFolderPath = command.GetText("FTPClient_DestinationFile")

@@ -5,6 +5,7 @@ using System.Linq;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Contracts.Data.Android;
 using Dratavo.MobiControlStage.Contracts.Data.EWireless;
+using Dratavo.MobiControlStage.Contracts.Data.FtpClient;
 using Dratavo.MobiControlStage.Contracts.Data.Intermec;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
@@ -91,6 +92,8 @@ namespace Dratavo.Tests.P016
                 s => new object[] { s.FilePath, s.Data, s.IsCompacted });
             yield return Case(new FtpClientSetting { SettingName = "Ftp", OtherSettingName = "Ftp", HostName = "localhost", Port = 21, UserName = "u", Password = "p", SourceFilePath = "\\src\\a.txt", DestinationFolderPath = "\\dst", SettingUserDefines = new FtpClientSettingUserDefines { PortUserDefine = true } },
                 s => new object[] { s.HostName, s.Port, s.Password, s.SourceFilePath, s.DestinationFolderPath, ((FtpClientSettingUserDefines)s.SettingUserDefines).PortUserDefine });
+            yield return Case(new FtpClientSetting { SettingName = "Ftp", OtherSettingName = "Ftp", HostName = "localhost", TransferFile = new List<FtpClientFilePath> { new FtpClientFilePath { SourceFolderPath = "", FileName = "a.txt", DestinationFolderPath = "\\dst" } } },
+                s => new object[] { s.TransferFile.Single().FileName, s.TransferFile.Single().SourceFolderPath });
             yield return Case(new RadioControlSetting { SettingName = "Radio On WFC", OtherSettingName = "Radio On WFC", TypeRadio = RadioType.EWIRELESS, RadioAction = 1 },
                 s => new object[] { s.TypeRadio, s.RadioAction });
             var funk = Funk(FunkSecurityMethod.Leap);

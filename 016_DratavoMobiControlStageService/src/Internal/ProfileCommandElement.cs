@@ -323,10 +323,10 @@ namespace Dratavo.MobiControlStage.Service.Internal
                         {
                             var defaultValue = userElement.GetDefaultValue();
                             var delimiter = "@";
-                            // Encryption is chosen here by the caption, not by the element name.
+                            // Encryption is chosen here by the element name, not by the caption.
                             // An encrypted default is marked with "$" instead of "@", e.g.
                             // "$Password|secret" versus "@Server|host".
-                            if (Utility.IsEncryptRequired(userElement.GetCaption()))
+                            if (Utility.IsEncryptRequired(text.Name))
                             {
                                 defaultValue = Utility.DecryptData(defaultValue, ProfileEncryptType.Web, string.Empty, 0);
                                 delimiter = "$";

@@ -47,6 +47,8 @@ namespace Dratavo.Tests.P016
                 s => new object[] { s.UserName, s.Password, s.PacPassword, s.Psk });
             yield return Case(new RegistrySetting { SettingName = "Reg", OtherSettingName = "Reg", RegistryHive = 2, KeyPath = "Software\\Dratavo\\Scan", DataType = 1, RegistryName = "Scan", HexDecimal = 1, RegistryData = "1" },
                 s => new object[] { s.RegistryHive, s.KeyPath, s.DataType, s.RegistryName, s.HexDecimal, s.RegistryData });
+            yield return Case(new RegistrySetting { SettingName = "Reg", OtherSettingName = "Reg", KeyPath = "Software", RegistryName = "AdminPassword", RegistryData = "abc", SettingUserDefines = new RegistrySettingUserDefines { RegistryDataUserDefine = true } },
+                s => new object[] { s.RegistryData });
             yield return Case(new ZeroConfigProfile { SettingName = "Wzc", WiFiProfileName = "Wzc", NetworkName = "Net", Encryption = WzcEncrypt.WEP, KeyIndex = 1, NetworkKey = "0123456789" },
                 s => new object[] { s.KeyIndex, s.NetworkKey });
             yield return Case(new ApnProfile { SettingName = "Apn", WiFiProfileName = "Apn", ApnName = "internet", UserName = "u", Password = "p~w1", ApnAddress = "localhost", WaitForConnection = 1 },

@@ -711,17 +711,23 @@ namespace Dratavo.MobiControlStage.Service.Internal
                     var wepKey = "";
                     switch (wlanEncryptionType)
                     {
-                        // Hex WEP or TKIP writes a key only in ad hoc mode; infrastructure
-                        // profiles get nothing from this case.
+                        // Hex WEP or TKIP writes a key in ad hoc mode, and hex TKIP also writes
+                        // one for WPA-PSK; other infrastructure profiles get nothing from this case.
                         case WlanEncryptionType.WlanHexencryptionWep:
                         case WlanEncryptionType.WlanHexEncryptionTkip:
-                            if (fusion.AuthenticationType == FusionUIAuthType.WNone) // Adhoc mode
+                            if ((fusion.AuthenticationType == FusionUIAuthType.WNone) || // Adhoc mode
+                                ((wlanEncryptionType == WlanEncryptionType.WlanHexEncryptionTkip) &&
+                                 (fusion.AuthenticationType == FusionUIAuthType.Psk)))
                             {
                                 profileCommand.AddItem("FUSION_HEXPASSPHRASE", "1");
                                 // This prompt consumes a variable name without bumping varCount. A
                                 // prompt emitted afterwards in this method would reuse the same
-                                // name. This prompt is driven by the WEP flag, not the PSK flag.
-                                if ((userDefines != null) && userDefines.WepUserDefine)
+                                // name. In ad hoc mode this prompt is driven by the WEP flag, and
+                                // for WPA-PSK by the PSK flag.
+                                if ((userDefines != null) &&
+                                    (fusion.AuthenticationType == FusionUIAuthType.Psk
+                                        ? userDefines.PskUserDefine
+                                        : userDefines.WepUserDefine))
                                 {
                                     profileCommand.AddItem("PSK", "var" + varCount, "device", Resources.Summit_PSK2,
                                         fusion.Psk, "");

@@ -274,12 +274,13 @@ namespace Dratavo.MobiControlStage.Service.Internal
                 var authenticationType =
                     (FapiWlanAuthenticationType)Utility.StringAsInt(command.GetText("FUSION_AUTHTYPE"));
                 // Key material is chosen from the raw encryption value, not from the mapped
-                // EncryptionType above. In this switch TKIP and WpaPsk read WEP keys while WEP and
-                // TkipPsk read the PSK, and both only when authentication is Open. Changing either
+                // EncryptionType above. In this switch TKIP, WEP and WpaPsk read WEP keys while
+                // TkipPsk reads the PSK, and both only when authentication is Open. Changing either
                 // switch alone can split the UI encryption type from the key data that was read.
                 switch (encryptionType)
                 {
                     case WlanEncryptionType.TKIP:
+                    case WlanEncryptionType.WEP:
                     case WlanEncryptionType.WpaPsk:
                         if (authenticationType == FapiWlanAuthenticationType.Open)
                         {
@@ -310,7 +311,6 @@ namespace Dratavo.MobiControlStage.Service.Internal
                         }
 
                         break;
-                    case WlanEncryptionType.WEP:
                     case WlanEncryptionType.TkipPsk:
                         if (authenticationType == FapiWlanAuthenticationType.Open)
                         {

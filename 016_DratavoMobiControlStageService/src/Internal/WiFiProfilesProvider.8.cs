@@ -114,7 +114,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
                 };
                 // Credentials are read only for the EAP types listed. Any other EapType leaves
                 // UserName, Password and certificate fields at their defaults. Both PEAP and TTLS
-                // read no Password.
+                // read a Password for inner MS-CHAPv2.
                 switch (summitWiFiProfile.EapType)
                 {
                     case SummitEap.LeapOrCisco:
@@ -137,6 +137,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
                     case SummitEap.PeapTlsOrMsChapv2:
                     case SummitEap.TtlsMsChapv2:
                         summitWiFiProfile.UserName = command.GetText("User");
+                        summitWiFiProfile.Password = command.GetText("Password");
                         summitWiFiProfile.ServerCertFileName = command.GetText("CertFilename");
                         break;                    
                 }

@@ -96,6 +96,8 @@ namespace Dratavo.Tests.P016
                 s => new object[] { s.HostName, s.Port, s.Password, s.SourceFilePath, s.DestinationFolderPath, ((FtpClientSettingUserDefines)s.SettingUserDefines).PortUserDefine });
             yield return Case(new FtpClientSetting { SettingName = "Ftp", OtherSettingName = "Ftp", HostName = "localhost", TransferFile = new List<FtpClientFilePath> { new FtpClientFilePath { SourceFolderPath = "", FileName = "a.txt", DestinationFolderPath = "\\dst" } } },
                 s => new object[] { s.TransferFile.Single().FileName, s.TransferFile.Single().SourceFolderPath });
+            yield return Case(new SummitWiFiProfile { SettingName = "Summit", WiFiProfileName = "Summit", ConfigName = "Cfg", Ssid = "Net", ClientName = "", EapType = SummitEap.TtlsMsChapv2, UserName = "u", Password = "p", WepType = SummitWepType.Wpa2Psk, Psk = "key" },
+                s => new object[] { s.UserName, s.Password });
             yield return Case(new RadioControlSetting { SettingName = "Radio On WFC", OtherSettingName = "Radio On WFC", TypeRadio = RadioType.EWIRELESS, RadioAction = 1 },
                 s => new object[] { s.TypeRadio, s.RadioAction });
             var funk = Funk(FunkSecurityMethod.Leap);

@@ -142,10 +142,10 @@ namespace Dratavo.MobiControlStage.Service
             element = Utility.RetrieveTypeValueFromData(array[i]);
             mobi.AgentId = Utility.StringAsInt(element.Value);
             i++;
-            // The last four fields are read only when at least five elements remain past this
-            // point, e.g. 14 elements when i is 9. This lets shorter, older text still load with
+            // The last four fields are read only when at least four elements remain from this
+            // point, e.g. 13 elements when i is 9. This lets shorter, older text still load with
             // those fields at their defaults.
-            if(i < array.Length - 1)
+            if(i < array.Length - 3)
             {
                 element = Utility.RetrieveTypeValueFromData(array[i]);
                 mobi.DeviceIdType = Utility.StringAsInt(element.Value);

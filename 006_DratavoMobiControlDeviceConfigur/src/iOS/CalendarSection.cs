@@ -101,15 +101,19 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
                         ? configurationSections
                               .OfType<CalendarSection>()
                               .SelectMany(s => s.Accounts)
+                              .Where(a => a.HostName != null)
                               .ToDictionary(a => a.HostName, a => a, StringComparer.OrdinalIgnoreCase)
                         : new Dictionary<string, CalendarAccount>());
 
                 foreach (var account in Accounts)
                 {
-                    CalendarAccount previousAccount;
+                    CalendarAccount previousAccount = null;
                     // A missing host name leaves previousAccount null, so that account reports an
                     // error if its password needs restoring.
-                    previousAccounts.Value.TryGetValue(account.HostName, out previousAccount);
+                    if (account.HostName != null)
+                    {
+                        previousAccounts.Value.TryGetValue(account.HostName, out previousAccount);
+                    }
 
                     foreach (var businessLogicException in account.RecoverSensitiveData(previousAccount))
                     {

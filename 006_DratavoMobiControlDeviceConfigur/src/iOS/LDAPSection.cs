@@ -130,6 +130,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
                                                                                         : configurationSections
                                                                                             .OfType<LDAPSection>()
                                                                                             .SelectMany(s => s.Accounts)
+                                                                                            .Where(a => a.HostName != null)
                                                                                             .ToDictionary(a => a.HostName, a => a, StringComparer.OrdinalIgnoreCase));
 
             // Nothing to recover when there are no accounts.
@@ -140,10 +141,13 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.iOS
 
             foreach (var account in Accounts)
             {
-                LDAPAccount previousAccount;
-                // A miss leaves previousAccount null, and LDAPAccount then reports an error only
-                // if the password is masked.
-                hostWithAccounts.Value.TryGetValue(account.HostName, out previousAccount);
+                LDAPAccount previousAccount = null;
+                // A miss or a missing host name leaves previousAccount null, and LDAPAccount then
+                // reports an error only if the password is masked.
+                if (account.HostName != null)
+                {
+                    hostWithAccounts.Value.TryGetValue(account.HostName, out previousAccount);
+                }
                 foreach (var exception in account.RecoverSensitiveData(previousAccount))
                 {
                     yield return exception;

@@ -72,6 +72,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 			if (_collection == null)
 			{
+				_isCollectionLoaded = true;
 				return;
 			}
 
@@ -123,7 +124,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		private AlternateIdentifierChange[] CalculateChanges()
 		{
-			if (_changesCalculated || !_isCollectionLoaded)
+			if (!_isCollectionLoaded)
 			{
 				return _changes.ToArray();
 			}

@@ -70,6 +70,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 

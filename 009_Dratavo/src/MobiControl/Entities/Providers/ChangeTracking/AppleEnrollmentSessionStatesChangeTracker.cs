@@ -80,6 +80,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -132,7 +133,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// <returns> An array of <see cref="AppleEnrollmentSessionStateChange"/> instances that have occurred in this collection.</returns>
         private AppleEnrollmentSessionStateChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

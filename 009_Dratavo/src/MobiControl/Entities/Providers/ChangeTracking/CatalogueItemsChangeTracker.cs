@@ -63,7 +63,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             DisableEventHandlerIfAny(_collection as ILazyLoadingCollection<Dratavo.MobiControl.DeviceConfiguration.Model.CatalogueItem>);
             _collection = _getter();
             if (_collection == null)
+            {
+                _isCollectionLoaded = true;
                 return;
+            }
             var lazyCollection = _collection as ILazyLoadingCollection<Dratavo.MobiControl.DeviceConfiguration.Model.CatalogueItem>;
             _isCollectionLoaded = lazyCollection == null || lazyCollection.IsLoaded;
             if (!_isCollectionLoaded)
@@ -111,7 +114,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         private CatalogueItemChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
                 return _changes.ToArray();
             _changes = new List<CatalogueItemChange>();
             

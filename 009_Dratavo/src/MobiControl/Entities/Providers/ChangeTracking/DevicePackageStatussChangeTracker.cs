@@ -52,6 +52,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 			_collection = _getter();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -100,7 +101,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		private DevicePackageStatusChange[] CalculateChanges ()
 		    {
-		        if (_changesCalculated || !_isCollectionLoaded)
+		        if (!_isCollectionLoaded)
 		        {
 		            return _changes.ToArray();
 		        }

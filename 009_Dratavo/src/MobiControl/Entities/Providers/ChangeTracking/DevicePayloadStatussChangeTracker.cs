@@ -45,7 +45,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             DisableEventHandlerIfAny(_collection as ILazyLoadingCollection<DevicePayloadStatus>);
             _collection = _getter.Invoke();
             if (_collection == null)
+            {
+                _isCollectionLoaded = true;
                 return;
+            }
             var lazyLoadingCollection = _collection as ILazyLoadingCollection<DevicePayloadStatus>;
             _isCollectionLoaded = (lazyLoadingCollection == null || lazyLoadingCollection.IsLoaded);
             if (!_isCollectionLoaded)
@@ -83,7 +86,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private DevicePayloadStatusChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
                 return _changes.ToArray();
             _changes = new List<DevicePayloadStatusChange>();
             ICollection<DevicePayloadStatus> newValues = _getter.Invoke();

@@ -45,7 +45,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             DisableEventHandlerIfAny(_collection as ILazyLoadingCollection<DeviceProfileStatus>);
             _collection = _getter.Invoke();
             if (_collection == null)
+            {
+                _isCollectionLoaded = true;
                 return;
+            }
             var lazyLoadingCollection = _collection as ILazyLoadingCollection<DeviceProfileStatus>;
             _isCollectionLoaded = (lazyLoadingCollection == null || lazyLoadingCollection.IsLoaded);
             if (!_isCollectionLoaded)
@@ -83,7 +86,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private DeviceProfileStatusChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
                 return _changes.ToArray();
             _changes = new List<DeviceProfileStatusChange>();
             ICollection<DeviceProfileStatus> newValues = _getter.Invoke();

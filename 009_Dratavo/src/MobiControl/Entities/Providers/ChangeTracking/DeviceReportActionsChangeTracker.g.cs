@@ -63,6 +63,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -114,7 +115,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private DeviceReportActionChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

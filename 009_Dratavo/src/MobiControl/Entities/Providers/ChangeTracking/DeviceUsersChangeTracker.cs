@@ -65,6 +65,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 

@@ -69,6 +69,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 			if (_collection == null)
 			{
+				_isCollectionLoaded = true;
 				return; 
 			}
 
@@ -120,7 +121,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		private DeviceWrapperChange[] CalculateChanges()
 		{
-			if (_changesCalculated || !_isCollectionLoaded)
+			if (!_isCollectionLoaded)
 			{
 				return _changes.ToArray();
 			}

@@ -64,6 +64,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -115,7 +116,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private EnterpriseChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

@@ -42,6 +42,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 			_collection = _getter();
 			if (_collection == null)
 			{
+				_isCollectionLoaded = true;
 				return;
 			}
 			var lazyLoadCollection = _collection as ILazyLoadingCollection<FederationMetadata>;
@@ -79,7 +80,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		}
 		private FederationMetadataChange[] CalculateChanges()
 		{
-			if (_changesCalculated || !_isCollectionLoaded)
+			if (!_isCollectionLoaded)
 			{
 				return _changes.ToArray();
 			}

@@ -65,6 +65,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             if ((this._collection == null))
             {
+                this._isCollectionLoaded = true;
                 return;
             }
 
@@ -114,7 +115,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private InstalledProductChange[] CalculateChanges()
         {
-            if (this._changesCalculated || !this._isCollectionLoaded)
+            if (!this._isCollectionLoaded)
             {
                 return this._changes.ToArray();
             }

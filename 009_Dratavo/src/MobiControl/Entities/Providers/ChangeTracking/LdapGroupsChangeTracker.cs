@@ -63,7 +63,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             DisableEventHandlerIfAny(_collection as ILazyLoadingCollection<LdapGroup>);
             _collection = _getter();
             if (_collection == null)
+            {
+                _isCollectionLoaded = true;
                 return;
+            }
             var lazyCollection = _collection as ILazyLoadingCollection<LdapGroup>;
             _isCollectionLoaded = lazyCollection == null || lazyCollection.IsLoaded;
             if (!_isCollectionLoaded)

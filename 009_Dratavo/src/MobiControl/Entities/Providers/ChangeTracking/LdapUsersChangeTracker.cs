@@ -14,12 +14,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
     [global::System.CodeDom.Compiler.GeneratedCode("T4 Template Generator", "1.0")]
     public class LdapUsersChangeTracker {
         /// <summary>
-        /// Cleared only by Refresh; otherwise it holds the cached result of the first computation.
+        /// Cleared by Refresh; CalculateChanges rebuilds it on every query.
         /// </summary>
         private global::System.Collections.Generic.List<global::Dratavo.MobiControl.Entities.Providers.ChangeTracking.LdapUserChange> _changes;
-        /// <summary>
-        /// Once set, later edits go unseen until Refresh.
-        /// </summary>
         private bool _changesCalculated;
         private global::System.Collections.ObjectModel.Collection<global::Dratavo.MobiControl.Entities.LdapUser> _oldValues;
         /// <summary>
@@ -58,7 +55,6 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// A collection of <see cref="LdapUserChange"/>.
         /// </returns>
         public LdapUserChange[] GetChanges() {
-            // HasChanges computes and caches, so the call below reuses the cached list.
             if (!HasChanges) {
                 return new LdapUserChange[0];
             }
@@ -89,6 +85,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             // A null collection leaves an empty snapshot, so all later users are reported as
             // added.
             if (_collection == null) {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -121,7 +118,6 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// <c>true</c> if this object has tracked made changes, <c>false</c> otherwise.
         /// </returns>
         public bool HasChanges {
-            // Reading this fixes the change set until Refresh.
             get { return CalculateChanges().Any(); }
         }
 
@@ -138,7 +134,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         }
 
         private global::Dratavo.MobiControl.Entities.Providers.ChangeTracking.LdapUserChange[] CalculateChanges() {
-            if (_changesCalculated || !_isCollectionLoaded) {
+            if (!_isCollectionLoaded) {
                 // Leaving the flag unset while unloaded keeps the real comparison for after
                 // loading.
                 return _changes.ToArray();

@@ -73,6 +73,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 			if (_collection == null)
 			{
+				_isCollectionLoaded = true;
 				return;
 			}
 
@@ -124,7 +125,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		private LicenseInfoChange[] CalculateChanges()
 		{
-			if (_changesCalculated || !_isCollectionLoaded)
+			if (!_isCollectionLoaded)
 			{
 				return _changes.ToArray();
 			}

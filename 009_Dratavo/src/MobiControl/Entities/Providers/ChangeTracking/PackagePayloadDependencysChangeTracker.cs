@@ -54,7 +54,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 			_collection = _getter();
 			if (_collection == null) 
+			{
+				_isCollectionLoaded = true;
 				return;
+			}
 
 			var loadingCollection = _collection as ILazyLoadingCollection<PackagePayloadDependency>;
 			_isCollectionLoaded = loadingCollection == null || loadingCollection.IsLoaded;

@@ -54,7 +54,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 			_collection = _getter();
 			if (_collection == null) 
+			{
+				_isCollectionLoaded = true;
 				return;
+			}
 
 			var loadingCollection = _collection as ILazyLoadingCollection<PackagePayload>;
 			_isCollectionLoaded = loadingCollection == null || loadingCollection.IsLoaded;
@@ -91,7 +94,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		private PackagePayloadChange[] CalculateChanges()
 		{
-			if (_changesCalculated || !_isCollectionLoaded)
+			if (!_isCollectionLoaded)
 				return _changes.ToArray();
 
 			_changes = new List<PackagePayloadChange>();

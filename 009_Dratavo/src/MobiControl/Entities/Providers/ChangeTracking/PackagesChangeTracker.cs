@@ -79,6 +79,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -131,7 +132,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// <returns> An array of <see cref="PackageChange"/> instances that have occurred in this collection.</returns>
         private PackageChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

@@ -24,8 +24,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         private bool _isCollectionLoaded = true;
 
         /// <summary>
-        /// Cached result of the last diff. It is reused until Refresh clears _changesCalculated, so
-        /// later edits to the collection are not seen before a Refresh.
+        /// Result of the last diff; CalculateChanges rebuilds it on every query.
         /// </summary>
         private List<Change<T>> _changes;
         private bool _changesCalculated;
@@ -45,8 +44,6 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public Change<T>[] GetChanges()
         {
-            // HasChanges computes and caches the diff, so the CalculateChanges call below reuses
-            // that cached list.
             if (!HasChanges)
             {
                 return new Change<T>[0];
@@ -81,6 +78,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             // reported as Added.
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -131,7 +129,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         {
             // While the lazy collection is unloaded there is no baseline, so this returns the
             // empty list that Refresh set rather than reporting every item as Added.
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

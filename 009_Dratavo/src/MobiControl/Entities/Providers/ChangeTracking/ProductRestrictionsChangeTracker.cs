@@ -66,6 +66,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 			if (_collection == null)
 			{
+				_isCollectionLoaded = true;
 				return;
 			}
 
@@ -117,7 +118,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		private ProductRestrictionChange[] CalculateChanges()
 		{
 
-			if (_changesCalculated || !_isCollectionLoaded)
+			if (!_isCollectionLoaded)
 			{
 				return _changes.ToArray();
 			}

@@ -14,14 +14,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
     [global::System.CodeDom.Compiler.GeneratedCode("T4 Template Generator", "1.0")]
     public class ProfileAssignmentsChangeTracker {
         /// <summary>
-        /// Cleared only by Refresh; CalculateChanges rebuilds it once per tracking period and then
-        /// serves the cached list.
+        /// Cleared by Refresh; CalculateChanges rebuilds it on every query.
         /// </summary>
         private global::System.Collections.Generic.List<global::Dratavo.MobiControl.Entities.Providers.ChangeTracking.ProfileAssignmentChange> _changes;
-        /// <summary>
-        /// Set once changes have been computed after the collection loaded; later queries reuse
-        /// _changes, so changes made afterwards stay unseen until Refresh.
-        /// </summary>
         private bool _changesCalculated;
         private global::System.Collections.ObjectModel.Collection<global::Dratavo.MobiControl.DeviceConfiguration.Model.ProfileAssignment> _oldValues;
         /// <summary>
@@ -64,8 +59,6 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// A collection of <see cref="ProfileAssignmentChange"/>.
         /// </returns>
         public ProfileAssignmentChange[] GetChanges() {
-            // HasChanges already runs CalculateChanges, so the second call below just returns the
-            // cached list.
             if (!HasChanges) {
                 return new ProfileAssignmentChange[0];
             }
@@ -97,6 +90,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             // With a null collection the snapshot stays empty, so any elements that appear later
             // are all reported as added.
             if (_collection == null) {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -129,8 +123,6 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// <c>true</c> if this object has tracked made changes, <c>false</c> otherwise.
         /// </returns>
         public bool HasChanges {
-            // Computes and caches the changes as a side effect, so reading this property fixes the
-            // result until Refresh.
             get { return CalculateChanges().Any(); }
         }
 
@@ -151,7 +143,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         private global::Dratavo.MobiControl.Entities.Providers.ChangeTracking.ProfileAssignmentChange[] CalculateChanges() {
             // While a lazy collection is unloaded the empty list is returned without marking it
             // calculated, so the real comparison still runs after loading.
-            if (_changesCalculated || !_isCollectionLoaded) {
+            if (!_isCollectionLoaded) {
                 return _changes.ToArray();
             }
             // Objects might have been added and new change trackers for these objects.

@@ -28,8 +28,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         private List<ProfileVersionChange> _changes;
 
         /// <summary>
-        /// Holds a status that determines whether changes already have been calculated, and should not be calculated again. In case changes have already been calculated, the stored
-        /// changes are returned and no calculations are computed.
+        /// Holds a status that determines whether changes have been calculated since the last <see cref="Refresh" /> call.
         /// </summary>
         private Boolean _changesCalculated;
 
@@ -115,6 +114,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -160,7 +160,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private ProfileVersionChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

@@ -55,6 +55,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -100,7 +101,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private ProfileWrapperChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

@@ -65,6 +65,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -108,7 +109,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private ScheduledReminderChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

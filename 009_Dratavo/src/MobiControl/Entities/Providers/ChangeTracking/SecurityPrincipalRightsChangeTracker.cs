@@ -58,6 +58,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
             
@@ -102,7 +103,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private SecurityPrincipalRightChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

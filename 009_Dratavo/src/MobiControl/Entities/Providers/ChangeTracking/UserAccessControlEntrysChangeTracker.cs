@@ -68,6 +68,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 			if (_collection == null)
 			{
+				_isCollectionLoaded = true;
 				return; 
 			}
 
@@ -119,7 +120,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		private UserAccessControlEntryChange[] CalculateChanges()
 		{
-			if (_changesCalculated || !_isCollectionLoaded)
+			if (!_isCollectionLoaded)
 			{
 				return _changes.ToArray();
 			}

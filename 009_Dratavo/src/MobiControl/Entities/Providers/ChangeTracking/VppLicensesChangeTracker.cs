@@ -66,6 +66,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -112,7 +113,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         
         private VppLicenseChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

@@ -95,6 +95,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -154,7 +155,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private AppleSessionStateChange[] CalculateChanges()
         {
-            if (_changesCalculated || !_isCollectionLoaded)
+            if (!_isCollectionLoaded)
             {
                 return _changes.ToArray();
             }

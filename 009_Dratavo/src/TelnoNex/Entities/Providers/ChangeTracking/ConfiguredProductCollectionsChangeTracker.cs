@@ -54,6 +54,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
 			if (_collection == null)
 			{
+				_isCollectionLoaded = true;
 				return;
 			}
             var lazyCollection = _collection as ILazyLoadingCollection<ConfiguredProductCollection>;
@@ -96,7 +97,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		
         private ConfiguredProductCollectionChange[] CalculateChanges()
         {
-			if (_changesCalculated || !_isCollectionLoaded)
+			if (!_isCollectionLoaded)
 			{
 				return _changes.ToArray();
 			}

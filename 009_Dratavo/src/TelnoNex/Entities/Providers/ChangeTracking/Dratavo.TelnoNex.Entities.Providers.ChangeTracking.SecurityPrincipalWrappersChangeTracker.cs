@@ -77,6 +77,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
             if ((_collection == null))
             {
+                _isCollectionLoaded = true;
                 return;
             }
             ILazyLoadingCollection<SecurityPrincipalWrapper> newCollectionAsLazyLoadingCollection = _collection as ILazyLoadingCollection<SecurityPrincipalWrapper>;
@@ -124,7 +125,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         
         private SecurityPrincipalWrapperChange[] CalculateChanges()
         {
-            if ((_changesCalculated || (_isCollectionLoaded == false)))
+            if ((_isCollectionLoaded == false))
             {
                 return _changes.ToArray();
             }

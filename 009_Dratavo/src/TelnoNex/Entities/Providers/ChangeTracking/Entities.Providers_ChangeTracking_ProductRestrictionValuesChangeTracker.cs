@@ -59,6 +59,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter.Invoke();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
             ILazyLoadingCollection<ProductRestrictionValue> lazyCollection = _collection as ILazyLoadingCollection<ProductRestrictionValue>;
@@ -101,8 +102,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         
         private ProductRestrictionValueChange[] CalculateChanges()
         {
-            if (((this._changesCalculated == true) 
-                        || (this._isCollectionLoaded == false)))
+            if ((this._isCollectionLoaded == false))
             {
                 return _changes.ToArray();
             }

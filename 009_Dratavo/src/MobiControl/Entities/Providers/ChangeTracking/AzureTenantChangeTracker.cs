@@ -143,6 +143,8 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+                _oldValue = _getter();
             NameTracker.Refresh();
             AzureTenantIdTracker.Refresh();
             AzureTenantNameTracker.Refresh();

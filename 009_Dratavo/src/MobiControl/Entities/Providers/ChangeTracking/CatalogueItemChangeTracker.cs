@@ -39,7 +39,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _oldValue = getter();
             NameTracker = new PrimitivePropertyTracker<string>(()=> _oldValue == null ? null : _oldValue.Name);
             DescriptionTracker = new PrimitivePropertyTracker<string>(()=> _oldValue == null ? null : _oldValue.Description);
-            AccessControlListTracker = new UserAccessControlEntrysChangeTracker(()=> _oldValue.AccessControlList);
+            AccessControlListTracker = new UserAccessControlEntrysChangeTracker(()=> _oldValue == null ? null : _oldValue.AccessControlList);
 
         }
         #endregion
@@ -95,6 +95,8 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+                _oldValue = _getter();
             NameTracker.Refresh();
             DescriptionTracker.Refresh();
             AccessControlListTracker.Refresh();

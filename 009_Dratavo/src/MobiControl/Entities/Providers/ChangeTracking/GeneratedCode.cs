@@ -64,6 +64,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -108,7 +109,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private DeviceChange[] CalculateChanges()
         {
-            if (_changesCalculated || _isCollectionLoaded == false)
+            if (_isCollectionLoaded == false)
             {
                 return _changes.ToArray();
             }
@@ -329,6 +330,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             ProfileNameTracker.Refresh();
             ExternalIdTracker.Refresh();
             RuleIdTracker.Refresh();
@@ -396,6 +402,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _collection = _getter();
             if (_collection == null)
             {
+                _isCollectionLoaded = true;
                 return;
             }
 
@@ -440,7 +447,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         private EnrollmentProfileChange[] CalculateChanges()
         {
-            if (_changesCalculated || _isCollectionLoaded == false)
+            if (_isCollectionLoaded == false)
             {
                 return _changes.ToArray();
             }

@@ -51,6 +51,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             this.DisableEventHandlerIfAny((this._collection as ILazyLoadingCollection<HealthReportProperty>));
             this._collection = _getter();
             if ((this._collection == null)) {
+                this._isCollectionLoaded = true;
                 return;
             }
 
@@ -93,7 +94,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         }
 
         private HealthReportPropertyChange[] CalculateChanges() {
-            if (this._changesCalculated || !_isCollectionLoaded) {
+            if (!_isCollectionLoaded) {
                 return this._changes.ToArray();
             }
 
@@ -242,6 +243,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null) {
+                _oldValue = _getter();
+            }
             ProductIdTracker.Refresh();
             SkuIdTracker.Refresh();
         }
@@ -291,6 +295,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
             this.DisableEventHandlerIfAny((this._collection as ILazyLoadingCollection<Dratavo.MobiControl.Microsoft.BusinessStore.Model.ProductKey>));
             this._collection = _getter();
             if ((this._collection == null)) {
+                this._isCollectionLoaded = true;
                 return;
             }
 
@@ -333,7 +338,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         }
 
         private ProductKeyChange[] CalculateChanges() {
-            if (this._changesCalculated || !_isCollectionLoaded) {
+            if (!_isCollectionLoaded) {
                 return this._changes.ToArray();
             }
 
@@ -462,6 +467,9 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking {
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null) {
+                _oldValue = _getter();
+            }
             IdentifierValueTracker.Refresh();
         }
     }

@@ -102,12 +102,12 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             ProductKeyTracker = new ProductKeyChangeTracker(() =>
             {
-                return _oldValue.ProductKey;
+                return _oldValue == null ? null : _oldValue.ProductKey;
             });
 
             LicenseInfoTracker = new LicenseInfoChangeTracker(() =>
             {
-                return _oldValue.LicenseInfo;
+                return _oldValue == null ? null : _oldValue.LicenseInfo;
             });
 
             LastModifiedTracker = new PrimitivePropertyTracker<DateTime?>(() =>
@@ -130,12 +130,12 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             AlternateIdsTracker = new AlternateIdentifiersChangeTracker(() =>
             {
-                return _oldValue.AlternateIds;
+                return _oldValue == null ? null : _oldValue.AlternateIds;
             });
 
             SupportedLanguagesTracker = new PrimitiveCollectionPropertyTracker<string>(() =>
             {
-                return _oldValue.SupportedLanguages;
+                return _oldValue == null ? null : _oldValue.SupportedLanguages;
             });
 
             PackageSetIdTracker = new PrimitivePropertyTracker<string>(() =>
@@ -149,7 +149,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
             PackagesTracker = new AppProductPackagesChangeTracker(() =>
             {
-                return _oldValue.Packages;
+                return _oldValue == null ? null : _oldValue.Packages;
             });
         }
 
@@ -191,6 +191,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             PackageFamilyNameTracker.Refresh();
             ProductKeyTracker.Refresh();
             LicenseInfoTracker.Refresh();

@@ -46,7 +46,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             _getter = getter;
             _oldValue = getter();
             DeviceFamilyTracker = new PrimitivePropertyTracker<global::Dratavo.MobiControl.Entities.DeviceFamily>(() => _oldValue != null ? _oldValue.DeviceFamily : default(global::Dratavo.MobiControl.Entities.DeviceFamily));
-            PackageVersionsTracker = new PackageVersionsChangeTracker(() => _oldValue.PackageVersions);
+            PackageVersionsTracker = new PackageVersionsChangeTracker(() => _oldValue == null ? null : _oldValue.PackageVersions);
         }
         
         /// <summary>
@@ -84,6 +84,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             DeviceFamilyTracker.Refresh();
             PackageVersionsTracker.Refresh();
         }

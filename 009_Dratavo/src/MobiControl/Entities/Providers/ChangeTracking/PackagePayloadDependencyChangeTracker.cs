@@ -50,6 +50,8 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
 		public void Refresh()
 		{
+			if (_getter != null)
+				_oldValue = _getter();
 			IdTracker.Refresh();
 		}
 	}

@@ -110,6 +110,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter.Invoke();
+            }
+
             LicenseIdTracker.Refresh();
             HardwareSerialNumberTracker.Refresh();
             ProductIdTracker.Refresh();

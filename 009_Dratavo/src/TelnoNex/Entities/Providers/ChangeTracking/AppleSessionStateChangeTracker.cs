@@ -61,7 +61,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             DeviceUserNameTracker = new PrimitivePropertyTracker<string>(() => _oldValue == null ? null : _oldValue.DeviceUserName);
             DeviceDomainNameTracker = new PrimitivePropertyTracker<string>(() => _oldValue == null ? null : _oldValue.DeviceDomainName);
             WasDeviceEnrollmentValidatedTracker = new PrimitivePropertyTracker<bool?>(() => _oldValue == null ? null : _oldValue.WasDeviceEnrollmentValidated);
-            CommandsTracker = new AppleCommandsChangeTracker(() => _oldValue.Commands);
+            CommandsTracker = new AppleCommandsChangeTracker(() => _oldValue == null ? null : _oldValue.Commands);
         }
 
         #endregion
@@ -150,6 +150,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </summary>
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             DeviceCertificateSerialNumberTracker.Refresh();
             DeviceUserNameTracker.Refresh();
             DeviceDomainNameTracker.Refresh();

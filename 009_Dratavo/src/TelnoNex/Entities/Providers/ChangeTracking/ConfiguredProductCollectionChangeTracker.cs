@@ -134,6 +134,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+		    if (_getter != null)
+		    {
+		        _oldValue = _getter();
+		    }
 		    AndroidCollectionIdTracker.Refresh();
 		    IsUpdateRequiredTracker.Refresh();
 		    RuleIdTracker.Refresh();

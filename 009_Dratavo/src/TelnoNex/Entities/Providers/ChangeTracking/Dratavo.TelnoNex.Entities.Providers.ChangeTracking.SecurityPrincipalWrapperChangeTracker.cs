@@ -93,6 +93,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         /// </remarks>
         public void Refresh()
         {
+            if ((_getter != null))
+            {
+                _oldValue = _getter();
+            }
             this.PrincipalRightsTracker.Refresh();
         }
     }

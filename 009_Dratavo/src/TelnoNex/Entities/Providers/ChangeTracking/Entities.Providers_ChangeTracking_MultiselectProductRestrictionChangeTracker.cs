@@ -82,12 +82,17 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
                 {
                     return true;
                 }
-                return this.EntryValuesTracker.HasChanges;
+                return (this.EntryValuesTracker.HasChanges || this.TitleTracker.HasChanges || this.DescriptionTracker.HasChanges);
             }
         }
         
         public override void Refresh()
         {
+            if ((_getter != null))
+            {
+                _oldValue = _getter.Invoke();
+            }
+            base.Refresh();
             DefaultValueTracker.Refresh();
             EntriesTracker.Refresh();
             EntryValuesTracker.Refresh();

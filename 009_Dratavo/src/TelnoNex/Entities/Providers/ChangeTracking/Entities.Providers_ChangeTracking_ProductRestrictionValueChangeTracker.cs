@@ -65,6 +65,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         
         public virtual void Refresh()
         {
+            if ((_getter != null))
+            {
+                _oldValue = _getter.Invoke();
+            }
             this.ProductRestrictionTracker.Refresh();
         }
     }

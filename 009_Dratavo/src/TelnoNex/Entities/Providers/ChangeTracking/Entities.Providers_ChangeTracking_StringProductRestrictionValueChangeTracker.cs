@@ -67,6 +67,10 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         
         public override void Refresh()
         {
+            if ((_getter != null))
+            {
+                _oldValue = _getter.Invoke();
+            }
             this.ValueTracker.Refresh();
         }
     }

@@ -77,6 +77,11 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         public void Refresh()
         {
+            if (_getter != null)
+            {
+                _oldValue = _getter();
+            }
+
             CreationTimeTracker.Refresh();
         }
     }

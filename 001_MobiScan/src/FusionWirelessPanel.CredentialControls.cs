@@ -37,14 +37,14 @@ namespace MobiScan
                     // and inserting the other control at 1 swaps them in place without moving the
                     // label or other children.
                     gridCertPSK.Children.RemoveAt(1);
-                    gridCertPSK.Children.Insert(1, tbPSK as UIElement);
+                    gridCertPSK.Children.Insert(1, tbPSK);
                 }
                 else
                 {
                     pbPSK.Password = tbPSK.Text;
 
                     gridCertPSK.Children.RemoveAt(1);
-                    gridCertPSK.Children.Insert(1, pbPSK as UIElement);
+                    gridCertPSK.Children.Insert(1, pbPSK);
                 }
             }
             catch
@@ -87,16 +87,16 @@ namespace MobiScan
                     // Each key grid holds its entry control at child index 1, the same slot layout
                     // as the other show-password grids.
                     gridCertWepKey1.Children.RemoveAt(1);
-                    gridCertWepKey1.Children.Insert(1, pbWepKey1 as UIElement);
+                    gridCertWepKey1.Children.Insert(1, pbWepKey1);
 
                     gridCertWepKey2.Children.RemoveAt(1);
-                    gridCertWepKey2.Children.Insert(1, pbWepKey2 as UIElement);
+                    gridCertWepKey2.Children.Insert(1, pbWepKey2);
 
                     gridCertWepKey3.Children.RemoveAt(1);
-                    gridCertWepKey3.Children.Insert(1, pbWepKey3 as UIElement);
+                    gridCertWepKey3.Children.Insert(1, pbWepKey3);
 
                     gridCertWepKey4.Children.RemoveAt(1);
-                    gridCertWepKey4.Children.Insert(1, pbWepKey4 as UIElement);
+                    gridCertWepKey4.Children.Insert(1, pbWepKey4);
                 }
                 else
                 {
@@ -106,16 +106,16 @@ namespace MobiScan
                     tbWepKey4.Text = pbWepKey4.Password;
 
                     gridCertWepKey1.Children.RemoveAt(1);
-                    gridCertWepKey1.Children.Insert(1, tbWepKey1 as UIElement);
+                    gridCertWepKey1.Children.Insert(1, tbWepKey1);
 
                     gridCertWepKey2.Children.RemoveAt(1);
-                    gridCertWepKey2.Children.Insert(1, tbWepKey2 as UIElement);
+                    gridCertWepKey2.Children.Insert(1, tbWepKey2);
 
                     gridCertWepKey3.Children.RemoveAt(1);
-                    gridCertWepKey3.Children.Insert(1, tbWepKey3 as UIElement);
+                    gridCertWepKey3.Children.Insert(1, tbWepKey3);
 
                     gridCertWepKey4.Children.RemoveAt(1);
-                    gridCertWepKey4.Children.Insert(1, tbWepKey4 as UIElement);
+                    gridCertWepKey4.Children.Insert(1, tbWepKey4);
                 }
             }
             catch
@@ -137,14 +137,14 @@ namespace MobiScan
                     tbPassword.Text = pbPassword.Password;
 
                     gridPassword.Children.RemoveAt(1);
-                    gridPassword.Children.Insert(1, tbPassword as UIElement);
+                    gridPassword.Children.Insert(1, tbPassword);
                 }
                 else
                 {
                     pbPassword.Password = tbPassword.Text;
 
                     gridPassword.Children.RemoveAt(1);
-                    gridPassword.Children.Insert(1, pbPassword as UIElement);
+                    gridPassword.Children.Insert(1, pbPassword);
                 }
             }
             catch
@@ -169,14 +169,14 @@ namespace MobiScan
                     tbUserCertPrivateKeyPassword.Text = pbUserCertPrivateKeyPassword.Password;
 
                     gridUserCertPrivateKeyPassword.Children.RemoveAt(1);
-                    gridUserCertPrivateKeyPassword.Children.Insert(1, tbUserCertPrivateKeyPassword as UIElement);
+                    gridUserCertPrivateKeyPassword.Children.Insert(1, tbUserCertPrivateKeyPassword);
                 }
                 else
                 {
                     pbUserCertPrivateKeyPassword.Password = tbUserCertPrivateKeyPassword.Text;
 
                     gridUserCertPrivateKeyPassword.Children.RemoveAt(1);
-                    gridUserCertPrivateKeyPassword.Children.Insert(1, pbUserCertPrivateKeyPassword as UIElement);
+                    gridUserCertPrivateKeyPassword.Children.Insert(1, pbUserCertPrivateKeyPassword);
                 }
 
                 // The server pair is switched the same way, using the same checkbox state as the
@@ -190,14 +190,14 @@ namespace MobiScan
                     tbServerCertPrivateKeyPassword.Text = pbServerCertPrivateKeyPassword.Password;
 
                     gridServerCertPrivateKeyPassword.Children.RemoveAt(1);
-                    gridServerCertPrivateKeyPassword.Children.Insert(1, tbServerCertPrivateKeyPassword as UIElement);
+                    gridServerCertPrivateKeyPassword.Children.Insert(1, tbServerCertPrivateKeyPassword);
                 }
                 else
                 {
                     pbServerCertPrivateKeyPassword.Password = tbServerCertPrivateKeyPassword.Text;
 
                     gridServerCertPrivateKeyPassword.Children.RemoveAt(1);
-                    gridServerCertPrivateKeyPassword.Children.Insert(1, pbServerCertPrivateKeyPassword as UIElement);
+                    gridServerCertPrivateKeyPassword.Children.Insert(1, pbServerCertPrivateKeyPassword);
                 }
             }
             catch

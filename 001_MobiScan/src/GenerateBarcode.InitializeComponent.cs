@@ -12,7 +12,7 @@ namespace MobiScan
 
         // The page's elements, built below in code (the page has no XAML of its own).
         internal DockPanel DockPanelMain;
-        internal Border TopBorder, BorderBottom, aaa;
+        internal Border TopBorder, BorderBottom, PrintCanvasBorder;
         internal TextBlock Header, tBlockCurrentPage, tBlockTotalPages;
         internal StackPanel buttonStackPanel, PrintLayoutTransformStackPanel, PrintStackPanelParent, PrintStackPanel;
         internal Button btnPrint, btnSave, btnPageSettings, btnExport, btnPrevious, btnNext, btnFitPage, btnActualSize;
@@ -127,7 +127,7 @@ namespace MobiScan
             DockPanelMain.Children.Add(dummy);
 
             // Print preview area.
-            aaa = new Border();
+            PrintCanvasBorder = new Border();
             _PrintCanvas = new ScrollViewer();
             _PrintCanvas.HorizontalScrollBarVisibility = ScrollBarVisibility.Auto;
             _PrintCanvas.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
@@ -144,8 +144,8 @@ namespace MobiScan
             PrintStackPanelParent.Children.Add(PrintStackPanel);
             PrintLayoutTransformStackPanel.Children.Add(PrintStackPanelParent);
             _PrintCanvas.Content = PrintLayoutTransformStackPanel;
-            aaa.Child = _PrintCanvas;
-            DockPanelMain.Children.Add(aaa);
+            PrintCanvasBorder.Child = _PrintCanvas;
+            DockPanelMain.Children.Add(PrintCanvasBorder);
 
             Content = DockPanelMain;
         }

@@ -346,13 +346,13 @@ namespace MobiScan
     }
 
     /// <summary>
-    /// The index of MainPage.cbPlatformType: 0 Windows, 1 the second platform item, whose barcodes
-    /// take the VERSION2 header.
+    /// The index of MainPage.cbPlatformType: 0 Windows, 1 Android, whose barcodes take the
+    /// VERSION2 header.
     /// </summary>
     enum AIR_PLATFORM_TYPE
     {
         WINDOWS,
-        MAC
+        ANDROID
     }
 
     static class AIR_Type_Info

@@ -327,7 +327,7 @@ namespace MobiScan
 
             // MSVERSION is set here on every call and CreateSubHeader reads it, so headers must be
             // built through this method.
-            if (mp.cbPlatformType.SelectedIndex != (int)AIR_PLATFORM_TYPE.MAC)
+            if (mp.cbPlatformType.SelectedIndex != (int)AIR_PLATFORM_TYPE.ANDROID)
             {
                 MSVERSION = (int)AIR_Type_Info.MS_FORMAT.VERSION1;
             }

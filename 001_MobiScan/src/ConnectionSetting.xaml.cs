@@ -538,7 +538,7 @@ namespace MobiScan
                 }
                 // A stored MobiControl setting is restored this way only on the Windows platform,
                 // where index 1 of the platform combo is Android.
-                if (m_SettingsList[m_iListIndex].Type == App.MOBICONTROL_SETTINGS && mainPage.cbPlatformType.SelectedIndex != 1) //Windows
+                if (m_SettingsList[m_iListIndex].Type == App.MOBICONTROL_SETTINGS && mainPage.cbPlatformType.SelectedIndex != (int)AIR_PLATFORM_TYPE.ANDROID) //Windows
                 {
                     cbCommandType.SelectedItem = CBI_MOBICONTROL;
                     ucCurrentContentPanel = new MobiControlConnectionPanel();
@@ -756,7 +756,7 @@ namespace MobiScan
                     cbCommandType.Items.Add(CBI_ANDROID_Wifi802D);
                     cbCommandType.SelectedItem = CBI_ANDROID_GENERIC;
                 }
-                if (m_SettingsList[m_iListIndex].Type == App.ANROID_ENROLMENT && mainPage.cbPlatformType.SelectedIndex == 1) //Android
+                if (m_SettingsList[m_iListIndex].Type == App.ANROID_ENROLMENT && mainPage.cbPlatformType.SelectedIndex == (int)AIR_PLATFORM_TYPE.ANDROID) //Android
                 {
                     ucCurrentContentPanel = new AndroidEnrollmentPanel();
                     if (SetActionType(m_SettingsList[m_iListIndex].Name))

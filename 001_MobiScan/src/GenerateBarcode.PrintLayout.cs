@@ -193,7 +193,7 @@ namespace MobiScan
                 tBlockPlatform.Inlines.Add(new Bold(new Run(Properties.Resources.Platform_Type + ":  ")));
 
 
-                if (pMain.cbPlatformType.SelectedIndex == 1)
+                if (pMain.cbPlatformType.SelectedIndex == (int)AIR_PLATFORM_TYPE.ANDROID)
                 {
                     sPlatForm = Properties.Resources.Platform_Type_Android;
 
@@ -213,7 +213,7 @@ namespace MobiScan
 
                 // Cold boot is listed for every platform index except 1, which is shown as
                 // Android.
-                if (pMain.cbPlatformType.SelectedIndex != 1)
+                if (pMain.cbPlatformType.SelectedIndex != (int)AIR_PLATFORM_TYPE.ANDROID)
                 {
                     tBlockColdBoot.Inlines.Add(new Bold(new Run(Properties.Resources.SettingList_ColdBoot + ":  ")));
                     if (pList.chApplyColdBoot.IsChecked.Value)
@@ -248,7 +248,7 @@ namespace MobiScan
                 {
                     case string t when t == App.MOBICONTROL_SETTINGS:
 
-                        if (pMain.cbPlatformType.SelectedIndex != 1)
+                        if (pMain.cbPlatformType.SelectedIndex != (int)AIR_PLATFORM_TYPE.ANDROID)
                         {
                             if (ExistMobiAssist())
                             {
@@ -324,7 +324,7 @@ namespace MobiScan
 
                         #region Android Features
                     case string t when t == App.ANROID_ENROLMENT:
-                        if (pMain.cbPlatformType.SelectedIndex == 1)
+                        if (pMain.cbPlatformType.SelectedIndex == (int)AIR_PLATFORM_TYPE.ANDROID)
                             ApplyAndroidMobiControlSettings(item, ref panel, ref PassWord, ref MobiScanSetting);
                         break;
                     case string t when t == App.ANDROID_APN:

@@ -110,7 +110,7 @@ namespace MobiScan
                 }
                 // When platform index 1 is selected, the symbology shown is always "2" (QR Code),
                 // whatever is stored. The stored value is left unchanged.
-                if(mainPage.cbPlatformType.SelectedIndex != 1)
+                if(mainPage.cbPlatformType.SelectedIndex != (int)AIR_PLATFORM_TYPE.ANDROID)
                 {
                     (this.FindResource("tblockBarcodeSymbology") as TextBlock).Text = strValue;
                 }
@@ -154,7 +154,7 @@ namespace MobiScan
                 // On platform index 1 the length is rewritten every time, even when a value is
                 // stored. This keeps the length in step with the forced QR symbology, which gives
                 // 300.
-                if ((null == strValue) || (1 == mainPage.cbPlatformType.SelectedIndex))
+                if ((null == strValue) || ((int)AIR_PLATFORM_TYPE.ANDROID == mainPage.cbPlatformType.SelectedIndex))
                 {
                     //reset to default
                     regKey.Close();

@@ -53,7 +53,7 @@ namespace MobiScan
 
       // MicroPDF417 is offered only when the main page platform index is not 1, so index 3 exists
       // only in that case.
-      if (mp.cbPlatformType.SelectedIndex != 1)
+      if (mp.cbPlatformType.SelectedIndex != (int)AIR_PLATFORM_TYPE.ANDROID)
       {
         cbi = new ComboBoxItem();
         cbi.Content = "MicroPDF417";

@@ -97,7 +97,7 @@ namespace MobiScan
             int i;
 
             //for android device, remove cold boot checkbox and commands for other device except android
-            if (myMainPage.cbPlatformType.SelectedIndex == 1)
+            if (myMainPage.cbPlatformType.SelectedIndex == (int)AIR_PLATFORM_TYPE.ANDROID)
             {
                 if (myStackPanel.Children.Contains(chApplyColdBoot))
                 {

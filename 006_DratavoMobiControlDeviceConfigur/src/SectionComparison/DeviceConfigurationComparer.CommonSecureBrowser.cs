@@ -106,8 +106,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
                       && ComparePrimitives(objTyped1.Role, objTyped2.Role) // String
                       && ComparePrimitives(objTyped1.AuthenticationMode, objTyped2.AuthenticationMode) // PulseSecureAuthenticationMode
                       && ComparePrimitives(objTyped1.IdentityCertificateRetrievalMethod, objTyped2.IdentityCertificateRetrievalMethod) // PayloadFileRetrievalMethods
-                      && ComparePrimitives((object)objTyped1.IdentityCertificateId, (object)objTyped2.IdentityCertificateId)
-                      && ComparePrimitives((object)objTyped1.IdentityScepGuid, (object)objTyped2.IdentityScepGuid)
+                      && ComparePrimitives(objTyped1.IdentityCertificateId, objTyped2.IdentityCertificateId)
+                      && ComparePrimitives(objTyped1.IdentityScepGuid, objTyped2.IdentityScepGuid)
                       && CompareEnumerables(objTyped1.Actions, objTyped2.Actions, false) // IEnumerable<String>
                       && ComparePrimitives(objTyped1.Name, objTyped2.Name) // String
                       && ComparePrimitives(objTyped1.ServerAddress, objTyped2.ServerAddress) // String
@@ -268,7 +268,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
                       && ComparePrimitives(objTyped1.LastUpdate, objTyped2.LastUpdate) // DateTimeOffset
                       && ComparePrimitives(objTyped1.OriginLogicalId, objTyped2.OriginLogicalId) // String
                       && ComparePrimitives(objTyped1.ContainerId, objTyped2.ContainerId) // Int64
-                      && ComparePrimitives((object)objTyped1.DeviceFamily, (object)objTyped2.DeviceFamily)
+                      && ComparePrimitives(objTyped1.DeviceFamily, objTyped2.DeviceFamily)
                       && ComparePrimitives(objTyped1.IsNativeMdmPayload, objTyped2.IsNativeMdmPayload) // Boolean
                       && ComparePrimitives(objTyped1.DisablePrint, objTyped2.DisablePrint) // Boolean?
                     );
@@ -457,7 +457,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
                       && ComparePrimitives(objTyped1.LastUpdate, objTyped2.LastUpdate) // DateTimeOffset
                       && ComparePrimitives(objTyped1.OriginLogicalId, objTyped2.OriginLogicalId) // String
                       && ComparePrimitives(objTyped1.ContainerId, objTyped2.ContainerId) // Int64
-                      && ComparePrimitives((object)objTyped1.DeviceFamily, (object)objTyped2.DeviceFamily)
+                      && ComparePrimitives(objTyped1.DeviceFamily, objTyped2.DeviceFamily)
                       && ComparePrimitives(objTyped1.IsNativeMdmPayload, objTyped2.IsNativeMdmPayload) // Boolean
                     );
                }
@@ -497,8 +497,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
                          ComparePrimitives(objTyped1.Group, objTyped2.Group) // String
                       && ComparePrimitives(objTyped1.AuthenticationMode, objTyped2.AuthenticationMode) // SonicWallAuthenticationMode
                       && ComparePrimitives(objTyped1.IdentityCertificateRetrievalMethod, objTyped2.IdentityCertificateRetrievalMethod) // PayloadFileRetrievalMethods
-                      && ComparePrimitives((object)objTyped1.IdentityCertificateId, (object)objTyped2.IdentityCertificateId)
-                      && ComparePrimitives((object)objTyped1.IdentityScepGuid, (object)objTyped2.IdentityScepGuid)
+                      && ComparePrimitives(objTyped1.IdentityCertificateId, objTyped2.IdentityCertificateId)
+                      && ComparePrimitives(objTyped1.IdentityScepGuid, objTyped2.IdentityScepGuid)
                       && CompareEnumerables(objTyped1.Actions, objTyped2.Actions, false) // IEnumerable<String>
                       && ComparePrimitives(objTyped1.Name, objTyped2.Name) // String
                       && ComparePrimitives(objTyped1.ServerAddress, objTyped2.ServerAddress) // String
@@ -590,7 +590,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
                       && ComparePrimitives(objTyped1.LastUpdate, objTyped2.LastUpdate) // DateTimeOffset
                       && ComparePrimitives(objTyped1.OriginLogicalId, objTyped2.OriginLogicalId) // String
                       && ComparePrimitives(objTyped1.ContainerId, objTyped2.ContainerId) // Int64
-                      && ComparePrimitives((object)objTyped1.DeviceFamily, (object)objTyped2.DeviceFamily)
+                      && ComparePrimitives(objTyped1.DeviceFamily, objTyped2.DeviceFamily)
                       && ComparePrimitives(objTyped1.IsNativeMdmPayload, objTyped2.IsNativeMdmPayload) // Boolean
                     );
                }

@@ -44,7 +44,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             (()=> _oldValue == null? null : _oldValue.MetadataEndpointAddress);
         
             this.FederatedMetadataIdTracker = new PrimitivePropertyTracker<Nullable<Int32>>
-            (()=> _oldValue == null? (Nullable<Int32>)null : _oldValue.FederatedMetadataId);
+            (()=> _oldValue == null? null : _oldValue.FederatedMetadataId);
         
         }
 
@@ -75,7 +75,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             (()=> _oldValue == null? null : _oldValue.MetadataEndpointAddress);
         
             this.FederatedMetadataIdTracker = new PrimitivePropertyTracker<Nullable<Int32>>
-            (()=> _oldValue == null? (Nullable<Int32>)null : _oldValue.FederatedMetadataId);
+            (()=> _oldValue == null? null : _oldValue.FederatedMetadataId);
         
         }
 

@@ -15,7 +15,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         #region Constructors
 
-        public ChoiceProductRestrictionValueChangeTracker(ChoiceProductRestrictionValue choiceProductRestrictionValue) : base((ProductRestrictionValue)choiceProductRestrictionValue) 
+        public ChoiceProductRestrictionValueChangeTracker(ChoiceProductRestrictionValue choiceProductRestrictionValue) : base(choiceProductRestrictionValue) 
         {
 			if (choiceProductRestrictionValue == null)
             {
@@ -30,7 +30,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		
 		
         public ChoiceProductRestrictionValueChangeTracker(Func<ChoiceProductRestrictionValue> getter)
-            : base((Func<ProductRestrictionValue>)getter)
+            : base(getter)
         {
             if (getter == null)
             {

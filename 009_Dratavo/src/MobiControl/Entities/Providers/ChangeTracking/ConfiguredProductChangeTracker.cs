@@ -29,7 +29,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             this._oldValue = configuredProduct;
             
             this.IsMandatoryTracker = new PrimitivePropertyTracker<Boolean>(() => this._oldValue != null ? this._oldValue.IsMandatory : false);
-            this.ConfigurationUriTemplateTracker = new PrimitivePropertyTracker<String>(() => this._oldValue == null ? (String)null : this._oldValue.ConfigurationUriTemplate);
+            this.ConfigurationUriTemplateTracker = new PrimitivePropertyTracker<String>(() => this._oldValue == null ? null : this._oldValue.ConfigurationUriTemplate);
             this.ProductRestrictionValuesTracker = new ProductRestrictionValuesChangeTracker(() => this._oldValue.ProductRestrictionValues);
         }
 
@@ -48,7 +48,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
             this._oldValue = getter();
 
             this.IsMandatoryTracker = new PrimitivePropertyTracker<Boolean>(() => this._oldValue != null ? this._oldValue.IsMandatory : false);
-            this.ConfigurationUriTemplateTracker = new PrimitivePropertyTracker<String>(() => this._oldValue == null ? (String)null : this._oldValue.ConfigurationUriTemplate);
+            this.ConfigurationUriTemplateTracker = new PrimitivePropertyTracker<String>(() => this._oldValue == null ? null : this._oldValue.ConfigurationUriTemplate);
             this.ProductRestrictionValuesTracker = new ProductRestrictionValuesChangeTracker(() => this._oldValue == null ? null : this._oldValue.ProductRestrictionValues);
         }
 

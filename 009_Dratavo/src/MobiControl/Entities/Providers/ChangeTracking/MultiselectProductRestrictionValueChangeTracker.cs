@@ -17,7 +17,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 
         #region Constructors
 
-        public MultiselectProductRestrictionValueChangeTracker(MultiselectProductRestrictionValue multiselectProductRestrictionValue) : base((ProductRestrictionValue)multiselectProductRestrictionValue) 
+        public MultiselectProductRestrictionValueChangeTracker(MultiselectProductRestrictionValue multiselectProductRestrictionValue) : base(multiselectProductRestrictionValue) 
         {
 			if (multiselectProductRestrictionValue == null)
             {
@@ -32,7 +32,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
 		
 		
         public MultiselectProductRestrictionValueChangeTracker(Func<MultiselectProductRestrictionValue> getter)
-            : base((Func<ProductRestrictionValue>)getter)
+            : base(getter)
         {
             if (getter == null)
             {

@@ -126,8 +126,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         private void LazyCollectionLoaded(object collection, System.EventArgs args)
         {
             _isCollectionLoaded = true;
-            var c = collection as ILazyLoadingCollection<ConfiguredProductCollection>;
-            DisableEventHandlerIfAny(c);
+            DisableEventHandlerIfAny(collection as ILazyLoadingCollection<ConfiguredProductCollection>);
             Refresh();
         }
     }

@@ -152,8 +152,7 @@ namespace Dratavo.MobiControl.Entities.Providers.ChangeTracking
         private void LazyCollectionLoaded(object collection, EventArgs args)
         {
             _isCollectionLoaded = true;
-            var asLazyLoadingCollection = collection as ILazyLoadingCollection<VppLicense>;
-            DisableEventHandlerIfAny(asLazyLoadingCollection);
+            DisableEventHandlerIfAny(collection as ILazyLoadingCollection<VppLicense>);
             Refresh();            
         }
     }

@@ -129,8 +129,7 @@ namespace Dratavo.MobiControl.EmailServices
             if (value.Contains(@"\"))
             {
                 // Get the username and domain.
-                var AuthString = value;
-                string[] AuthParts = AuthString.Split('\\');
+                string[] AuthParts = value.Split('\\');
                 // Only exactly one separator splits the value. "a\b\c" keeps the whole original
                 // value, with its slashes unchanged, as the user name and an empty domain.
                 if (AuthParts.Length == 2)

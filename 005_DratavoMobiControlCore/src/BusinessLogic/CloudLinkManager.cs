@@ -214,9 +214,9 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
                 throw new InvalidOperationException("Unable to locate cloud link installer.");
             }
 
-            using (FileStream x509 = new FileStream(Path.Combine(installerExecutableDirectory, "CloudLinkAgentInstaller.exe"), FileMode.Open, FileAccess.Read))
+            using (FileStream installerStream = new FileStream(Path.Combine(installerExecutableDirectory, "CloudLinkAgentInstaller.exe"), FileMode.Open, FileAccess.Read))
             {
-                x509.CopyTo(stream);
+                installerStream.CopyTo(stream);
             }
         }
 

@@ -395,16 +395,16 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement
 
             var oids = new ArrayList();
 
-            var value2 = new Dictionary<DerObjectIdentifier, X509Extension>();
+            var extensions = new Dictionary<DerObjectIdentifier, X509Extension>();
 
             oids.Add(OcspObjectIdentifiers.PkixOcsp);
             // Double wrapping: the extension value must be an octet string holding the encoded
             // inner octet string.
             Asn1OctetString derValue = new DerOctetString(new DerOctetString(new byte[] { 1, 3, 6, 1, 5, 5, 7, 48, 1, 1 }));
-            value2.Add(OcspObjectIdentifiers.PkixOcsp, new X509Extension(false, derValue));
+            extensions.Add(OcspObjectIdentifiers.PkixOcsp, new X509Extension(false, derValue));
 
 
-            ocspReqGenerator.SetRequestExtensions(new X509Extensions(oids, value2));
+            ocspReqGenerator.SetRequestExtensions(new X509Extensions(oids, extensions));
 
             #endregion
 

@@ -141,8 +141,7 @@ namespace Dratavo.MobiControl.Core.Contexts
             {
                 // The cast assumes the entry for typeof(T) was created by this method, since only
                 // this method writes to the dictionary.
-                var value = (IIdentityMap<T>)_identityMaps.GetOrCreateValue(typeof(T), type => IdentityMapFactory.CreateMap<T>());
-                return value;
+                return (IIdentityMap<T>)_identityMaps.GetOrCreateValue(typeof(T), type => IdentityMapFactory.CreateMap<T>());
             }
         }
 

@@ -102,8 +102,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic.CertificateManagement
                     parms = parms
                 });
 
-                var certificate2 = new X509Certificate2(result.SecurityStore, TempPassword, X509KeyStorageFlags.Exportable);
-                return certificate2;
+                return new X509Certificate2(result.SecurityStore, TempPassword, X509KeyStorageFlags.Exportable);
             }
         }
 

@@ -581,7 +581,7 @@ namespace Dratavo.MobiControl.Core.BusinessLogic
         {
             // Sunday becomes 7 and Monday to Saturday keep 1 to 6, so numbering runs Monday=1 to
             // Sunday=7.
-            return dt.DayOfWeek == 0 ? 7 : (int)dt.DayOfWeek;
+            return dt.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)dt.DayOfWeek;
         }
 
         /// <summary>

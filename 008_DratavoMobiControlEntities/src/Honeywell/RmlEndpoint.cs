@@ -39,8 +39,8 @@ namespace Dratavo.MobiControl.Entities.Honeywell
             _stackLayer = stackLayer;
             // Model and serial number are kept trimmed so equality and hashing ignore surrounding
             // whitespace; null stays null rather than becoming empty.
-            _model = model == null ? (string) null : model.Trim();
-            _serialNumber = serialNumber == null ? (string) null : serialNumber.Trim();
+            _model = model == null ? null : model.Trim();
+            _serialNumber = serialNumber == null ? null : serialNumber.Trim();
         }
 
         #endregion
@@ -82,7 +82,7 @@ namespace Dratavo.MobiControl.Entities.Honeywell
             {
                 EnsureNotReadOnly();
 
-                _model = value == null ? (string) null : value.Trim();
+                _model = value == null ? null : value.Trim();
             }
         }
 
@@ -100,7 +100,7 @@ namespace Dratavo.MobiControl.Entities.Honeywell
             {
                 EnsureNotReadOnly();
 
-                _serialNumber = value == null ? (string) null : value.Trim();
+                _serialNumber = value == null ? null : value.Trim();
             }
         }
 

@@ -238,8 +238,7 @@ namespace Dratavo.MobiControl.Entities
                 var components = new int[level - 1];
                 Array.Copy(_components, components, components.Length);
 
-                var result = new LogicalId(components);
-                return result;
+                return new LogicalId(components);
             }
         }
 

@@ -75,8 +75,7 @@ namespace Dratavo.MobiControl.Entities.Communication
             // fallback.
             var id = DratavoHelper.GenerateIdString(DratavoHelper.MinimumGeneratedIdPartSize*2,
                 IdGenerationModes.Numeric|IdGenerationModes.Fallback);
-            var conversationId = new ConversationId(id);
-            return conversationId;
+            return new ConversationId(id);
         }
 
         /// <summary>
@@ -94,8 +93,7 @@ namespace Dratavo.MobiControl.Entities.Communication
                 throw new ArgumentNullException("value");
             }
 
-            var conversationId = new ConversationId(value);
-            return conversationId;
+            return new ConversationId(value);
         }
 
         /// <summary>

@@ -265,11 +265,11 @@ namespace Dratavo.MobiControl.Entities
                 // Takes the first ten characters of the deepest segment and leaves out its
                 // eleventh. At level 2 this reads characters 11 to 20. A shorter LogicalId makes
                 // Substring throw ArgumentOutOfRangeException.
-                var pos = LogicalId.Substring((level - 1) * _uniqueIdLength, _uniqueIdLength - 1);
+                var uniqueIdText = LogicalId.Substring((level - 1) * _uniqueIdLength, _uniqueIdLength - 1);
                 // The parse uses the current culture, so the same id could be read differently
                 // under another thread culture. Any characters that are not digits throw
                 // FormatException, and a value above int.MaxValue throws OverflowException.
-                var uniqueId = int.Parse(pos, CultureInfo.CurrentCulture);
+                var uniqueId = int.Parse(uniqueIdText, CultureInfo.CurrentCulture);
                 return uniqueId;
             }
         }

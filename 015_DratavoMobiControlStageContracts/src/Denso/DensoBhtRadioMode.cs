@@ -38,7 +38,7 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Denso
     [EnumMember]
     An = 4,
 
-    // Members the serializers and MobiScan name that stand for no member above (new numbers).
+    // Name the serializers and MobiScan use for the default mode; it shares AOnly's value.
     [EnumMember] Default = 3,
 
     // Names the serializers and MobiScan use for the members above.

@@ -95,19 +95,15 @@ namespace Dratavo.MobiControlStage.Service
 
             text = WiFiProfilesProvider.DeCompressData(text, WiFiProfilesProvider.WiFiCommandIndex[typeof(AndroidWiFiProfile)]);
             MobiScanSetting mobiScan = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
-            AndroidWiFiProfile wiFiProfile = mobiScan as AndroidWiFiProfile;
-            // This replaces the result of the cast above, which is always null because mobiScan is
-            // a plain MobiScanSetting.
-            wiFiProfile = new AndroidWiFiProfile { ConfigName = "", Password = "", Psk = "", Ssid = "", WepKeys = "", WiFiProfileName = "" };
+            AndroidWiFiProfile wiFiProfile = new AndroidWiFiProfile { ConfigName = "", Password = "", Psk = "", Ssid = "", WepKeys = "", WiFiProfileName = "" };
             // Fields are read by position, so this order must match the order in which the command
             // builder writes them; a string with fewer than eight fields throws an index error.
             var values = text.Split(new[] { "~" }, StringSplitOptions.None);
             int i = 0;
 
-            var userZeroConfigDefines = mobiScan.SettingUserDefines as AndroidWiFiUserDefines;
             // The user-define flags in the string are not read; the returned profile always gets a
             // fresh, empty set.
-            userZeroConfigDefines = new AndroidWiFiUserDefines();
+            var userZeroConfigDefines = new AndroidWiFiUserDefines();
             var profile = Utility.RetrieveTypeValueFromData(values[i]);
             wiFiProfile.ConfigName = profile.Value;
             i++;

@@ -130,9 +130,8 @@ namespace Dratavo.MobiControlStage.Service
 
             MobiScanSetting apnProfileSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
 
-            ApnProfile apnprofileSetting = apnProfileSetting as ApnProfile;
             // Defaults apply to any field the payload does not overwrite. EnableRadio starts at 1.
-            apnprofileSetting = new ApnProfile { ApnName = "", ConnectsTo = 0, UserName = "", Password = "", ApnAddress = "", EnableRadio = 1, WiFiProfileName = ""};
+            ApnProfile apnprofileSetting = new ApnProfile { ApnName = "", ConnectsTo = 0, UserName = "", Password = "", ApnAddress = "", EnableRadio = 1, WiFiProfileName = ""};
             
             // Fields are read by position in this exact order: name, connection type, user name,
             // password, address, wait flag and radio flag. Seven "~"-separated fields are
@@ -140,8 +139,7 @@ namespace Dratavo.MobiControlStage.Service
             string[] sA = System.Text.RegularExpressions.Regex.Split(text, @"(?<!((^|[^\^])(\^{2})*\^))\~");
             
             int pos = 0;
-            ApnUserDefines apnUserDefines = apnProfileSetting.SettingUserDefines as ApnUserDefines;
-            apnUserDefines = new ApnUserDefines { ApnNameUserDefine = false, UserNameUserDefine = false, PasswordUserDefine = false, UrlUserDefine = false };  
+            ApnUserDefines apnUserDefines = new ApnUserDefines { ApnNameUserDefine = false, UserNameUserDefine = false, PasswordUserDefine = false, UrlUserDefine = false };  
 
             #region to fill the ApnProfileXML
 

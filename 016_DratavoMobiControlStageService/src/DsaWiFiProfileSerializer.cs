@@ -103,14 +103,12 @@ namespace Dratavo.MobiControlStage.Service
             // packs with.
             text = WiFiProfilesProvider.DeCompressData(text, WiFiProfilesProvider.WiFiCommandIndex[typeof(DsaWiFiProfile)]);
 
-            // This base setting only supplies a default that is replaced below. The as-cast on the
-            // next line always yields null, because the object is a plain MobiScanSetting.
+            // This base setting only supplies a default that is replaced below.
             var retMobiScanSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new Contracts.Data.MobiScanConfig.UserDefine.UserDefines() };
-            var retDsaWiFiProfile = retMobiScanSetting as DsaWiFiProfile;
 
             // Every string field starts as "", and all four WEP keys are set. Fields that the
             // chosen authentication branch never reads stay empty rather than null.
-            retDsaWiFiProfile = new DsaWiFiProfile
+            var retDsaWiFiProfile = new DsaWiFiProfile
             {
                 AnonymousId = "",
                 ClientCert = "",
@@ -133,10 +131,8 @@ namespace Dratavo.MobiControlStage.Service
             var arrSplitLength = text.Split(new[] { '~' });
 
             var arrNum = 0;
-            var retUserDefines = retMobiScanSetting.SettingUserDefines as Contracts.Data.MobiScanConfig.UserDefine.DsaUserDefines;
-            // A fresh DsaUserDefines replaces the result of the as-cast, which is always null
-            // here. Each flag starts false and is set only for fields that are actually read.
-            retUserDefines = new Contracts.Data.MobiScanConfig.UserDefine.DsaUserDefines();
+            // Each flag starts false and is set only for fields that are actually read.
+            var retUserDefines = new Contracts.Data.MobiScanConfig.UserDefine.DsaUserDefines();
             retUserDefines.SsidUserDefine = false;
             retUserDefines.WepKeysUserDefine = false;
             retUserDefines.PskUserDefine = false;

@@ -84,10 +84,9 @@ namespace Dratavo.MobiControlStage.Service
             text = WiFiProfilesProvider.DeCompressData(text, WiFiProfilesProvider.WiFiCommandIndex[typeof(EWirelessProfile)]);
             var retMobiScanSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new Contracts.Data.MobiScanConfig.UserDefine.UserDefines() };
 
-            var retEWirelessProfile = retMobiScanSetting as EWirelessProfile;
             // Only NetworkName, NetworkKey and WiFiProfileName start as "", so any other string
             // the text does not fill keeps the constructor's default.
-            retEWirelessProfile = new EWirelessProfile
+            var retEWirelessProfile = new EWirelessProfile
             {
                 NetworkName = "",
                 NetworkKey = "",
@@ -96,10 +95,8 @@ namespace Dratavo.MobiControlStage.Service
             var arrSplitLength = text.Split(new[] { '~' });
 
             var arrNum = 0;
-            var retUserDefines = retMobiScanSetting.SettingUserDefines as Contracts.Data.MobiScanConfig.UserDefine.EWirelessUserDefines;
-            // Replaces the as-cast result, which is always null. Only the network name and key
-            // flags are ever set.
-            retUserDefines = new Contracts.Data.MobiScanConfig.UserDefine.EWirelessUserDefines();
+            // Only the network name and key flags are ever set.
+            var retUserDefines = new Contracts.Data.MobiScanConfig.UserDefine.EWirelessUserDefines();
             retUserDefines.NetworkNameUserDefine = false;
             retUserDefines.NetworkKeyUserDefine = false;
 

@@ -52,16 +52,7 @@ namespace Dratavo.MobiControlStage.Service
             }
             text = WiFiProfilesProvider.DeCompressData(text, WiFiProfilesProvider.WiFiCommandIndex[typeof(FusionOptions)]);
 
-            var mobiScanSetting = new MobiScanSetting
-            {
-                SettingName = "",
-                SettingUserDefines = new UserDefines()
-            };
-            // The cast result is always null and is replaced on the next statement, so the
-            // defaults below are what stay when a field is absent.
-            var fusionOption = mobiScanSetting as FusionOptions;
-
-            fusionOption = new FusionOptions
+            var fusionOption = new FusionOptions
             {
                 CountryCode = "  ",
                 Enable80211D = 0,

@@ -57,14 +57,7 @@ namespace Dratavo.MobiControlStage.Service
             }
             text = WiFiProfilesProvider.DeCompressData(text, WiFiProfilesProvider.WiFiCommandIndex[typeof(FusionPasswordConfig)]);
 
-            var mobiScanSetting = new MobiScanSetting
-            {
-                SettingName = "",
-                SettingUserDefines = new UserDefines()
-            };
-            var fusionPasswordConfig = mobiScanSetting as FusionPasswordConfig;
-
-            fusionPasswordConfig = new FusionPasswordConfig
+            var fusionPasswordConfig = new FusionPasswordConfig
             {
                 Action = FusionPasswordAction.Set,
                 CurrentPassword = "",

@@ -146,8 +146,7 @@ namespace Dratavo.MobiControlStage.Service
                        SettingUserDefines = new UserDefines(),
                      };
 
-      var profile = retValue as FusionWiFiProfile;
-      profile = new FusionWiFiProfile
+      var profile = new FusionWiFiProfile
                 {
                   FriendlyName = string.Empty,
                   Ssid = string.Empty,
@@ -191,8 +190,7 @@ namespace Dratavo.MobiControlStage.Service
       // skipped or extra read shifts every later field, and reading past the end throws.
       var index = 0;
 
-      var wifiUserDefines = retValue.SettingUserDefines as FusionUserDefines;
-      wifiUserDefines = new FusionUserDefines
+      var wifiUserDefines = new FusionUserDefines
       {
         FriendlyNameUserDefine = false,
         SsidUserDefine = false,

@@ -58,15 +58,7 @@ namespace Dratavo.MobiControlStage.Service
                 text = text.Substring(2);
             }
             text = WiFiProfilesProvider.DeCompressData(text, WiFiProfilesProvider.WiFiCommandIndex[typeof(IntermecFunkRadioSetting)]);
-            var programSetting = new MobiScanSetting()
-            {
-                SettingName = string.Empty,
-                SettingUserDefines = new UserDefines()
-            };
-            // The cast always yields null because programSetting is a plain MobiScanSetting; the
-            // next line replaces it with a new instance.
-            var profile = programSetting as IntermecFunkRadioSetting;
-            profile = new IntermecFunkRadioSetting()
+            var profile = new IntermecFunkRadioSetting()
             {
                 Band = RadioBand.RB_BG
             };

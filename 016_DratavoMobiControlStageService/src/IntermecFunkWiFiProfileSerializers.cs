@@ -62,10 +62,9 @@ namespace Dratavo.MobiControlStage.Service
                 SettingName = string.Empty,
                 SettingUserDefines = new UserDefines()
             };
-            var profile = programSetting as IntermecFunkWiFiProfile;
             // Defaults stand in for every field that the security branch below does not read. The
             // WEP key index starts at 1.
-            profile = new IntermecFunkWiFiProfile()
+            var profile = new IntermecFunkWiFiProfile()
                                         {
                                             ProfileLabel = string.Empty,
                                             Ssid = string.Empty,
@@ -86,9 +85,8 @@ namespace Dratavo.MobiControlStage.Service
             // exactly.
             string[] str = text.Split(new[] { "~" }, StringSplitOptions.None);
             int iCmdPos=0;
-            var settingUserDefines = programSetting.SettingUserDefines as IntermecFunkUserDefines;
             // All flags start false; only fields actually present in the data can set them.
-            settingUserDefines = new IntermecFunkUserDefines()
+            var settingUserDefines = new IntermecFunkUserDefines()
                                         {
                                             ProfileLabelUserDefine = false,
                                             SsidUserDefine=false,

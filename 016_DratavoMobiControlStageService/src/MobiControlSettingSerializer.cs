@@ -82,10 +82,7 @@ namespace Dratavo.MobiControlStage.Service
                 SettingUserDefines = new UserDefines()
             };
 
-            // The cast always yields null and is overwritten at once; the defaults below are what
-            // apply.
-            MobiControlSetting mobi = ms as MobiControlSetting;
-            mobi = new MobiControlSetting 
+            MobiControlSetting mobi = new MobiControlSetting 
             {
                 DeviceName = "",
                 SiteName = "",
@@ -95,8 +92,7 @@ namespace Dratavo.MobiControlStage.Service
                 AgentName = ""
             };
 
-            MobiControlSettingUserDefines u = ms.SettingUserDefines as MobiControlSettingUserDefines;
-            u = new MobiControlSettingUserDefines
+            MobiControlSettingUserDefines u = new MobiControlSettingUserDefines
             {
                 DeviceNameUserDefine = false,
                 SiteNameUserDefine = false,

@@ -432,8 +432,7 @@ namespace Dratavo.MobiControlStage.Service
                 SettingName = "",
                 SettingUserDefines = new UserDefines()
             };
-            var wiFiProfile = settings as ZeroConfigProfile;
-            wiFiProfile = new ZeroConfigProfile()
+            var wiFiProfile = new ZeroConfigProfile()
             {
                 NetworkName = "",
                 NetworkKey = "",
@@ -443,8 +442,7 @@ namespace Dratavo.MobiControlStage.Service
             // gives "a^~b" and "c", while "a^^~b" gives "a^^" and "b".
             string[] para = Regex.Split(text, @"(?<!((^|[^\^])(\^{2})*\^))\~");
             int index = 0;
-            var wiFiUserDefines = settings.SettingUserDefines as ZeroConfigUserDefines;
-            wiFiUserDefines = new ZeroConfigUserDefines
+            var wiFiUserDefines = new ZeroConfigUserDefines
             {
                 NetworkNameUserDefine = false,
                 NetworkKeyUserDefine = false

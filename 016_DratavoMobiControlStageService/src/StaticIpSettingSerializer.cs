@@ -57,10 +57,7 @@ namespace Dratavo.MobiControlStage.Service
 
             text = WiFiProfilesProvider.DeCompressData(text, WiFiProfilesProvider.WiFiCommandIndex[typeof(StaticIpSetting)]);
             MobiScanSetting msWiFiSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
-            // The cast always gives null because msWiFiSetting is a plain MobiScanSetting; the new
-            // instance below is what gets returned.
-            var msSetting = msWiFiSetting as StaticIpSetting;
-            msSetting = new StaticIpSetting
+            var msSetting = new StaticIpSetting
                 {
                     AdapterNames = "",
                     Ipv4Addresses = "",
@@ -73,8 +70,7 @@ namespace Dratavo.MobiControlStage.Service
             // DNS, split on unescaped "~"; fewer throws IndexOutOfRangeException.
             var dataList = System.Text.RegularExpressions.Regex.Split(text, @"(?<!((^|[^\^])(\^{2})*\^))\~");
             var index = 0;
-            StaticIpUserDefines staticIpUserDefines = msWiFiSetting.SettingUserDefines as StaticIpUserDefines;
-            staticIpUserDefines = new StaticIpUserDefines()
+            StaticIpUserDefines staticIpUserDefines = new StaticIpUserDefines()
             {
                 AdapterNamesUserDefine = false,
                 Ipv4AddressesUserDefine = false,

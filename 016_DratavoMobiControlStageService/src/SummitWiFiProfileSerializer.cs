@@ -99,8 +99,7 @@ namespace Dratavo.MobiControlStage.Service
             text = WiFiProfilesProvider.DeCompressData(text, WiFiProfilesProvider.WiFiCommandIndex[typeof(SummitWiFiProfile)]);
 
             MobiScanSetting profile = new MobiScanSetting() { SettingName = "", SettingUserDefines = new UserDefines() };
-            var wifiProfile = profile as SummitWiFiProfile;
-            wifiProfile = new SummitWiFiProfile()   //20110720 Changed to conform with Serialize() and the other Setting Serializers. Creates a new object instead of manipulating the original's variables directly.
+            var wifiProfile = new SummitWiFiProfile()   //20110720 Changed to conform with Serialize() and the other Setting Serializers. Creates a new object instead of manipulating the original's variables directly.
             {
                 ClientName = "",
                 ConfigName = "",

@@ -83,9 +83,7 @@ namespace Dratavo.MobiControlStage.Service.Android
 
             text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(ApnSettingsAndroid)]);
             MobiScanSetting mobiScan = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
-            ApnSettingsAndroid apn = mobiScan as ApnSettingsAndroid;
-            // The cast above always yields null, so a new object is built here.
-            apn = new ApnSettingsAndroid();
+            ApnSettingsAndroid apn = new ApnSettingsAndroid();
             // The new settings object holds a plain UserDefines, so this cast is null and the
             // returned setting carries null user defines.
             var zeroConfigUserDefines = mobiScan.SettingUserDefines as ApnSettingAndroidUserDefines;

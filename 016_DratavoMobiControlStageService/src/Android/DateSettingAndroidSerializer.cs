@@ -63,8 +63,7 @@ namespace Dratavo.MobiControlStage.Service.Android
             // not come back as date settings.
             text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(MobiControlSettingsAndroid)]);
             MobiScanSetting mobiScan = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
-            MobiControlSettingsAndroid mcProfile = mobiScan as MobiControlSettingsAndroid;
-            mcProfile = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
+            MobiControlSettingsAndroid mcProfile = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
             // The user-define object is a plain UserDefines, so this cast gives null and the flag
             // assignments below throw.
             var userDefined = mobiScan.SettingUserDefines as MobiControlSettingUserDefines;

@@ -65,8 +65,7 @@ namespace Dratavo.MobiControlStage.Service.Android
 
             text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(FtpSettingsAndroid)]);
             MobiScanSetting mobiScan = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
-            FtpSettingsAndroid ftpProfile = mobiScan as FtpSettingsAndroid;
-            ftpProfile = new FtpSettingsAndroid { FileTransferProtocol = 0, HttpAddress = "", FileNameList = null, DownloadDestination = "" };
+            FtpSettingsAndroid ftpProfile = new FtpSettingsAndroid { FileTransferProtocol = 0, HttpAddress = "", FileNameList = null, DownloadDestination = "" };
             // The object holds a plain UserDefines, so this cast gives null and the profile comes
             // back without user defines.
             var userDefined = mobiScan.SettingUserDefines as FtpSettingAndroidUserDefines;

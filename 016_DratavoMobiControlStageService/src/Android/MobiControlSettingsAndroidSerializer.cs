@@ -68,8 +68,7 @@ namespace Dratavo.MobiControlStage.Service.Android
 
             text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(MobiControlSettingsAndroid)]);
             MobiScanSetting mobiScan = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
-            MobiControlSettingsAndroid mcProfile = mobiScan as MobiControlSettingsAndroid;
-            mcProfile = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
+            MobiControlSettingsAndroid mcProfile = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
             // The user-define object is a plain UserDefines, so the cast gives null and a new set
             // of flags is made.
             var userDefined = mobiScan.SettingUserDefines as MobiControlSettingUserDefines ?? new MobiControlSettingUserDefines();

@@ -73,8 +73,7 @@ namespace Dratavo.MobiControlStage.Service.Android
             text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(MobiControlSettingsAndroid)]);
             MobiScanSetting timeSyncSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
 
-            MobiControlSettingsAndroid timeSyncSettingAndroid = timeSyncSetting as MobiControlSettingsAndroid;
-            timeSyncSettingAndroid = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
+            MobiControlSettingsAndroid timeSyncSettingAndroid = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
 
             MobiControlSettingUserDefines mobiControlSettingUserDefines = timeSyncSetting.SettingUserDefines as MobiControlSettingUserDefines ?? new MobiControlSettingUserDefines();
             // Fields are separated by "~" and read in a fixed order, so a shorter payload fails on

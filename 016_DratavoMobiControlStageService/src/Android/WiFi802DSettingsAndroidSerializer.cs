@@ -57,8 +57,7 @@ namespace Dratavo.MobiControlStage.Service.Android
 
             MobiScanSetting wiFi802DSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
 
-            MobiControlSettingsAndroid wiFi802DSettingAndroid = wiFi802DSetting as MobiControlSettingsAndroid;
-            wiFi802DSettingAndroid = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
+            MobiControlSettingsAndroid wiFi802DSettingAndroid = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
 
             MobiControlSettingUserDefines mobiControlSettingUserDefines = wiFi802DSetting.SettingUserDefines as MobiControlSettingUserDefines ?? new MobiControlSettingUserDefines();
             // Fields are split on "~" and read by position. A missing field throws on the array

@@ -246,8 +246,7 @@ namespace Dratavo.MobiControlStage.Service
             // entry i of group k at position i + k * count, so every profile must add exactly one
             // entry to each group. For two profiles the order is ProfileName1, ProfileName2,
             // Command1, Command2, ProfileData1 and so on.
-            var compileddataString = profileNameCmd + commandCodeCmd + cmd + userCertCmd + serverCertCmd;
-            return compileddataString;
+            return profileNameCmd + commandCodeCmd + cmd + userCertCmd + serverCertCmd;
         }
 
         /// <summary>

@@ -70,8 +70,6 @@ namespace Dratavo.MobiControlStage.Service.Android
             var values = text.Split(new[] { "~" }, StringSplitOptions.None);
             int i = 0;
             var profile = Utility.RetrieveTypeValueFromData(values[i]);
-
-            profile = Utility.RetrieveTypeValueFromData(values[i]);
             userDefined.ServerAddressUserDefine = profile.Type == "user" ? true : false;
             mcProfile.ServerAddress = profile.Value;
             i++;

@@ -74,11 +74,7 @@ namespace Dratavo.MobiControlStage.Service.Android
             var userDefined = mobiScan.SettingUserDefines as MobiControlSettingUserDefines ?? new MobiControlSettingUserDefines();
             var values = text.Split(new[] { "~" }, StringSplitOptions.None);
             int i = 0;
-            // The first field is read and then read again at the same index, since i is not
-            // advanced between the two reads.
             var profile = Utility.RetrieveTypeValueFromData(values[i]);
-
-            profile = Utility.RetrieveTypeValueFromData(values[i]);
             userDefined.ServerAddressUserDefine = profile.Type == "user" ? true : false;
             mcProfile.ServerAddress = profile.Value;
             i++;

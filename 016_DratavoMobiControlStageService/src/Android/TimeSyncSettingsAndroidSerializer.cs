@@ -80,11 +80,9 @@ namespace Dratavo.MobiControlStage.Service.Android
             // the array index.
             string[] sA = text.Split(new string[] { "~" }, StringSplitOptions.None);
             int pos = 0;
-            ProfileElement profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-
             // Each field may be flagged "user", meaning it is filled in on the device rather than
             // taken from the stored value.
-            profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
+            ProfileElement profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
             mobiControlSettingUserDefines.ServerAddressUserDefine = "user" == profileElement.Type;
             timeSyncSettingAndroid.ServerAddress = profileElement.Value;
             pos++;

@@ -64,10 +64,8 @@ namespace Dratavo.MobiControlStage.Service.Android
             // index.
             string[] sA = text.Split(new string[] { "~" }, StringSplitOptions.None);
             int pos = 0;
-            ProfileElement profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-
             // A field typed "user" is marked as one the user must supply.
-            profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
+            ProfileElement profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
             mobiControlSettingUserDefines.ServerAddressUserDefine = "user" == profileElement.Type;
             wiFi802DSettingAndroid.ServerAddress = profileElement.Value;
             pos++;

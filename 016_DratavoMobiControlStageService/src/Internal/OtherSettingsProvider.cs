@@ -70,8 +70,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
             // is "\"*".
             var div = (char) (len/95 + 32);
             var mod = (char) (len%95 + 32);
-            var s = div.ToString(CultureInfo.InvariantCulture) + mod.ToString(CultureInfo.InvariantCulture);
-            return s;
+            return div.ToString(CultureInfo.InvariantCulture) + mod.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -79,9 +78,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
         /// </summary>
         public static string CompressData(string sData, int command)
         {
-            var sOut = "";
-            sOut = sData;
-            return sOut;
+            return sData;
         }
 
         /// <summary>
@@ -90,9 +87,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
         /// </summary>
         public static string DeCompressData(string sData, int command)
         {
-            var sOut = "";
-            sOut = sData;
-            return sOut;
+            return sData;
         }
 
         /// <summary>

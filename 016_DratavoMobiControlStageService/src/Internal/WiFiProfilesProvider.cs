@@ -19,10 +19,8 @@ namespace Dratavo.MobiControlStage.Service.Internal {
             char first = (char)(((len) / 95) + 32);
             char second = (char)(((len) % 95) + 32);
 
-            string slen = first.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            return first.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                second.ToString(System.Globalization.CultureInfo.InvariantCulture);
-
-            return slen;
         }
         /// <summary>
         /// Shrinks a '~'-separated command by packing runs of 0/1 flag fields into small integers,
@@ -514,8 +512,7 @@ namespace Dratavo.MobiControlStage.Service.Internal {
 
             sData = CompressData(sData, command);
 
-            string tString = "";
-            tString = sData;
+            string tString = sData;
             // The length is measured with the certificate names substituted, while sData keeps the
             // placeholders. The header therefore carries the expanded size.
             tString = tString.Replace("%UserCert%", UserCertName);

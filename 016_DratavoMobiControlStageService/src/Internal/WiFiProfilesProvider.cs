@@ -515,8 +515,8 @@ namespace Dratavo.MobiControlStage.Service.Internal {
             string tString = sData;
             // The length is measured with the certificate names substituted, while sData keeps the
             // placeholders. The header therefore carries the expanded size.
-            tString = tString.Replace("%UserCert%", UserCertName);
-            tString = tString.Replace("%ServerCert%", ServerCertName);
+            tString = tString.Replace(UserCertPlaceHolder, UserCertName);
+            tString = tString.Replace(ServerCertPlaceHolder, ServerCertName);
 
             int dataLen = tString.Length;
 

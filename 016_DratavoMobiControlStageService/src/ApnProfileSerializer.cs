@@ -131,7 +131,7 @@ namespace Dratavo.MobiControlStage.Service
             MobiScanSetting apnProfileSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
 
             // Defaults apply to any field the payload does not overwrite. EnableRadio starts at 1.
-            ApnProfile apnprofileSetting = new ApnProfile { ApnName = "", ConnectsTo = 0, UserName = "", Password = "", ApnAddress = "", EnableRadio = 1, WiFiProfileName = ""};
+            ApnProfile apnProfile = new ApnProfile { ApnName = "", ConnectsTo = 0, UserName = "", Password = "", ApnAddress = "", EnableRadio = 1, WiFiProfileName = ""};
             
             // Fields are read by position in this exact order: name, connection type, user name,
             // password, address, wait flag and radio flag. Seven "~"-separated fields are
@@ -145,41 +145,41 @@ namespace Dratavo.MobiControlStage.Service
 
             ProfileElement profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
             apnUserDefines.ApnNameUserDefine = "user" == profileElement.Type;
-            apnprofileSetting.ApnName= profileElement.Value;
+            apnProfile.ApnName= profileElement.Value;
             pos++;
 
 
             profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
             // The connection type is sent as its integer value.
-            apnprofileSetting.ConnectsTo = (ConnectionType)Utility.StringAsInt(profileElement.Value);
+            apnProfile.ConnectsTo = (ConnectionType)Utility.StringAsInt(profileElement.Value);
             pos++;
 
             profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
             apnUserDefines.UserNameUserDefine = "user" == profileElement.Type;
-            apnprofileSetting.UserName   = profileElement.Value;
+            apnProfile.UserName   = profileElement.Value;
             pos++;
 
             profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
             apnUserDefines.PasswordUserDefine = "user" == profileElement.Type;
-            apnprofileSetting.Password = profileElement.Value;
+            apnProfile.Password = profileElement.Value;
             pos++;
 
             profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
             apnUserDefines.UrlUserDefine = "user" == profileElement.Type;
-            apnprofileSetting.ApnAddress = profileElement.Value;
+            apnProfile.ApnAddress = profileElement.Value;
             pos++;
 
             profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
             // WaitForConnection is read here, and Serialize copies it into the packed
             // profile.
-            apnprofileSetting.WaitForConnection = Utility.StringAsInt(profileElement.Value);
+            apnProfile.WaitForConnection = Utility.StringAsInt(profileElement.Value);
             pos++;
 
             profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-            apnprofileSetting.EnableRadio = Utility.StringAsInt(profileElement.Value);
+            apnProfile.EnableRadio = Utility.StringAsInt(profileElement.Value);
 
             #endregion
-            apnProfileSetting = apnprofileSetting;
+            apnProfileSetting = apnProfile;
             apnProfileSetting.SettingUserDefines = apnUserDefines;
             return apnProfileSetting;
         }

@@ -514,9 +514,7 @@ namespace Dratavo.MobiControl.Entities
                     return SecurityStatus != DeviceSecurityStatus.Unsecure;
 
                 case DeviceFamily.WindowsPhone:// windows phone 8.1 will return DeviceSecurityStatus.Unknown as security is not supported in wp 8.1 due to bit locker issue
-                    // On Windows Phone only Unknown counts as secure, so an explicit Secure status
-                    // yields false.
-                    return SecurityStatus == DeviceSecurityStatus.Unknown;
+                    return SecurityStatus == DeviceSecurityStatus.Secure || SecurityStatus == DeviceSecurityStatus.Unknown;
 
                 case DeviceFamily.AndroidPlus:
                 case DeviceFamily.Android:

@@ -10,13 +10,13 @@ namespace Dratavo.MobiControl.Entities.CertificateManagement
     {
         /// <summary>
         /// Each new instance gets a fresh Id. The defaults are 3 retries, a retry delay of 10, a
-        /// 1024-bit key and no subject alternative name.
+        /// 2048-bit key and no subject alternative name.
         /// </summary>
         public ScepInformation()
         {
             Id = Guid.NewGuid();
             SubjectAlternativeNameType = SubjectAlternativeNameType.None;
-            KeySize = KeySize.Size1024Bits;
+            KeySize = KeySize.Size2048Bits;
             Retries = 3;
             RetryDelay = 10;
         }

@@ -61,18 +61,22 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.SectionComparison
                 return false;
             }
 
+            // Each item of the second list is matched at most once, so repeated items must repeat alike.
+            var unmatched = enumerable2.OfType<object>().ToList();
             foreach (var item in enumerable1)
             {
                 var comparer = noOrderAndCount
                     ? PrimitivePropertiesComparer.Instance
                     : Comparers[item.GetType()];
 
-                var match = enumerable2.OfType<object>().SingleOrDefault(i => comparer.Compare(item, i));
+                var match = unmatched.FindIndex(i => comparer.Compare(item, i));
 
-                if (match == null)
+                if (match < 0)
                 {
                     return false;
                 }
+
+                unmatched.RemoveAt(match);
             }
 
             return true;

@@ -46,6 +46,15 @@ namespace Dratavo.Tests.P006
             reordered.CertificateIds = new[] { 4, 3, 3 };
             Assert.False(DeviceConfigurationComparer.Compare(Section(true), reordered));
 
+            // each item is matched once, so a repeated item must be repeated alike
+            Assert.False(DeviceConfigurationComparer.Compare(new CertificateSection { CertificateIds = new[] { 3, 3, 4 } }, new CertificateSection { CertificateIds = new[] { 3, 4, 5 } }));
+            Assert.False(DeviceConfigurationComparer.Compare(new CertificateSection { CertificateIds = new[] { 3, 3, 4 } }, new CertificateSection { CertificateIds = new[] { 3, 4, 4 } }));
+            var twice = Section(true);
+            twice.Applications = new[] { new AppRevocation { Name = "Mail" }, new AppRevocation { Name = "Mail" } };
+            reordered.Applications = new[] { new AppRevocation { Name = "Mail" }, new AppRevocation { Name = "Mail" } };
+            reordered.CertificateIds = new[] { 3, 4 };
+            Assert.True(DeviceConfigurationComparer.Compare(twice, reordered));
+
             reordered.CertificateIds = null;
             Assert.False(DeviceConfigurationComparer.Compare(Section(true), reordered));
 

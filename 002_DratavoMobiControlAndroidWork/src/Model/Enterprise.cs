@@ -244,9 +244,8 @@ namespace Dratavo.MobiControl.AndroidWork.Model
         }
 
         /// <summary>
-        /// Single throws if a product is not approved. The validation run beforehand rejects
-        /// unapproved public products, but a private product that is not approved would still fail
-        /// here.
+        /// The validation run beforehand rejects unapproved public products; a private product that
+        /// is not approved yet is kept as given.
         /// </summary>
         private List<ConfiguredProduct> GetConfiguredProducts(ConfiguredProductCollection productCollection)
         {
@@ -254,7 +253,12 @@ namespace Dratavo.MobiControl.AndroidWork.Model
             // kept. Any others are silently dropped.
             return productCollection.Select(p =>
             {
-                var approvedProduct = ApprovedProducts.Single(ap => ap.AndroidProductId.Equals(p.AndroidProductId, StringComparison.OrdinalIgnoreCase));
+                var approvedProduct = ApprovedProducts.SingleOrDefault(ap => ap.AndroidProductId.Equals(p.AndroidProductId, StringComparison.OrdinalIgnoreCase));
+                if (approvedProduct == null)
+                {
+                    return p;
+                }
+
                 return new ConfiguredProduct(approvedProduct, p.IsMandatory, p.ConfigurationUriTemplate,
                     p.ProductRestrictionValues
                         .Where(r => ProductRestrictionValueFactory.GetCompatibleProductRestriction(approvedProduct.ProductRestrictions, r) != null)

@@ -107,6 +107,18 @@ namespace Dratavo.Tests.P002
         }
 
         [Fact]
+        public void Collection_with_a_private_product_not_yet_approved_is_saved()
+        {
+            var enterprise = NewEnterprise(NewProduct(1, "com.a"));
+            var privateProduct = Configured("com.p");
+            privateProduct.IsPrivate = true;
+
+            enterprise.UpdateRuleCollection(Collection(7, "Sales", Configured("com.a"), privateProduct));
+
+            Assert.Equal(new[] { "com.a", "com.p" }, enterprise.Collections.Single().Select(p => p.AndroidProductId));
+        }
+
+        [Fact]
         public void Unbinding_a_rule_flags_its_collection_and_deletion_removes_it()
         {
             var enterprise = NewEnterprise(NewProduct(1, "com.a"));

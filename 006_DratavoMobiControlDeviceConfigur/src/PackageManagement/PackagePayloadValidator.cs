@@ -93,9 +93,10 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.PackageManagement
             var nodeTable = new Dictionary<string, DirectedGraphNode<string>>();
             foreach (var packagePayload in packagePayloads)
             {
-                // Each payload must resolve to one package; the validator and ReferenceId lookup
-                // below use the result directly.
-                var package = packageEngine.GetPackagesByIds(new[] { packagePayload.PackageId }).SingleOrDefault();
+                // Each payload must resolve to one package; one the package service no longer
+                // returns is reported before the validator and ReferenceId lookup below use it.
+                var package = packageEngine.GetPackagesByIds(new[] { packagePayload.PackageId }).SingleOrDefault()
+                    ?? throw ProfileManagementException.PackageDoesNotExist(packagePayload.PackageId);
                 packageValidation.ValidatePackage(package);
                 if (!nodeTable.ContainsKey(package.ReferenceId))
                 {
@@ -108,7 +109,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.PackageManagement
                     var dependencyIds = packagePayload.PackagePayloadDependencies;
                     // Lazy query: each dependency is looked up as the loop reaches it, after the
                     // owning package was validated.
-                    var dependencies = dependencyIds.Select(x => packageEngine.GetPackagesByIds(new[] { x.PackageId }).SingleOrDefault());
+                    var dependencies = dependencyIds.Select(x => packageEngine.GetPackagesByIds(new[] { x.PackageId }).SingleOrDefault()
+                        ?? throw ProfileManagementException.PackageDoesNotExist(x.PackageId));
                     foreach (var dependency in dependencies)
                     {
                         packageValidation.ValidateDependency(dependency);

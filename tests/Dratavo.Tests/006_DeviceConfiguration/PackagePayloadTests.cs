@@ -64,6 +64,10 @@ namespace Dratavo.Tests.P006
             Assert.Equal(138, Code(new List<PackagePayload> { Payload(1, 1), Payload(1, 2) }));
             Assert.Equal(141, Code(new List<PackagePayload> { Payload(4, 1) }));
             Assert.Equal(140, Code(new List<PackagePayload> { Payload(1, 1, new PackagePayloadDependency(1, null)) }));
+
+            // a package the package service no longer returns, such as a deleted one
+            Assert.Equal(149, Code(new List<PackagePayload> { Payload(9, 1) }));
+            Assert.Equal(149, Code(new List<PackagePayload> { Payload(1, 1, new PackagePayloadDependency(9, null)) }));
         }
     }
 }

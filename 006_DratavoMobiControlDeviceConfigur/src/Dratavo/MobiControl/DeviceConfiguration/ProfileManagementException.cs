@@ -279,5 +279,10 @@ namespace Dratavo.MobiControl.DeviceConfiguration
         {
             return new ProfileManagementException(148, "Profile '{0}' must have active assignment to re-attempt failed installations.", profileName);
         }
+
+        public static ProfileManagementException PackageDoesNotExist(int packageId)
+        {
+            return new ProfileManagementException(149, "Package with Id '{0}' does not exist.", packageId);
+        }
     }
 }

@@ -16,6 +16,6 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.Vpn2
         /// <summary>
         ///  Peap authentication using MS-CHAP V2
         /// </summary>
-        Peap = 27
+        Peap = 25
     }
 }

@@ -223,16 +223,16 @@ namespace Dratavo.MobiControlStage.Service
                     }
                 }
                     break;
-                case Contracts.Data.Denso.DensoBhtAuthentication.WpaPsk:
-                case Contracts.Data.Denso.DensoBhtAuthentication.Wpa2Psk:
+                case Contracts.Data.Denso.DensoBhtAuthentication.SharedKey:
+                case Contracts.Data.Denso.DensoBhtAuthentication.NetworkEapLeap:
                 {
                     element = Utility.RetrieveTypeValueFromData(arr[k]);
                     data.EapType = (Contracts.Data.Denso.DensoBhtEapType) Utility.StringAsInt(element.Value);
                     k++;
                 }
                     break;
-                case Contracts.Data.Denso.DensoBhtAuthentication.WpaEap:
-                case Contracts.Data.Denso.DensoBhtAuthentication.Wpa2Eap:
+                case Contracts.Data.Denso.DensoBhtAuthentication.WpaPsk:
+                case Contracts.Data.Denso.DensoBhtAuthentication.Wpa2Psk:
                 {
                     // PSK
                     element = Utility.RetrieveTypeValueFromData(arr[k]);

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Contracts.Data.Android;
+using Dratavo.MobiControlStage.Contracts.Data.Denso;
 using Dratavo.MobiControlStage.Contracts.Data.EWireless;
 using Dratavo.MobiControlStage.Contracts.Data.FtpClient;
 using Dratavo.MobiControlStage.Contracts.Data.Intermec;
@@ -61,6 +62,18 @@ namespace Dratavo.Tests.P016
                     s => new object[] { s.SecurityMethod, s.UserName, s.Password, s.AnonymousName, s.SubjectName, s.Server1CommonName, s.AutoPacProv, s.MixedCell },
                     Expected(method));
             }
+            yield return Case(Denso(DensoBhtAuthentication.Wpa2Psk, DensoBhtEncryption.Aes), s => new object[] { s.Psk, s.RoamingBeaconLost, s.EnableRadio });
+            yield return Case(Denso(DensoBhtAuthentication.Wpa2, DensoBhtEncryption.Aes), s => new object[] { s.Psk, s.RoamingLevel, s.RoamingBeaconLost, s.EnableRadio },
+                new object[] { "", 70, 5, 1 });
+        }
+
+        private static DensoBhtWiFiProfile Denso(DensoBhtAuthentication authentication, DensoBhtEncryption encryption)
+        {
+            return new DensoBhtWiFiProfile
+            {
+                SettingName = "Denso", WiFiProfileName = "Denso", Ssid = "Net", Authentication = authentication, Encryption = encryption, Psk = "secret12",
+                RoamingLevel = 70, RoamingBeaconLost = 5, EnableRadio = 1
+            };
         }
 
         private static IntermecFunkWiFiProfile Funk(FunkSecurityMethod method)

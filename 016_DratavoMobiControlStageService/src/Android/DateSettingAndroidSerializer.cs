@@ -58,32 +58,26 @@ namespace Dratavo.MobiControlStage.Service.Android
             }
             else text = text.Substring(2);
 
-            // This decompresses with the MobiControl settings key and builds a
-            // MobiControlSettingsAndroid, not a date setting, so strings written by Serialize do
-            // not come back as date settings.
-            text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(MobiControlSettingsAndroid)]);
+            text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(DateSettingAndroid)]);
             MobiScanSetting mobiScan = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
-            MobiControlSettingsAndroid mcProfile = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
-            // The user-define object is a plain UserDefines, so this cast gives null and the flag
-            // assignments below throw.
-            var userDefined = mobiScan.SettingUserDefines as MobiControlSettingUserDefines;
+            DateSettingAndroid dateProfile = new DateSettingAndroid();
+            // Year, month and day are read in the order Serialize packs them; no user defines are
+            // packed, so the setting comes back without them.
             var values = text.Split(new[] { "~" }, StringSplitOptions.None);
             int i = 0;
             var profile = Utility.RetrieveTypeValueFromData(values[i]);
-            userDefined.ServerAddressUserDefine = profile.Type == "user" ? true : false;
-            mcProfile.ServerAddress = profile.Value;
-            i++;
-
-            userDefined.SiteNameUserDefine = profile.Type == "user" ? true : false;
-            mcProfile.SiteName = profile.Value;
+            dateProfile.Year = Utility.StringAsInt(profile.Value);
             i++;
 
             profile = Utility.RetrieveTypeValueFromData(values[i]);
-            mcProfile.RuleTag = profile.Value;
+            dateProfile.Month = Utility.StringAsInt(profile.Value);
             i++;
 
-            mobiScan = mcProfile;
-            mobiScan.SettingUserDefines = userDefined;
+            profile = Utility.RetrieveTypeValueFromData(values[i]);
+            dateProfile.Day = Utility.StringAsInt(profile.Value);
+            i++;
+
+            mobiScan = dateProfile;
             return mobiScan;
         }
     }

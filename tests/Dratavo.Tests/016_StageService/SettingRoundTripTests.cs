@@ -65,6 +65,8 @@ namespace Dratavo.Tests.P016
             yield return Case(Denso(DensoBhtAuthentication.Wpa2Psk, DensoBhtEncryption.Aes), s => new object[] { s.Psk, s.RoamingBeaconLost, s.EnableRadio });
             yield return Case(Denso(DensoBhtAuthentication.Wpa2, DensoBhtEncryption.Aes), s => new object[] { s.Psk, s.RoamingLevel, s.RoamingBeaconLost, s.EnableRadio },
                 new object[] { "", 70, 5, 1 });
+            yield return Case(new DateSettingAndroid { SettingName = "Date", OtherSettingName = "Date", Year = 2024, Month = 3, Day = 7 },
+                s => new object[] { s.Year, s.Month, s.Day });
         }
 
         private static DensoBhtWiFiProfile Denso(DensoBhtAuthentication authentication, DensoBhtEncryption encryption)

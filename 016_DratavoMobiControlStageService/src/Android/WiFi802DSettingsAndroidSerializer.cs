@@ -53,32 +53,25 @@ namespace Dratavo.MobiControlStage.Service.Android
                 text = text.Substring(2);
             }
 
-            text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(MobiControlSettingsAndroid)]);
+            text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(WiFi802DSettingsAndroid)]);
 
             MobiScanSetting wiFi802DSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
 
-            MobiControlSettingsAndroid wiFi802DSettingAndroid = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
+            WiFi802DSettingsAndroid wiFi802DSettingAndroid = new WiFi802DSettingsAndroid { XmlImportFileName = "", XmlImportData = "" };
 
-            MobiControlSettingUserDefines mobiControlSettingUserDefines = wiFi802DSetting.SettingUserDefines as MobiControlSettingUserDefines ?? new MobiControlSettingUserDefines();
             // Fields are split on "~" and read by position. A missing field throws on the array
             // index.
             string[] sA = text.Split(new string[] { "~" }, StringSplitOptions.None);
             int pos = 0;
-            // A field typed "user" is marked as one the user must supply.
+            // No user defines are packed, so the setting comes back without them.
             ProfileElement profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-            mobiControlSettingUserDefines.ServerAddressUserDefine = "user" == profileElement.Type;
-            wiFi802DSettingAndroid.ServerAddress = profileElement.Value;
+            wiFi802DSettingAndroid.XmlImportFileName = profileElement.Value;
             pos++;
             profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-            mobiControlSettingUserDefines.SiteNameUserDefine = "user" == profileElement.Type;
-            wiFi802DSettingAndroid.SiteName = profileElement.Value;
-            pos++;
-            profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-            wiFi802DSettingAndroid.RuleTag = profileElement.Value;
+            wiFi802DSettingAndroid.XmlImportData = profileElement.Value;
             pos++;
 
             wiFi802DSetting = wiFi802DSettingAndroid;
-            wiFi802DSetting.SettingUserDefines = mobiControlSettingUserDefines;
             return wiFi802DSetting;
         }
     }

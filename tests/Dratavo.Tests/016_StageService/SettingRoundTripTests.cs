@@ -67,6 +67,8 @@ namespace Dratavo.Tests.P016
                 new object[] { "", 70, 5, 1 });
             yield return Case(new DateSettingAndroid { SettingName = "Date", OtherSettingName = "Date", Year = 2024, Month = 3, Day = 7 },
                 s => new object[] { s.Year, s.Month, s.Day });
+            yield return Case(new WiFi802DSettingsAndroid { SettingName = "Wifi", OtherSettingName = "Wifi", XmlImportFileName = "wifi.xml", XmlImportData = "<wifi ssid=\"Net\"/>" },
+                s => new object[] { s.XmlImportFileName, s.XmlImportData });
         }
 
         private static DensoBhtWiFiProfile Denso(DensoBhtAuthentication authentication, DensoBhtEncryption encryption)

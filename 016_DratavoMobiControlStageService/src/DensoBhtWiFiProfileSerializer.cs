@@ -204,7 +204,7 @@ namespace Dratavo.MobiControlStage.Service
                             data.EapType = (Contracts.Data.Denso.DensoBhtEapType) Utility.StringAsInt(element.Value);
                             k++;
                             // WEP_KEY
-                            if (data.EapType == Contracts.Data.Denso.DensoBhtEapType.MD5M)
+                            if (data.EapType == Contracts.Data.Denso.DensoBhtEapType.None)
                             {
                                 element = Utility.RetrieveTypeValueFromData(arr[k]);
                                 data.WepKey.KeyIndex = Utility.StringAsInt(element.Value);
@@ -245,7 +245,7 @@ namespace Dratavo.MobiControlStage.Service
             // EAP TYPE
             switch (data.EapType)
             {
-                case Contracts.Data.Denso.DensoBhtEapType.Ttls:
+                case Contracts.Data.Denso.DensoBhtEapType.Tls:
                 {
                     element = Utility.RetrieveTypeValueFromData(arr[k]);
                     userDefines.UserIdUserDefine = ("user" == element.Type);
@@ -262,7 +262,7 @@ namespace Dratavo.MobiControlStage.Service
                     k++;
                 }
                     break;
-                case Contracts.Data.Denso.DensoBhtEapType.Tls:
+                case Contracts.Data.Denso.DensoBhtEapType.TtlsMschapv2:
                 {
                     // USER ID
                     element = Utility.RetrieveTypeValueFromData(arr[k]);
@@ -294,7 +294,7 @@ namespace Dratavo.MobiControlStage.Service
                     k++;
                 }
                     break;
-                case Contracts.Data.Denso.DensoBhtEapType.Fast:
+                case Contracts.Data.Denso.DensoBhtEapType.Pegap:
                 {
                     // USER ID
                     element = Utility.RetrieveTypeValueFromData(arr[k]);

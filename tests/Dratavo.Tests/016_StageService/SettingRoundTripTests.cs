@@ -65,6 +65,16 @@ namespace Dratavo.Tests.P016
             yield return Case(Denso(DensoBhtAuthentication.Wpa2Psk, DensoBhtEncryption.Aes), s => new object[] { s.Psk, s.RoamingBeaconLost, s.EnableRadio });
             yield return Case(Denso(DensoBhtAuthentication.Wpa2, DensoBhtEncryption.Aes), s => new object[] { s.Psk, s.RoamingLevel, s.RoamingBeaconLost, s.EnableRadio },
                 new object[] { "", 70, 5, 1 });
+            var wep = Denso(DensoBhtAuthentication.Open, DensoBhtEncryption.Wep);
+            wep.WepKey = new DensoBhtWepKey { KeyIndex = 2, Key1 = "11111", Key2 = "22222", Key3 = "", Key4 = "" };
+            yield return Case(wep, s => new object[] { s.WepKey.KeyIndex, s.WepKey.Key1, s.WepKey.Key2, s.RoamingBeaconLost, s.EnableRadio });
+            foreach (var eap in new[] { DensoBhtEapType.Tls, DensoBhtEapType.EapFast })
+            {
+                var dynamicWep = Denso(DensoBhtAuthentication.Open, DensoBhtEncryption.Wep);
+                dynamicWep.EapType = eap;
+                yield return Case(dynamicWep, s => new object[] { s.EapType, s.UserId, s.Password, s.RoamingLevel, s.RoamingBeaconLost, s.EnableRadio },
+                    new object[] { eap, eap == DensoBhtEapType.Tls ? "u" : "", eap == DensoBhtEapType.Tls ? "p" : "", 70, 5, 1 });
+            }
             yield return Case(new DateSettingAndroid { SettingName = "Date", OtherSettingName = "Date", Year = 2024, Month = 3, Day = 7 },
                 s => new object[] { s.Year, s.Month, s.Day });
             yield return Case(new WiFi802DSettingsAndroid { SettingName = "Wifi", OtherSettingName = "Wifi", XmlImportFileName = "wifi.xml", XmlImportData = "<wifi ssid=\"Net\"/>" },
@@ -75,7 +85,7 @@ namespace Dratavo.Tests.P016
         {
             return new DensoBhtWiFiProfile
             {
-                SettingName = "Denso", WiFiProfileName = "Denso", Ssid = "Net", Authentication = authentication, Encryption = encryption, Psk = "secret12",
+                SettingName = "Denso", WiFiProfileName = "Denso", Ssid = "Net", Authentication = authentication, Encryption = encryption, Psk = "secret12", UserId = "u", Password = "p",
                 RoamingLevel = 70, RoamingBeaconLost = 5, EnableRadio = 1
             };
         }

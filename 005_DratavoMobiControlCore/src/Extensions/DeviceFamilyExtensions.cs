@@ -4,8 +4,8 @@ using Dratavo.MobiControl.Entities;
 namespace Dratavo.MobiControl.Core.Extensions
 {
    /// <summary>
-   /// Family membership uses numeric ranges of DevicePlatform values, and each family owns one
-   /// block of hundreds.
+   /// Family membership uses the numeric ranges of DevicePlatform values that GetFamily uses, and
+   /// each family owns one span of whole hundreds.
    /// </summary>
    public static class DeviceFamilyExtensions
    {
@@ -27,9 +27,13 @@ namespace Dratavo.MobiControl.Core.Extensions
                     return 200 <= platformType && platformType < 500;
                 case DeviceFamily.WindowsPhone:
                     return 800 <= platformType && platformType < 900;
+                case DeviceFamily.Macintosh:
+                    return 1000 <= platformType && platformType < 1200;
                 case DeviceFamily.Honeywell:
                     return 1300 <= platformType && platformType <= 1399;
-                // Families with no range here, such as Macintosh and Linux, throw instead of
+                case DeviceFamily.Linux:
+                    return 1400 <= platformType && platformType < 1500;
+                // Families that GetFamily never returns have no range here and throw instead of
                 // returning false.
                 default:
                     throw new NotImplementedException("The platform range for this device family is unknown.");

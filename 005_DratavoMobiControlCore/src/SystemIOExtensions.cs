@@ -34,11 +34,10 @@ namespace Dratavo.MobiControl.Core
                 throw new ArgumentNullException("childPath");
             }
 
-            // The caller's collection is changed: the base path is inserted at index 0 and stays
-            // there after the call returns.
-            childPath.Insert(0, directory.FullName);
-            var pathNodes = new string[childPath.Count];
-            childPath.CopyTo(pathNodes, 0);
+            // The base path goes first, ahead of the caller's nodes; the collection is left as given.
+            var pathNodes = new string[childPath.Count + 1];
+            pathNodes[0] = directory.FullName;
+            childPath.CopyTo(pathNodes, 1);
             return new DirectoryInfo(Path.Combine(pathNodes));
         }
 

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Specialized;
+using System.IO;
+using Dratavo.MobiControl.Core;
 using Dratavo.MobiControl.Entities;
 using Xunit;
 using CoreFamily = Dratavo.MobiControl.Core.Extensions.DeviceFamilyExtensions;
@@ -18,5 +21,14 @@ namespace Dratavo.Tests.P005
             Assert.False(CoreFamily.Contains(DeviceFamily.Linux, DevicePlatform.WindowsPhone));
         }
 
+        [Fact]
+        public void ChildDirectoryLeavesThePathCollectionAsGiven()
+        {
+            var root = new DirectoryInfo(Path.GetTempPath());
+            var childPath = new StringCollection { "a", "b" };
+            root.GetChildDirectory(childPath);
+            Assert.Equal(Path.Combine(root.FullName, "c", "a", "b"), root.GetChildDirectory("c").GetChildDirectory(childPath).FullName);
+            Assert.Equal(2, childPath.Count);
+        }
     }
 }

@@ -46,10 +46,15 @@ namespace Dratavo.MobiControl.EmailServices
             {
                 var recipientName = recipient.Name;
                 // One recipient entry may hold several addresses separated by semicolons, commas
-                // or line breaks, and each becomes its own address of the same type.
-                var arrEmails = Regex.Split(recipient.EmailAddress, @"[;,(\r?\n)]+");
+                // or line breaks, and each becomes its own address of the same type; blank pieces,
+                // such as the one after a trailing separator, are skipped.
+                var arrEmails = Regex.Split(recipient.EmailAddress, @"[;,\r\n]+");
                 foreach (var recipientAddress in arrEmails)
                 {
+                    if (string.IsNullOrWhiteSpace(recipientAddress))
+                    {
+                        continue;
+                    }
                     switch (recipient.EmailType)
                     {
                         case RecipientType.CarbonCopy:

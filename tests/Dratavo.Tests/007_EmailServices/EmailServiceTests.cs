@@ -91,6 +91,15 @@ namespace Dratavo.Tests.P007
         }
 
         [Fact]
+        public void TrailingSeparatorsAndCommentsInAddressListsAreRead()
+        {
+            var profile = Profile("127.0.0.1", 25);
+            profile.Recipient = new[] { new Recipient { EmailAddress = "a@localhost; b@localhost (Desk);\r\n", EmailType = RecipientType.Recipient } };
+            var context = new EmailService(new Mock<IEmailProfileProvider>().Object, _trace.Object).CreateContext(profile);
+            Assert.Equal(new[] { "a@localhost", "b@localhost" }, context.GetMailMessage.To.Select(a => a.Address));
+        }
+
+        [Fact]
         public void ProfileWithoutServerGivesNoContextOrFailsToSend()
         {
             var service = new EmailService(new Mock<IEmailProfileProvider>().Object, _trace.Object);

@@ -191,6 +191,7 @@ namespace MobiScan
             {
                 FriendlyNameUserDefine = wirelessPanel.chProfileName.IsChecked.Value,
                 SsidUserDefine = wirelessPanel.chSSID.IsChecked.Value,
+                WepUserDefine = wirelessPanel.FindResource("chWepKey") is CheckBox ? (wirelessPanel.FindResource("chWepKey") as CheckBox).IsChecked.Value : false,
                 PskUserDefine = wirelessPanel.FindResource("chPSK") is CheckBox ? (wirelessPanel.FindResource("chPSK") as CheckBox).IsChecked.Value : false,
                 UserCredentialIdentityUserDefine = wirelessPanel.FindResource("chUser") is CheckBox ? (wirelessPanel.FindResource("chUser") as CheckBox).IsChecked.Value : false,
                 UserCredentialPasswordUserDefine = wirelessPanel.FindResource("chPassword") is CheckBox ? (wirelessPanel.FindResource("chPassword") as CheckBox).IsChecked.Value : false,

@@ -475,10 +475,11 @@ namespace MobiScan
                     }
                     break;
 
-                // USER1X never sets cbAuthType, so the combo keeps its previous selection. It also
+                // USER1X fills the controls of the Certificate item, so it selects that item. It
                 // fills no identity fields and, by the check below, gets no credential prompt
                 // options.
                 case FusionUIAuthType.FAPI_WLAN_AUTHALG_USER1X:
+                    cbAuthType.SelectedItem = CBI_AUTHTYPE_CERT;
                     ((CheckBox)this.FindResource("chUserCert")).IsChecked = (1 == fusionWiFiProfile.CredentialsAttributes.UserCertValidate);
                     if (1 == fusionWiFiProfile.CredentialsAttributes.UserCertValidate)
                     {

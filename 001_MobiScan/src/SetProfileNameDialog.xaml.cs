@@ -15,6 +15,10 @@ namespace MobiScan
         /// name, and false only after a name is accepted.
         /// </summary>
         internal bool m_bCancel = true;
+        /// <summary>
+        /// The configuration name before the dialog opened, put back when it closes cancelled.
+        /// </summary>
+        string m_sOldConfigName;
         internal SetProfileNameDialog()
         {
             InitializeComponent();
@@ -22,8 +26,9 @@ namespace MobiScan
             MainPage mp = PanelFactory.MainPage as MainPage;
 
             this.tbProfileName.Text = mp.UnusedProfileName();
-            // The proposed name is applied to the configuration before the user confirms, so
-            // Cancel leaves this proposal in place.
+            // The proposed name is applied to the configuration before the user confirms; OnClosed
+            // puts the earlier name back unless a name is accepted.
+            m_sOldConfigName = App.ConfigurationProfile.ConfigName;
             App.ConfigurationProfile.ConfigName = tbProfileName.Text;
 
             if (App.APP_DISPLAY_MODE != Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.MobiScanApp.Work)
@@ -73,6 +78,13 @@ namespace MobiScan
             catch
             {
             }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            if (m_bCancel)
+                App.ConfigurationProfile.ConfigName = m_sOldConfigName;
+            base.OnClosed(e);
         }
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)

@@ -80,7 +80,7 @@ namespace MobiScan
                 // that is present in only one of the two boxes still passes this check.
                 if (tbPassword.Text == "" && pbPassword.Password == "" && chPassword.IsChecked == false)
                 {
-                    strMissing += "\n" + Properties.Resources.FTPClient_Port;
+                    strMissing += "\n" + Properties.Resources.Main_Password2;
                 }
 
                 if (tbSourceFile.Text == "" && chSourceFile.IsChecked == false)

@@ -47,9 +47,9 @@ namespace MobiScan
     }
 
     /// <summary>
-    /// Command numbers count up from zero by position; DEVICESCAPE is 19 and STATIC_IP is 20, so
-    /// INTERMEC_FUNK_SECURITY = 20 shares its value with STATIC_IP and casting 20 back always
-    /// yields one name.
+    /// Command numbers count up from zero by position, except where a member gives its number:
+    /// WFC_WIRELESS is 25, DEVICESCAPE 18, STATIC_IP 19 and INTERMEC_FUNK_SECURITY 20, so each
+    /// member has its own number.
     /// </summary>
     enum COMMAND
     {
@@ -71,19 +71,19 @@ namespace MobiScan
         FUSION_WIRELESS,
         FUSION_OPTION,
         FUSION_LOCK,
-        WFC_WIRELESS,
-        DEVICESCAPE,
+        WFC_WIRELESS = 25,
+        DEVICESCAPE = 18,
         STATIC_IP,
         INTERMEC_FUNK_SECURITY = 20,
         /// <summary>
         /// Members after the explicit 20 continue from it, so INTERMEC_OTHER is 21 and
-        /// ANDROID_ENROLLMENT is 26.
+        /// DENSO_BHT_WLAN is 24; ANDROID_WIFI_GENERIC = 26 makes ANDROID_ENROLLMENT 27.
         /// </summary>
         INTERMEC_OTHER,
         FTP_CLIENT,
         TIME_DATE_SETTING,
         DENSO_BHT_WLAN,
-        ANDROID_WIFI_GENERIC,
+        ANDROID_WIFI_GENERIC = 26,
         ANDROID_ENROLLMENT
     }
  

@@ -66,7 +66,6 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         Shared = 20,
         WAPI = 21,
         WPA2PSK = 22,
-        FAPI_WLAN_AUTHALG_USER1X = 23,
 
         // Names the serializers and MobiScan use for the members above.
         LEAP = Leap,
@@ -74,6 +73,7 @@ namespace Dratavo.MobiControlStage.Contracts.Data.Fusion
         Open = None,
         WNone = None,
         CERT = Certificate,
+        FAPI_WLAN_AUTHALG_USER1X = Certificate,
         EAP_FAST = EapFast,
         EAP_TLS = EapTls,
         FAPI_WLAN_AUTHALG_EAP_FAST = EapFast,

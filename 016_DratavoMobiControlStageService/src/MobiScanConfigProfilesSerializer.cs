@@ -43,8 +43,8 @@ namespace Dratavo.MobiControlStage.Service
             comments += profile.Comments;
             escapeChar += profile.EscapeCharacter;
 
-            // Header order is fixed; Deserialize reads it positionally. Values holding ";" or "`"
-            // will break that parse.
+            // Header order is fixed; Deserialize reads it positionally. Values holding "`;" will
+            // break that parse.
             type = "CPName=`" + name + "`;CPVersion=`" + version + "`;"
                 + "CPEncryptionType=`" + encryptionType + "`;CPEncryptedPassword=`" + encPassword + "`;"
                 + "CPApplyColdBoot=`" + applyColdBoot + "`;CPCompression=`" + compression + "`;"
@@ -81,33 +81,33 @@ namespace Dratavo.MobiControlStage.Service
             MobiScanSettingsSerializer serializer = new MobiScanSettingsSerializer();
             // This split result is never read.
             string[] textArray = text.Split(split, System.StringSplitOptions.None);
-            // Each field value is the text between its "Key=`" prefix and the next ";", minus the
-            // closing "`" (hence the -1). For "CPName=`ab`;", the ";" is at 11, giving length
-            // 11-8-1=2.
-            int actualLength = text.IndexOf(';');
+            // Each field value is the text between its "Key=`" prefix and the next "`;", so a value
+            // may hold ";". actualLength is the index of that ";", and the -1 drops the closing "`".
+            // For "CPName=`ab`;", the ";" is at 11, giving length 11-8-1=2.
+            int actualLength = text.IndexOf("`;", "CPName=`".Length, StringComparison.Ordinal) + 1;
             string subStr = text.Substring(actualLength + 1);
             try
             {
                 profile.ConfigName = text.Substring("CPName=`".Length, actualLength - "CPName=`".Length - 1); 
-                actualLength = subStr.IndexOf(';');
+                actualLength = subStr.IndexOf("`;", "CPVersion=`".Length, StringComparison.Ordinal) + 1;
                 profile.Version = subStr.Substring("CPVersion=`".Length, actualLength - "CPVersion=`".Length - 1);
                 subStr = subStr.Substring(actualLength + 1);
-                actualLength = subStr.IndexOf(';');
+                actualLength = subStr.IndexOf("`;", "CPEncryptionType=`".Length, StringComparison.Ordinal) + 1;
                 profile.EncryptionType = (ProfileEncryptType)Utility.StringAsInt(subStr.Substring("CPEncryptionType=`".Length, actualLength - "CPEncryptionType=`".Length - 1));
                 subStr = subStr.Substring(actualLength + 1);
-                actualLength = subStr.IndexOf(';');
+                actualLength = subStr.IndexOf("`;", "CPEncryptedPassword=`".Length, StringComparison.Ordinal) + 1;
                 profile.UnencryptedPassword = Utility.DecryptData(subStr.Substring("CPEncryptedPassword=`".Length, actualLength - "CPEncryptedPassword=`".Length - 1), ProfileEncryptType.Auto, "", 0);
                 subStr = subStr.Substring(actualLength + 1);
-                actualLength = subStr.IndexOf(';');
+                actualLength = subStr.IndexOf("`;", "CPApplyColdBoot=`".Length, StringComparison.Ordinal) + 1;
                 profile.ApplyColdBoot = "1" == subStr.Substring("CPApplyColdBoot=`".Length, actualLength - "CPApplyColdBoot=`".Length - 1);
                 subStr = subStr.Substring(actualLength + 1);
-                actualLength = subStr.IndexOf(';');
+                actualLength = subStr.IndexOf("`;", "CPCompression=`".Length, StringComparison.Ordinal) + 1;
                 profile.Compression = Utility.StringAsInt(subStr.Substring("CPCompression=`".Length, actualLength - "CPCompression=`".Length - 1));
                 subStr = subStr.Substring(actualLength + 1);
-                actualLength = subStr.IndexOf(';');
+                actualLength = subStr.IndexOf("`;", "CPComments=`".Length, StringComparison.Ordinal) + 1;
                 profile.Comments = subStr.Substring("CPComments=`".Length, actualLength - "CPComments=`".Length - 1);
                 subStr = subStr.Substring(actualLength + 1);
-                actualLength = subStr.IndexOf(';');
+                actualLength = subStr.IndexOf("`;", "CPEscapeCharacter=`".Length, StringComparison.Ordinal) + 1;
                 profile.EscapeCharacter = subStr.Substring("CPEscapeCharacter=`".Length, actualLength - "CPEscapeCharacter=`".Length - 1);
 
                 subStr = subStr.Substring(actualLength + 1);

@@ -122,14 +122,19 @@ namespace Dratavo.Tests.P016
             Assert.False(File.Exists(path));
         }
 
-        [Fact]
-        public void BarcodeText_ReadsBackWithItsHeaderValues()
+        [Theory]
+        [InlineData("Depot", "first")]
+        [InlineData("Depot; dock 3", "first; then the APN")]
+        public void BarcodeText_ReadsBackWithItsHeaderValues(string name, string comments)
         {
-            var text = new MobiScanConfigProfilesSerializer().Serialize(Profile(ProfileEncryptType.Aes128, "pw"));
+            var profile = Profile(ProfileEncryptType.Aes128, "pw");
+            profile.ConfigName = name;
+            profile.Comments = comments;
+            var text = new MobiScanConfigProfilesSerializer().Serialize(profile);
 
             var back = new MobiScanConfigProfilesSerializer().Deserialize(text);
 
-            Assert.Equal(new object[] { "Depot", "3", ProfileEncryptType.Aes128, "pw", true, 0, "first", "^" },
+            Assert.Equal(new object[] { name, "3", ProfileEncryptType.Aes128, "pw", true, 0, comments, "^" },
                 new object[] { back.ConfigName, back.Version, back.EncryptionType, back.UnencryptedPassword, back.ApplyColdBoot, back.Compression, back.Comments, back.EscapeCharacter });
             AssertSameSettings(Settings(), back.SettingList);
         }

@@ -33,9 +33,8 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone
         }
 
         /// <summary>
-        /// Returns one section per configuration and copies the container, enabled flag, update
-        /// time and origin id; Name is not copied, so split sections have a null
-        /// UniqueCharacteristic.
+        /// Returns one section per configuration and copies the name, container, enabled flag,
+        /// update time and origin id, so split sections keep the UniqueCharacteristic.
         /// </summary>
         public DeviceConfigurationSection[] Split()
         {
@@ -44,6 +43,7 @@ namespace Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone
                 return Configurations.Select(c => new SCEPSection
                 {
                     Configurations = new[] { c },
+                    Name = Name,
                     ContainerId = ContainerId,
                     IsEnabled = IsEnabled,
                     LastUpdate = LastUpdate,

@@ -5,6 +5,7 @@ using Dratavo.MobiControl.DeviceConfiguration.Model.Common;
 using AirPlaySection = Dratavo.MobiControl.DeviceConfiguration.Model.iOS.AirPlaySection;
 using AirPlayDevices = Dratavo.MobiControl.DeviceConfiguration.Model.iOS.AirPlayDevices;
 using Dratavo.MobiControl.DeviceConfiguration.Model.WindowsCE;
+using WindowsPhoneScepSection = Dratavo.MobiControl.DeviceConfiguration.Model.WindowsPhone.SCEPSection;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Xunit;
 
@@ -51,6 +52,9 @@ namespace Dratavo.Tests.P006
 
             Assert.Equal(new[] { "A", "B" }, parts.Cast<WirelessSection>().Select(s => s.UniqueCharacteristic));
             Assert.All(parts.Cast<WirelessSection>(), s => { Assert.Single(s.Connections); Assert.Equal(1, s.ContainerId); });
+
+            var scep = new WindowsPhoneScepSection { Name = "Corp", Configurations = new[] { new SCEPConfiguration(), new SCEPConfiguration() } };
+            Assert.Equal(new[] { "Corp", "Corp" }, scep.Split().Cast<IUniquelyCharacterized>().Select(s => s.UniqueCharacteristic));
         }
     }
 }

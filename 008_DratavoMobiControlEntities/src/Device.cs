@@ -691,14 +691,14 @@ namespace Dratavo.MobiControl.Entities
 
                     return DevicePasscodeStatus.Present;
                 case DeviceFamily.WindowsRuntime:
-                    if (!PasscodeIsCompliantWithProfiles)
+                    if (!PasscodePresent)
                     {
                         return DevicePasscodeStatus.Unknown;
                     }
 
-                    // On Windows Runtime a device with no passcode but compliant with profiles
-                    // still reports Present.
-                    if (!PasscodePresent)
+                    // On Windows Runtime a passcode that is not compliant with profiles reports
+                    // Present.
+                    if (!PasscodeIsCompliantWithProfiles)
                     {
                         return DevicePasscodeStatus.Present;
                     }

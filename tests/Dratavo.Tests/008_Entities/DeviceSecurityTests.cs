@@ -15,5 +15,16 @@ namespace Dratavo.Tests.P008
 
             Assert.Equal(secure, device.IsDeviceSecure());
         }
+
+        [Theory]
+        [InlineData(false, true, DevicePasscodeStatus.Unknown)]
+        [InlineData(true, false, DevicePasscodeStatus.Present)]
+        [InlineData(true, true, DevicePasscodeStatus.CompliantWithProfiles)]
+        public void WindowsRuntimePasscodeStatusFollowsPresenceThenCompliance(bool present, bool compliant, DevicePasscodeStatus status)
+        {
+            var device = new Device { Platform = DevicePlatform.WindowsRuntime, PasscodePresent = present, PasscodeIsCompliantWithProfiles = compliant };
+
+            Assert.Equal(status, device.PasscodeStatus);
+        }
     }
 }

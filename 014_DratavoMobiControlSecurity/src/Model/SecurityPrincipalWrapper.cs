@@ -47,8 +47,8 @@ namespace Dratavo.MobiControl.Security.Model
         public ICollection<int> OwnedDeviceIds { get; private set; }
 
         /// <summary>
-        /// Merges the rights into the current collection, matching by permission id and role; scope
-        /// ids are not part of the key.
+        /// Merges the rights into the current collection, matching by permission id, role and the
+        /// catalogue item and device group scope ids.
         /// </summary>
         public void UpdateRightsCollection(ICollection<SecurityPrincipalRight> rights)
         {
@@ -58,7 +58,7 @@ namespace Dratavo.MobiControl.Security.Model
                 throw new System.ArgumentNullException("rights");
             }
             PrincipalRights.Update(rights,
-                sr => new System.Tuple<int, SecurityRoleType>(sr.PermissionId, sr.Role),
+                sr => new System.Tuple<int, SecurityRoleType, int?, int?>(sr.PermissionId, sr.Role, sr.CatalogItemId, sr.DeviceGroupId),
                 (sr1, sr2) =>
                     {
                         // Only the allow flag is merged for a matching right; true reports that

@@ -96,5 +96,17 @@ namespace Dratavo.Tests.P014
             Assert.False(kept.IsAllowed);
             Assert.Equal(SecurityRoleType.DeviceOwner, principal.PrincipalRights.Last().Role);
         }
+
+        [Fact]
+        public void Principal_rights_merge_tells_rights_apart_by_catalogue_item()
+        {
+            var onItem4 = new SecurityPrincipalRight(1, SecurityRoleType.Any, true, 4, null);
+            var principal = new SecurityPrincipalWrapper(3, new List<SecurityPrincipalRight> { onItem4 }, new int[0], new int[0]);
+
+            principal.UpdateRightsCollection(new[] { new SecurityPrincipalRight(1, SecurityRoleType.Any, true, 4, null), new SecurityPrincipalRight(1, SecurityRoleType.Any, false, 5, null) });
+
+            Assert.True(onItem4.IsAllowed);
+            Assert.Equal(new int?[] { 4, 5 }, principal.PrincipalRights.Select(r => r.CatalogItemId));
+        }
     }
 }

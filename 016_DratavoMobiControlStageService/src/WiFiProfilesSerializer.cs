@@ -63,8 +63,10 @@ namespace Dratavo.MobiControlStage.Service
                         if (profile is FusionWiFiProfile)
                         {
                             var profileTemp = profile as FusionWiFiProfile;
-                            // The caller's profile is changed in place: its certificate names are
-                            // replaced by placeholders and stay that way after this call.
+                            // The caller's certificate names are replaced by placeholders only
+                            // while the profile is serialized, and are put back afterwards.
+                            var userCertName = profileTemp.UserCertificateFriendlyName;
+                            var serverCertName = profileTemp.ServerCertificateFriendlyName;
                             certificateUser += "UserCert" + counter.ToString(CultureInfo.InvariantCulture) + "=`" +
                                                profileTemp.UserCertificateFriendlyName + "`;";
                             certificateServer += "ServerCert" + counter.ToString(CultureInfo.InvariantCulture) + "=`" +
@@ -73,10 +75,14 @@ namespace Dratavo.MobiControlStage.Service
                             profileTemp.ServerCertificateFriendlyName = WiFiProfilesProvider.ServerCertPlaceHolder;
                             profileTemp.WebSerializeFlag = true;
                             data = WiFiSerializer[profile.GetType()].Serialize(profileTemp);
+                            profileTemp.UserCertificateFriendlyName = userCertName;
+                            profileTemp.ServerCertificateFriendlyName = serverCertName;
                         }
                         else if (profile is SummitWiFiProfile)
                         {
                             var profileTemp = profile as SummitWiFiProfile;
+                            var userCertName = profileTemp.PacFileName;
+                            var serverCertName = profileTemp.ServerCertFileName;
                             certificateUser += "UserCert" + counter.ToString(CultureInfo.InvariantCulture) + "=`" +
                                                profileTemp.PacFileName + "`;";
                             certificateServer += "ServerCert" + counter.ToString(CultureInfo.InvariantCulture) + "=`" +
@@ -84,10 +90,13 @@ namespace Dratavo.MobiControlStage.Service
                             profileTemp.PacFileName = WiFiProfilesProvider.UserCertPlaceHolder;
                             profileTemp.ServerCertFileName = WiFiProfilesProvider.ServerCertPlaceHolder;
                             data = WiFiSerializer[profile.GetType()].Serialize(profileTemp);
+                            profileTemp.PacFileName = userCertName;
+                            profileTemp.ServerCertFileName = serverCertName;
                         }
                         else if (profile is DsaWiFiProfile)
                         {
                             var profileTemp = profile as DsaWiFiProfile;
+                            var userCertName = profileTemp.ClientCert;
                             certificateUser += "UserCert" + counter.ToString(CultureInfo.InvariantCulture) + "=`" +
                                                profileTemp.ClientCert + "`;";
                             // Every profile writes both a UserCert and a ServerCert entry, even
@@ -95,24 +104,29 @@ namespace Dratavo.MobiControlStage.Service
                             certificateServer += "ServerCert" + counter.ToString(CultureInfo.InvariantCulture) + "=``;";
                             profileTemp.ClientCert = WiFiProfilesProvider.UserCertPlaceHolder;
                             data = WiFiSerializer[profile.GetType()].Serialize(profileTemp);
+                            profileTemp.ClientCert = userCertName;
                         }
                         else if (profile is IntermecFunkWiFiProfile)
                         {
                             var profileTemp = profile as IntermecFunkWiFiProfile;
+                            var serverCertName = profileTemp.RootCAName;
                             certificateUser += "UserCert" + counter.ToString(CultureInfo.InvariantCulture) + "=``;";
                             certificateServer += "ServerCert" + counter.ToString(CultureInfo.InvariantCulture) + "=`" +
                                                  profileTemp.RootCAName + "`;";
                             profileTemp.RootCAName = WiFiProfilesProvider.ServerCertPlaceHolder;
                             data = WiFiSerializer[profile.GetType()].Serialize(profileTemp);
+                            profileTemp.RootCAName = serverCertName;
                         }
                         else if (profile is DensoBhtWiFiProfile)
                         {
                             var profileTemp = profile as DensoBhtWiFiProfile;
+                            var userCertName = profileTemp.ClientCertificateId;
                             certificateUser += "UserCert" + counter.ToString(CultureInfo.InvariantCulture) + "=`" +
                                                profileTemp.ClientCertificateId + "`;";
                             certificateServer += "ServerCert" + counter.ToString(CultureInfo.InvariantCulture) + "=``;";
                             profileTemp.ClientCertificateId = WiFiProfilesProvider.UserCertPlaceHolder;
                             data = WiFiSerializer[profile.GetType()].Serialize(profileTemp);
+                            profileTemp.ClientCertificateId = userCertName;
                         }
                         else
                         {

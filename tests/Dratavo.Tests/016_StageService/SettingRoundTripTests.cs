@@ -164,6 +164,34 @@ namespace Dratavo.Tests.P016
             Assert.All(back, p => Assert.Equal("secret12", p.NetworkKey));
         }
 
+        public static IEnumerable<object[]> CertificateProfiles()
+        {
+            var funk = Funk(FunkSecurityMethod.Tls);
+            funk.RootCAName = "root.cer";
+            var denso = Denso(DensoBhtAuthentication.Wpa2, DensoBhtEncryption.Aes);
+            denso.ClientCertificateId = "client";
+            yield return new object[] { new FusionWiFiProfile { SettingName = "Fusion", WiFiProfileName = "Fusion", UserCertificateFriendlyName = "user", ServerCertificateFriendlyName = "server" }, (Func<WiFiProfile, object[]>)(p => new object[] { ((FusionWiFiProfile)p).UserCertificateFriendlyName, ((FusionWiFiProfile)p).ServerCertificateFriendlyName }) };
+            yield return new object[] { new SummitWiFiProfile { SettingName = "Summit", WiFiProfileName = "Summit", ConfigName = "Cfg", Ssid = "Net", ClientName = "", PacFileName = "pac", ServerCertFileName = "server.cer" }, (Func<WiFiProfile, object[]>)(p => new object[] { ((SummitWiFiProfile)p).PacFileName, ((SummitWiFiProfile)p).ServerCertFileName }) };
+            yield return new object[] { new DsaWiFiProfile { SettingName = "Dsa", WiFiProfileName = "Dsa", Ssid = "Net", ClientCert = "client.pfx" }, (Func<WiFiProfile, object[]>)(p => new object[] { ((DsaWiFiProfile)p).ClientCert }) };
+            yield return new object[] { funk, (Func<WiFiProfile, object[]>)(p => new object[] { ((IntermecFunkWiFiProfile)p).RootCAName }) };
+            yield return new object[] { denso, (Func<WiFiProfile, object[]>)(p => new object[] { ((DensoBhtWiFiProfile)p).ClientCertificateId }) };
+        }
+
+        // The certificate names stand as placeholders only inside the packed data; the caller's
+        // profile keeps them, so serializing it again gives the same text.
+        [Theory]
+        [MemberData(nameof(CertificateProfiles))]
+        public void WiFiProfiles_KeepTheirCertificateNames(WiFiProfile profile, Func<WiFiProfile, object[]> names)
+        {
+            var serializer = new WiFiProfilesSerializer();
+            var expected = names(profile);
+
+            var text = serializer.Serialize(new[] { profile });
+
+            Assert.Equal(expected, names(profile));
+            Assert.Equal(text, serializer.Serialize(new[] { profile }));
+        }
+
         [Fact]
         public void EmptySettingList_LoadsBackEmpty()
         {

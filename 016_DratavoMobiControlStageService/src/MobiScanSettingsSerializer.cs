@@ -203,12 +203,14 @@ namespace Dratavo.MobiControlStage.Service
                         {
                             AndroidWiFiProfile androidWiFiProfile = profile as AndroidWiFiProfile;
                             userCertCmd = userCertCmd + "UserCert" + index.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=`" + androidWiFiProfile.ClientCertFileName + "`;";
-                            serverCertCmd = serverCertCmd + "ServerCert" + index.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=``;";
-                            // This overwrites the caller's object. The serialized data carries the
-                            // placeholder, and Deserialize replaces it with the ServerCert entry,
-                            // which is written empty for this type.
+                            serverCertCmd = serverCertCmd + "ServerCert" + index.ToString(System.Globalization.CultureInfo.InvariantCulture) + "=`" + androidWiFiProfile.ServerCertFileName + "`;";
+                            // The name travels in the ServerCert entry. It is swapped for the
+                            // placeholder only while the profile is serialized and then given back,
+                            // so the caller's object keeps it.
+                            var serverCertFileName = androidWiFiProfile.ServerCertFileName;
                             androidWiFiProfile.ServerCertFileName = WiFiProfilesProvider.ServerCertPlaceHolder;
                             dataString = MsSettingsSerializer[profile.GetType()].Serialize(androidWiFiProfile);
+                            androidWiFiProfile.ServerCertFileName = serverCertFileName;
                         }
                         else
                         {

@@ -193,6 +193,17 @@ namespace Dratavo.Tests.P016
         }
 
         [Fact]
+        public void AndroidWiFiProfile_KeepsItsServerCertificateName()
+        {
+            var profile = new AndroidWiFiProfile { SettingName = "Android", WiFiProfileName = "Android", Ssid = "Net", ServerCertFileName = "server.cer" };
+
+            var text = new MobiScanSettingsSerializer().Serialize(new[] { profile }, ProfileEncryptType.None, "");
+
+            Assert.Equal("server.cer", profile.ServerCertFileName);
+            Assert.Contains("ServerCert1=`server.cer`;", text);
+        }
+
+        [Fact]
         public void EmptySettingList_LoadsBackEmpty()
         {
             var path = Path.GetTempFileName();

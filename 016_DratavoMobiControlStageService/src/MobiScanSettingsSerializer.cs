@@ -305,8 +305,9 @@ namespace Dratavo.MobiControlStage.Service
                 {
                     // FirstOrDefault yields null when the code is in neither table. The lookup in
                     // MsSettingsSerializer below then throws ArgumentNullException, which the
-                    // SerializationException handler does not catch.
-                    type = MobiScanSettingCommandIndex.Where(pair => pair.Value == commandCodeList[index]).Select(pair => pair.Key).FirstOrDefault();
+                    // SerializationException handler does not catch. A time sync setting without a
+                    // time zone is packed under the command after its own, as its NTP command.
+                    type = MobiScanSettingCommandIndex.Where(pair => pair.Value == commandCodeList[index] || pair.Key == typeof(TimeSyncSettingsAndroid) && pair.Value + 1 == commandCodeList[index]).Select(pair => pair.Key).FirstOrDefault();
                     // Placeholders inside the data are swapped for the certificate names stored in
                     // the matching UserCert and ServerCert entries. An empty entry removes the
                     // placeholder and leaves an empty name.

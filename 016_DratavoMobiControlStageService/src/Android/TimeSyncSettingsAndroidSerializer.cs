@@ -58,7 +58,9 @@ namespace Dratavo.MobiControlStage.Service.Android
         /// </summary>
         public MobiScanSetting Deserialize(string text)
         {
-            // Drop the leading 2 characters before looking for the header.
+            // The leading 2 characters are the command Serialize packed: the time zone command or
+            // the NTP one after it. Drop them before looking for the header.
+            var command = Utility.StringAsInt(text.Substring(0, 2));
             text = text.Substring(2);
             // remove the MScan special header 
             if (text.Substring(0, 8).Contains("<#") && text.Substring(0, 8).Contains("#>"))
@@ -70,32 +72,26 @@ namespace Dratavo.MobiControlStage.Service.Android
                 text = text.Substring(2);
             }
 
-            text = OtherSettingsProvider.DeCompressData(text, OtherSettingsProvider.OtherSettingCommandIndex[typeof(MobiControlSettingsAndroid)]);
+            text = OtherSettingsProvider.DeCompressData(text, command);
             MobiScanSetting timeSyncSetting = new MobiScanSetting { SettingName = "", SettingUserDefines = new UserDefines() };
 
-            MobiControlSettingsAndroid timeSyncSettingAndroid = new MobiControlSettingsAndroid { AndroidEnrollmentName = "", SiteName = "", ServerAddress = "", RuleTag = "" };
+            TimeSyncSettingsAndroid timeSyncSettingAndroid = new TimeSyncSettingsAndroid { DefaultServer = "", SecondaryServer = "", TimeZoneId = "", TimeZoneDisplayName = "" };
+            var timeZone = command == OtherSettingsProvider.OtherSettingCommandIndex[typeof(TimeSyncSettingsAndroid)];
 
-            MobiControlSettingUserDefines mobiControlSettingUserDefines = timeSyncSetting.SettingUserDefines as MobiControlSettingUserDefines ?? new MobiControlSettingUserDefines();
             // Fields are separated by "~" and read in a fixed order, so a shorter payload fails on
-            // the array index.
+            // the array index. No user defines are packed, so the setting comes back without them.
             string[] sA = text.Split(new string[] { "~" }, StringSplitOptions.None);
             int pos = 0;
-            // Each field may be flagged "user", meaning it is filled in on the device rather than
-            // taken from the stored value.
             ProfileElement profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-            mobiControlSettingUserDefines.ServerAddressUserDefine = "user" == profileElement.Type;
-            timeSyncSettingAndroid.ServerAddress = profileElement.Value;
+            if (timeZone) timeSyncSettingAndroid.TimeZoneId = profileElement.Value;
+            else timeSyncSettingAndroid.DefaultServer = profileElement.Value;
             pos++;
             profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-            mobiControlSettingUserDefines.SiteNameUserDefine = "user" == profileElement.Type;
-            timeSyncSettingAndroid.SiteName = profileElement.Value;
-            pos++;
-            profileElement = Utility.RetrieveTypeValueFromData(sA[pos]);
-            timeSyncSettingAndroid.RuleTag = profileElement.Value;
+            if (timeZone) timeSyncSettingAndroid.TimeZoneDisplayName = profileElement.Value;
+            else timeSyncSettingAndroid.SecondaryServer = profileElement.Value;
             pos++;
 
             timeSyncSetting = timeSyncSettingAndroid;
-            timeSyncSetting.SettingUserDefines = mobiControlSettingUserDefines;
             return timeSyncSetting;
         }
     }

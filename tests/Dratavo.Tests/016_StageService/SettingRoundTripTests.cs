@@ -79,6 +79,10 @@ namespace Dratavo.Tests.P016
                 s => new object[] { s.Year, s.Month, s.Day });
             yield return Case(new WiFi802DSettingsAndroid { SettingName = "Wifi", OtherSettingName = "Wifi", XmlImportFileName = "wifi.xml", XmlImportData = "<wifi ssid=\"Net\"/>" },
                 s => new object[] { s.XmlImportFileName, s.XmlImportData });
+            yield return Case(new TimeSyncSettingsAndroid { SettingName = "Zone", OtherSettingName = "Zone", TimeZoneId = "Europe/Berlin", TimeZoneDisplayName = "Berlin" },
+                s => new object[] { s.TimeZoneId, s.TimeZoneDisplayName });
+            yield return Case(new TimeSyncSettingsAndroid { SettingName = "Ntp", OtherSettingName = "Ntp", DefaultServer = "localhost", SecondaryServer = "127.0.0.1" },
+                s => new object[] { s.DefaultServer, s.SecondaryServer });
         }
 
         private static DensoBhtWiFiProfile Denso(DensoBhtAuthentication authentication, DensoBhtEncryption encryption)

@@ -10,7 +10,7 @@ using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
 namespace Dratavo.MobiControlStage.Service.Android
 {
     /// <summary>
-    /// Turns an Android access point setting into a packed deployment string and reads the sixteen
+    /// Turns an Android access point setting into a packed deployment string and reads the thirteen
     /// packed fields back in order.
     /// </summary>
     public class ApnSettingsAndroidSerializer : IMsSettingSerializer
@@ -87,9 +87,9 @@ namespace Dratavo.MobiControlStage.Service.Android
             // The new settings object holds a plain UserDefines, so this cast is null and the
             // returned setting carries null user defines.
             var zeroConfigUserDefines = mobiScan.SettingUserDefines as ApnSettingAndroidUserDefines;
-            // The sixteen reads below follow the packing order from
+            // The thirteen reads below follow the packing order from
             // ApnSettingAndroidAddToCommandElement; adding or moving a field means changing both
-            // sides, and fewer than sixteen fields throws an index error.
+            // sides, and fewer than thirteen fields throws an index error.
             var values = text.Split(new[] { "~" }, StringSplitOptions.None);
             int i = 0;
             var profile = Utility.RetrieveTypeValueFromData(values[i]);
@@ -126,20 +126,18 @@ namespace Dratavo.MobiControlStage.Service.Android
             apn.ApnServerAccessPointConnectionPassword = profile.Value;
             i++;
 
+            // Each address is packed with its port as one "address:port" field, or as an empty
+            // field when both are empty; the appended ':' gives an empty port for the latter.
             profile = Utility.RetrieveTypeValueFromData(values[i]);
-            apn.ApnServerServerAddress = profile.Value;
+            var addressPort = (profile.Value + ":").Split(':');
+            apn.ApnServerServerAddress = addressPort[0];
+            apn.ApnServerPort = addressPort[1];
             i++;
 
             profile = Utility.RetrieveTypeValueFromData(values[i]);
-            apn.ApnServerPort = profile.Value;
-            i++;
-
-            profile = Utility.RetrieveTypeValueFromData(values[i]);
-            apn.ApnProxyServerAddress = profile.Value;
-            i++;
-
-            profile = Utility.RetrieveTypeValueFromData(values[i]);
-            apn.ApnProxyPort = profile.Value;
+            addressPort = (profile.Value + ":").Split(':');
+            apn.ApnProxyServerAddress = addressPort[0];
+            apn.ApnProxyPort = addressPort[1];
             i++;
 
             profile = Utility.RetrieveTypeValueFromData(values[i]);
@@ -147,11 +145,9 @@ namespace Dratavo.MobiControlStage.Service.Android
             i++;
 
             profile = Utility.RetrieveTypeValueFromData(values[i]);
-            apn.ApnProxyMmsServerAddress = profile.Value;
-            i++;
-
-            profile = Utility.RetrieveTypeValueFromData(values[i]);
-            apn.ApnProxyMmsServerAddressPort = profile.Value;
+            addressPort = (profile.Value + ":").Split(':');
+            apn.ApnProxyMmsServerAddress = addressPort[0];
+            apn.ApnProxyMmsServerAddressPort = addressPort[1];
             i++;
 
             profile = Utility.RetrieveTypeValueFromData(values[i]);

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Dratavo.MobiControlStage.Contracts.Data;
 using Dratavo.MobiControlStage.Contracts.Data.Android;
+using Dratavo.MobiControlStage.Contracts.Data.Android.AndroidApn;
 using Dratavo.MobiControlStage.Contracts.Data.Denso;
 using Dratavo.MobiControlStage.Contracts.Data.EWireless;
 using Dratavo.MobiControlStage.Contracts.Data.FtpClient;
@@ -83,6 +84,8 @@ namespace Dratavo.Tests.P016
                 s => new object[] { s.TimeZoneId, s.TimeZoneDisplayName });
             yield return Case(new TimeSyncSettingsAndroid { SettingName = "Ntp", OtherSettingName = "Ntp", DefaultServer = "localhost", SecondaryServer = "127.0.0.1" },
                 s => new object[] { s.DefaultServer, s.SecondaryServer });
+            yield return Case(new ApnSettingsAndroid { SettingName = "Apn", OtherSettingName = "Apn", ApnDisplayNameOfApn = "Net", ApnGeneralAccessPointName = "internet", ApnGeneralMobileCountryCode = "302", ApnGeneralMobileNetworkCode = "720", AccessPointType = "default", ApnServerServerAddress = "localhost", ApnServerPort = "80", ApnProxyServerAddress = "", ApnProxyPort = "", ApnProxyMmsProxyServerAddress = "mms", ApnProxyMmsServerAddress = "localhost", ApnProxyMmsServerAddressPort = "", ApnAuthenticationType = ApnAuthTypesAndroid.PAP },
+                s => new object[] { s.ApnServerServerAddress, s.ApnServerPort, s.ApnProxyServerAddress, s.ApnProxyPort, s.ApnProxyMmsProxyServerAddress, s.ApnProxyMmsServerAddress, s.ApnProxyMmsServerAddressPort, s.ApnAuthenticationType });
         }
 
         private static DensoBhtWiFiProfile Denso(DensoBhtAuthentication authentication, DensoBhtEncryption encryption)

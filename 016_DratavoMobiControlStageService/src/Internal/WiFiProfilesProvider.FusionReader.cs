@@ -239,7 +239,7 @@ namespace Dratavo.MobiControlStage.Service.Internal
                         break;
 
                     case WlanEncryptionType.TKIP:
-                        element.EncryptionType = FusionUIEncryptionType.WEP;
+                        element.EncryptionType = FusionUIEncryptionType.WPA;
                         break;
                     case WlanEncryptionType.TkipPsk:
                         element.EncryptionType = FusionUIEncryptionType.WPA;

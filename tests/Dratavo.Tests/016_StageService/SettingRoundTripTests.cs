@@ -8,6 +8,7 @@ using Dratavo.MobiControlStage.Contracts.Data.Android.AndroidApn;
 using Dratavo.MobiControlStage.Contracts.Data.Denso;
 using Dratavo.MobiControlStage.Contracts.Data.EWireless;
 using Dratavo.MobiControlStage.Contracts.Data.FtpClient;
+using Dratavo.MobiControlStage.Contracts.Data.Fusion;
 using Dratavo.MobiControlStage.Contracts.Data.Intermec;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig;
 using Dratavo.MobiControlStage.Contracts.Data.MobiScanConfig.UserDefine;
@@ -140,6 +141,8 @@ namespace Dratavo.Tests.P016
             funk.SettingUserDefines = new IntermecFunkUserDefines { ProfileLabelUserDefine = true };
             yield return Case(funk, s => new object[] { s.Channel, s.ProfileLabel, ((IntermecFunkUserDefines)s.SettingUserDefines).ProfileLabelUserDefine, s.UserName, s.Password });
             yield return Case(Funk(FunkSecurityMethod.Ttls), s => new object[] { s.UserName, s.AnonymousName, s.Server1CommonName });
+            yield return Case(new FusionWiFiProfile { SettingName = "Fusion", WiFiProfileName = "Fusion", FriendlyName = "Net", Ssid = "Net", AuthenticationType = FusionUIAuthType.Open, EncryptionType = FusionUIEncryptionType.Tkip, WepKey = new WepData { KeyIndex = FapiWlanWepKeyIndex.One, Key1 = "12345" } },
+                s => new object[] { s.EncryptionType, s.WepKey.Key1 });
             yield return Case(new EWirelessProfile { SettingName = "Wfc", WiFiProfileName = "Wfc", NetworkName = "Net", Ssid = "Net", WepKey = new EWirelessWepKey(), SettingUserDefines = new EWirelessUserDefines { NetworkNameUserDefine = true } },
                 s => new object[] { s.Ssid, ((EWirelessUserDefines)s.SettingUserDefines).NetworkNameUserDefine });
         }

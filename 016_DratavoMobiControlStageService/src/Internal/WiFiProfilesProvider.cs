@@ -411,7 +411,9 @@ namespace Dratavo.MobiControlStage.Service.Internal {
                 // two characters plus '~'.
                 outData = sData.Substring(0, 3);
 
-                for (int iterator = 1; iterator < parts.Length - 1; iterator++) {
+                // The packed numbers are expanded; the last two fields, which CompressData keeps as
+                // text, are copied back as they are.
+                for (int iterator = 1; iterator < parts.Length - 3; iterator++) {
                     string tString = Convert.ToString(parts[iterator].StringAsInt(), 2);
 
                     for (int i = 3 - tString.Length; i > 0; i--) {
@@ -422,6 +424,9 @@ namespace Dratavo.MobiControlStage.Service.Internal {
                         outData += tString[i] + "~";
                     }
                 }
+
+                outData += parts[parts.Length - 3] + "~";
+                outData += parts[parts.Length - 2] + "~";
             }
             else if (WiFiCommandIndex[typeof(StaticIpSetting)].Equals(command)) {
 

@@ -186,6 +186,18 @@ namespace Dratavo.Tests.P016
             Assert.Equal(fields, WiFiProfilesProvider.DeCompressData(packed, dsa));
         }
 
+        // The country code and the two channel lists stay text; the twelve flags between them
+        // go into four numbers.
+        [Fact]
+        public void FusionOptionFlags_ArePackedIntoFourNumbersAndBack()
+        {
+            var options = WiFiProfilesProvider.WiFiCommandIndex[typeof(FusionOptions)];
+            const string fields = "US~1~0~1~1~1~1~1~0~0~0~1~0~1,6,~36,~";
+
+            Assert.Equal("US~5~7~4~2~1,6,~36,~", WiFiProfilesProvider.CompressData(fields, options));
+            Assert.Equal(fields, WiFiProfilesProvider.DeCompressData("US~5~7~4~2~1,6,~36,~", options));
+        }
+
         [Theory]
         [InlineData("se~cr^et")]
         [InlineData("@home|x")]

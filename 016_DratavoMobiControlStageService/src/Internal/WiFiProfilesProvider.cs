@@ -436,7 +436,8 @@ namespace Dratavo.MobiControlStage.Service.Internal {
                 outData = parts[0] + "~";
 
                 for (int x = 1; x < parts.Length - 1; x++) {
-                    if (string.Empty == parts[x]) continue;
+                    // An empty field keeps its separator, so the fields after it stay in place.
+                    if (string.Empty == parts[x]) { outData += "~"; continue; }
 
                     // A device prompt keeps "@Caption|" as text, as CompressData wrote it; only the
                     // addresses after the '|' are hex.

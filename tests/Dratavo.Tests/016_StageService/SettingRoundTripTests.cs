@@ -58,6 +58,8 @@ namespace Dratavo.Tests.P016
                 s => new object[] { s.Password, s.ApnAddress, s.WaitForConnection });
             yield return Case(new StaticIpSetting { SettingName = "Ip", WiFiProfileName = "Ip", AdapterNames = "WLAN1", Ipv4Addresses = "10.0.0.5", SubnetMask = "255.255.255.0", Gateway = "10.0.0.1", Dns = "10.0.0.2", SettingUserDefines = new StaticIpUserDefines { GatewayUserDefine = true, DnsUserDefine = true } },
                 s => new object[] { s.Gateway, s.Dns, ((StaticIpUserDefines)s.SettingUserDefines).DnsUserDefine });
+            yield return Case(new StaticIpSetting { SettingName = "Ip", WiFiProfileName = "Ip", AdapterNames = "WLAN1", Ipv4Addresses = "10.0.0.5", SubnetMask = "255.255.255.0", Gateway = "", Dns = "10.0.0.2" },
+                s => new object[] { s.SubnetMask, s.Gateway, s.Dns });
             foreach (var method in new[] { FunkSecurityMethod.Peap, FunkSecurityMethod.Tls, FunkSecurityMethod.Leap, FunkSecurityMethod.EapFast })
             {
                 yield return Case(Funk(method),
